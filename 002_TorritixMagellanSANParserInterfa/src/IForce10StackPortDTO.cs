@@ -1,0 +1,21 @@
+namespace Torritix.Magellan.SANParserInterface
+{
+    using System.Collections.Generic;
+
+    // BEGIN R203090 - FORCE10 NAR SUPPORT - MAGELLAN:
+    
+    /// <summary>
+    /// The DTO containing stack port information for the force 10 switch object
+    /// </summary>
+
+    internal interface IForce10StackPortDTO : IDTOObject
+    {
+        /// <summary>
+        /// Topology is kept as the text read from the switch.
+        /// </summary>
+        string Topology { get; set; } // e.g. Ring
+
+        List<Force10StackPortInterfaceDTO> Force10StackPortInterfaces { get; set; }
+    }
+    // END R203090
+}

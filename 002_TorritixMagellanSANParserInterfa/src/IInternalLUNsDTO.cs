@@ -1,0 +1,18 @@
+namespace Torritix.Magellan.SANParserInterface
+{
+    // BEGIN SE22252012
+    /// <summary>
+    /// LUNs on Linux host
+    /// </summary>
+    public interface IInternalLUNsDTO : IDTOObject
+    {
+        /// <summary>
+        /// Gets or Sets WWN
+        /// </summary>
+        /// <value>
+        /// A string containing the WWN
+        /// </value>
+        string WWN { get; set; }
+    }
+    // END SE22252012
+}

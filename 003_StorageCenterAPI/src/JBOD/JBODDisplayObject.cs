@@ -1,0 +1,414 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+
+namespace StorageCenterAPI.JBOD
+{
+    /** @cond SHOW_DESCENDANTS */
+    public class JBODDisplayObject : GalnorenObject
+    /** @endcond */
+    {
+        /// <summary>
+        /// Displays use the JBOD manager type, and the subtype is what tells them apart from door
+        /// locks.
+        /// </summary>
+        protected override String GetObjectType()
+        {
+            return OBJECT_TYPE;
+        }
+
+        protected override String GetObjectSubtype()
+        {
+            return OBJECT_SUBTYPE;
+        }
+
+        /// <summary>
+        /// A display is identified by the pair of JBOD index and display index.
+        /// </summary>
+        protected override List<String> GetKeyAttributes()
+        {
+            // The order is JBOD first, then display, matching the filter that Get builds.
+            List<String> keys = new List<string>(2);
+            keys.Add(ATTRIBUTE_Jbod);
+            keys.Add(ATTRIBUTE_Display);
+            return keys;
+        }
+        
+        /// <summary>
+        /// The constructor is private, so instances are built only from the node lists that GetBulk
+        /// returns.
+        /// </summary>
+        private JBODDisplayObject(XmlNodeList iNodes) : base(iNodes)
+        {
+
+        }
+
+        /// <summary>
+        /// Retrieve the JBODDisplay with the specified JBOD and Display number.
+        /// </summary>
+        /// <param name="iSystemCom"> SystemCommunicator for the system. </param>
+        /// <param name="iJBOD"> Number of JBOD the display is in. </param>
+        /// <param name="iDisplay"> Display number within JBOD. </param>
+        /// <returns> The JBODDisplay with the specified JBOD and Display number. </returns>
+        public static JBODDisplayObject Get(StorageCenter iSystemCom, UInt32 iJBOD, UInt32 iDisplay)
+        {
+            // The filter uses both key attributes, so at most one display is expected to match.
+            Dictionary<String, String> filter = new Dictionary<String, String>(2);
+            // Each index is converted to its decimal string form; for example, display 1 becomes
+            // "1".
+            filter.Add(ATTRIBUTE_Jbod, Convert.ToString(iJBOD));
+            filter.Add(ATTRIBUTE_Display, Convert.ToString(iDisplay));
+            List<JBODDisplayObject> objList = GetBulk(iSystemCom, null, filter, false);
+            JBODDisplayObject obj = null;
+            // If nothing matches, Get returns null; if several match, only the first is kept.
+            if (objList != null && objList.Count > 0)
+            {
+                obj = objList[0];
+            }
+            return obj;
+        }
+
+        /// <summary>
+        /// Retrieve the specified attributes of the specified JBODDisplays.
+        /// </summary>
+        /// <param name="iSystemCom"> SystemCommunicator for the system. </param>
+        /// <param name="iAttributes"> Attributes to retrieve or null for all attributes. </param>
+        /// <param name="iFilter"> Attributes to filter by. Return will only contain objects that match all given filter attributes.
+        ///                        If empty or null, will return all objects. </param>
+        /// <param name="iDoAsync"> True if should do requests in parallel, false if should do sequentially. </param>
+        /// <returns> A list of JBODDisplayObject with the specified attributes. </returns>
+        public static List<JBODDisplayObject> GetBulk(StorageCenter iSystemCom, String[] iAttributes,
+                                                  Dictionary<String, String> iFilter, bool iDoAsync)
+        {
+            // An empty result produces an empty list, never null.
+            List<JBODDisplayObject> objList = new List<JBODDisplayObject>();
+            // GetBulkInternal receives the display type, subtype and XML key, and returns one node
+            // list for each display.
+            List<XmlNodeList> beansData = GetBulkInternal(iSystemCom, iAttributes, iFilter, iDoAsync, OBJECT_TYPE,
+                                                          OBJECT_SUBTYPE, OBJECT_XML_KEY);
+            foreach (XmlNodeList beanData in beansData)
+            {
+                objList.Add(new JBODDisplayObject(beanData));
+            }
+
+            return objList;
+        }
+
+        /// <summary>
+        /// Retrieve all JBODDisplays from the System.
+        /// </summary>
+        /// <param name="iSystemCom"> SystemCommunicator for the system. </param>
+        /// <param name="iDoAsync"> True if should do requests in parallel, false if should do sequentially. </param>
+        /// <returns> A list of all JBODDisplays in the system. </returns>
+        public static List<JBODDisplayObject> GetBulk(StorageCenter iSystemCom, bool iDoAsync)
+        {
+            // This overload uses no filter and all attributes, so it returns every display in the
+            // system.
+            return GetBulk(iSystemCom, null, null, iDoAsync);
+        }
+
+        /// <summary>
+        /// Retrieve the all attributes of the specified JBODDisplays.
+        /// </summary>
+        /// <param name="iSystemCom"> SystemCommunicator for the system. </param>
+        /// <param name="iFilter"> Attributes to filter by. Return will only contain objects that match all given filter attributes.
+        ///                        If empty or null, will return all objects. </param>
+        /// <returns> A list of JBODDisplayObject with all attributes. </returns>
+        public static List<JBODDisplayObject> GetBulk(StorageCenter iSystemCom, Dictionary<String, String> iFilter)
+        {
+            // This overload always fetches sequentially.
+            return GetBulk(iSystemCom, null, iFilter, false);
+        }
+
+        /// <summary>
+        /// Retrieve the specified attributes of the specified JBODDisplays.
+        /// </summary>
+        /// <param name="iSystemCom"> SystemCommunicator for the system. </param>
+        /// <param name="iAttributes"> Attributes to retrieve or null for all attributes. </param>
+        /// <returns> A list of JBODDisplayObject with the specified attributes. </returns>
+        public static List<JBODDisplayObject> GetBulk(StorageCenter iSystemCom, String[] iAttributes)
+        {
+            // When only some attributes are requested, getters for the attributes left out have no
+            // fetched data behind them.
+            return GetBulk(iSystemCom, iAttributes, null, false);
+        }
+
+        /// <summary>
+        /// Retrieve all JBODDisplays from the System.
+        /// </summary>
+        /// <param name="iSystemCom"> SystemCommunicator for the system. </param>
+        /// <returns> A list of all JBODDisplays in the system. </returns>
+        public static List<JBODDisplayObject> GetBulk(StorageCenter iSystemCom)
+        {
+            return GetBulk(iSystemCom, null, null, false);
+        }
+
+        #region ATTRIBUTE_* constants
+        /// <summary>
+        /// Both displays and door locks use this type string, so the subtype alone is what
+        /// separates them in requests.
+        /// </summary>
+        protected static readonly String OBJECT_TYPE = "JBOD_MANAGER";
+        protected static readonly String OBJECT_SUBTYPE = "Display";
+        /// <summary>
+        /// This is the element name of display entries in the reply XML, and it equals the subtype
+        /// string.
+        /// </summary>
+        protected static readonly String OBJECT_XML_KEY = "Display";
+
+        /// <summary>
+        /// The disk index within the disk array containing this disk
+        /// </summary>
+        public static readonly String ATTRIBUTE_ArrayIndex1 = "ArrayIndex1";
+        
+        /// <summary>
+        /// If this disk is part of a dual porting array this will be the index within the back-end array
+        /// </summary>
+        public static readonly String ATTRIBUTE_ArrayIndex2 = "ArrayIndex2";
+
+        /// <summary>
+        /// Index of the display within the JBOD.
+        /// </summary>
+        public static readonly String ATTRIBUTE_Display = "Display";
+        
+        /// <summary>
+        /// Element Specific Information
+        /// </summary>
+        public static readonly String ATTRIBUTE_ElementSpecificInfo = "ElementSpecificInfo";
+
+        /// <summary>
+        /// Index of the JBOD containing the display.
+        /// </summary>
+        public static readonly String ATTRIBUTE_Jbod = "Jbod";
+        
+        /// <summary>
+        /// Overall Information
+        /// </summary>
+        public static readonly String ATTRIBUTE_OverallInfo = "OverallInfo";
+        
+        /// <summary>
+        /// Indicates that the display is predicted to fail by the device
+        /// </summary>
+        public static readonly String ATTRIBUTE_OvPredictFail = "OvPredictFail";
+        
+        /// <summary>
+        /// Set when SES detects a display swap
+        /// Use the "Clear Swap Flag" to clear
+        /// </summary>
+        public static readonly String ATTRIBUTE_OvSwapDetect = "OvSwapDetect";
+        
+        /// <summary>
+        /// Indicates that the display is predicted to fail
+        /// </summary>
+        public static readonly String ATTRIBUTE_PredictFail = "PredictFail";
+        
+        /// <summary>
+        /// Forces the display into a predict fail state
+        /// </summary>
+        public static readonly String ATTRIBUTE_RequestPredictFailure = "RequestPredictFailure";
+
+        /// <summary>
+        /// Allows the swap condition to be cleared
+        /// </summary>
+        public static readonly String ATTRIBUTE_RequestSwapClear = "RequestSwapClear";
+        
+        /// <summary>
+        /// Requests that the visual indicator be turned on
+        /// </summary>
+        public static readonly String ATTRIBUTE_RequestVisualIndicator = "RequestVisualIndicator";
+        
+        /// <summary>
+        /// The display status as previously retrieved
+        /// </summary>
+        public static readonly String ATTRIBUTE_Status = "Status";
+        
+        /// <summary>
+        /// The Sub ID
+        /// </summary>
+        public static readonly String ATTRIBUTE_SubId = "SubId";
+
+        /// <summary>
+        /// TRUE if a display swap has been detected
+        /// Use the "Clear Swap Flag" to clear
+        /// </summary>
+        public static readonly String ATTRIBUTE_SwapDetected = "SwapDetected";
+        
+        /// <summary>
+        /// Vendor Information
+        /// </summary>
+        public static readonly String ATTRIBUTE_VendorInfo = "VendorInfo";
+
+        /// <summary>
+        /// TRUE if the display INSERT/REMOVE visual should be turned on
+        /// </summary>
+        public static readonly String ATTRIBUTE_VisualIndicator = "VisualIndicator";
+        #endregion
+
+        #region Attributes
+
+        /// <summary>
+        /// The disk index within the disk array containing this disk<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public UInt32 ArrayIndex1
+        {
+            get { return GetAttributeUInt(ATTRIBUTE_ArrayIndex1); }
+        }
+
+        /// <summary>
+        /// If this disk is part of a dual porting array this will be the index within the back-end array<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public UInt32 ArrayIndex2
+        {
+            get { return GetAttributeUInt(ATTRIBUTE_ArrayIndex2); }
+        }
+
+        /// <summary>
+        /// Index of the display within the JBOD.<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public UInt32 Display
+        {
+            get { return GetAttributeUInt(ATTRIBUTE_Display); }
+        }
+        
+        /// <summary>
+        /// Element Specific Information<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public String ElementSpecificInfo
+        {
+            get { return GetAttributeString(ATTRIBUTE_ElementSpecificInfo); }
+        }
+
+        /// <summary>
+        /// Index of the JBOD containing the display.<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public UInt32 JBOD
+        {
+            get { return GetAttributeUInt(ATTRIBUTE_Jbod); }
+        }
+
+        /// <summary>
+        /// Overall Information<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public String OverallInfo
+        {
+            get { return GetAttributeString(ATTRIBUTE_OverallInfo); }
+        }
+
+        /// <summary>
+        /// Indicates that the display is predicted to fail by the device<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public bool OvPredictFail
+        {
+            // Boolean attributes use whichAttribute.Value and index 0, the same selector and index
+            // used by the setters below.
+            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, (uint)whichAttribute.Value, 0); }
+        }
+
+        /// <summary>
+        /// Set when SES detects a display swap Use the "Clear Swap Flag" to clear<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public bool OvSwapDetect
+        {
+            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, (uint)whichAttribute.Value, 0); }
+        }
+
+        /// <summary>
+        /// Indicates that the display is predicted to fail<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public bool PredictFail
+        {
+            get { return GetAttributeBool(ATTRIBUTE_PredictFail, (uint)whichAttribute.Value, 0); }
+        }
+
+        /// <summary>
+        /// Forces the display into a predicted fail state<br />
+        /// <b>If set it must be explicitly cleared.</b>
+        /// </summary>
+        public bool RequestPredictFailure
+        {
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, (uint)whichAttribute.Value, 0); }
+            // The setter writes with the same selector and index that the getter reads, so the new
+            // value reads back directly.
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, (uint)whichAttribute.Value, 0); }
+        }
+
+        /// <summary>
+        /// Allows the swap condition to be cleared<br />
+        /// <b>If set it must be explicitly cleared.</b>
+        /// </summary>
+        public bool RequestSwapClear
+        {
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, (uint)whichAttribute.Value, 0); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, (uint)whichAttribute.Value, 0); }
+        }
+
+        /// <summary>
+        /// Requests that the visual indicator be turned on<br />
+        /// <b>If set it must be explicitly cleared.</b>
+        /// </summary>
+        public bool RequestVisualIndicator
+        {
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, (uint)whichAttribute.Value, 0); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, (uint)whichAttribute.Value, 0); }
+        }
+
+        /// <summary>
+        /// The display status as previously retrieved<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public JBODStatus Status
+        {
+            // The integer is cast to JBODStatus unchecked, so a value the enum does not define is
+            // passed through as it is.
+            get { return (JBODStatus)(GetAttributeInt(ATTRIBUTE_Status)); }
+        }
+
+        /// <summary>
+        /// The Sub ID<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public UInt32 SubID
+        {
+            get { return GetAttributeUInt(ATTRIBUTE_SubId); }
+        }
+
+        /// <summary>
+        /// TRUE if a display swap has been detected<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public bool SwapDetected
+        {
+            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, (uint)whichAttribute.Value, 0); }
+        }
+
+        /// <summary>
+        /// Vendor Information<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public String VendorInfo
+        {
+            get { return GetAttributeString(ATTRIBUTE_VendorInfo); }
+        }
+
+        /// <summary>
+        /// TRUE if the display INSERT/REMOVE visual should be turned on<br />
+        /// <b>Read-only.</b>
+        /// </summary>
+        public bool VisualIndicator
+        {
+            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, (uint)whichAttribute.Value, 0); }
+        }
+
+        #endregion
+
+    }
+}

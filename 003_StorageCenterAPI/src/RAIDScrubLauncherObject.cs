@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using System.Xml;
+using System;
+
+namespace StorageCenterAPI
+{
+    namespace RAID
+    {
+        /// <summary>
+        /// Represents one scrub launcher for each controller, with the same layout as the rebuild
+        /// launcher but a different subtype and XML key.
+        /// </summary>
+        public class RAIDScrubLauncherObject : GalnorenObject
+        {
+            public static readonly string ATTRIBUTE_Controller = "Controller";
+            public static readonly string ATTRIBUTE_LastLaunchTime = "LastLaunchTime";
+            public static readonly string ATTRIBUTE_LockAcquired = "LockAcquired";
+            public static readonly string ATTRIBUTE_Running = "Running";
+            public static readonly string METHOD_wakeup = "wakeup";
+            protected static readonly string OBJECT_TYPE = "RAID";
+            protected static readonly string OBJECT_SUBTYPE = "ScrubLauncher";
+            protected static readonly string OBJECT_XML_KEY = "ScrubLauncher";
+            protected override string GetObjectType()
+            {
+                return OBJECT_TYPE;
+            }
+
+            protected override string GetObjectSubtype()
+            {
+                return OBJECT_SUBTYPE;
+            }
+
+            protected override List<string> GetKeyAttributes()
+            {
+                List<string> keys = new List<string>(1);
+                keys.Add(ATTRIBUTE_Controller);
+
+                return keys;
+            }
+
+            private RAIDScrubLauncherObject(XmlNodeList iNodes) : base(iNodes)
+            {
+            }
+
+            /// <summary>
+            /// Filters on the Controller value and returns null when that controller has no scrub
+            /// launcher.
+            /// </summary>
+            public static RAIDScrubLauncherObject Get(StorageCenter iSystemCom, uint iControllerIndex)
+            {
+                Dictionary<string, string> filter = new Dictionary<string, string>(1);
+                filter.Add(ATTRIBUTE_Controller, Convert.ToString(iControllerIndex));
+
+                List<RAIDScrubLauncherObject> RAIDScrubObject_list = GetBulk(iSystemCom, null, filter, false);
+                RAIDScrubLauncherObject RAIDScrubObject = null;
+                if (RAIDScrubObject_list != null && RAIDScrubObject_list.Count > 0)
+                {
+                    RAIDScrubObject = RAIDScrubObject_list[0];
+                }
+
+                return RAIDScrubObject;
+            }
+
+            public static List<RAIDScrubLauncherObject> GetBulk(StorageCenter iSystemCom, string[] iAttributes,
+                Dictionary<string, string> iFilter, bool iDoAsync)
+            {
+                List<RAIDScrubLauncherObject> objects_list = new List<RAIDScrubLauncherObject>();
+                List<XmlNodeList> nodes_list = GetBulkInternal(iSystemCom, iAttributes, iFilter, iDoAsync,
+                    OBJECT_TYPE, OBJECT_SUBTYPE, OBJECT_XML_KEY);
+
+                foreach (XmlNodeList nodes in nodes_list)
+                {
+                    objects_list.Add(new RAIDScrubLauncherObject(nodes));
+                }
+
+                return objects_list;
+            }
+
+            public static List<RAIDScrubLauncherObject> GetBulk(StorageCenter iSystemCom, bool iDoAsync)
+            {
+                return GetBulk(iSystemCom, null, null, iDoAsync);
+            }
+
+            public static List<RAIDScrubLauncherObject> GetBulk(StorageCenter iSystemCom, 
+                Dictionary<string, string> iFilter)
+            {
+                return GetBulk(iSystemCom, null, iFilter, false);
+            }
+
+            public static List<RAIDScrubLauncherObject> GetBulk(StorageCenter iSystemCom, string[] iAttributes)
+            {
+                return GetBulk(iSystemCom, iAttributes, null, false);
+            }
+
+            public static List<RAIDScrubLauncherObject> GetBulk(StorageCenter iSystemCom)
+            {
+                return GetBulk(iSystemCom, null, null, false);
+            }
+
+            /// <summary>
+            /// The controller to wake comes from the argument, not from this object's Controller
+            /// attribute.
+            /// </summary>
+            public bool Wakeup(StorageCenter iSystemCom, uint iController)
+            {
+                Dictionary<string, string> parameters = new Dictionary<string, string>(1);
+                parameters.Add(ATTRIBUTE_Controller, Convert.ToString(iController));
+
+                // Returns whatever result RunMethod reports for the wakeup call.
+                return RunMethod(iSystemCom, METHOD_wakeup, parameters);
+            }
+
+            public uint Controller
+            {
+                get { return GetAttributeUInt(ATTRIBUTE_Controller); }
+            }
+
+            public string LastLaunchTime
+            {
+                get { return GetAttributeString(ATTRIBUTE_LastLaunchTime); }
+            }
+
+            /// <summary>
+            /// The raw LastLaunchTime string is parsed on every read.
+            /// </summary>
+            public DateTime LastLaunchTimeDate
+            {
+                get { return TimestampToDate(LastLaunchTime); }
+            }
+
+            public bool LockAcquired
+            {
+                get { return GetAttributeBool(ATTRIBUTE_LockAcquired); }
+            }
+
+            public bool Running
+            {
+                get { return GetAttributeBool(ATTRIBUTE_Running); }
+            }
+        }
+    }
+}

@@ -1,0 +1,98 @@
+namespace StorageCenterAPI.XML
+{
+    /// <summary>
+    /// Members carry no explicit values, so each code's number is its position: NoError is 0,
+    /// FailedReadIO is 1, and so on. Inserting or reordering members shifts every later number,
+    /// which breaks any stored or exchanged numeric codes.
+    /// </summary>
+    public enum XMLErrorCode
+    {
+        /// <summary>
+        /// Being the first member, NoError is also the enum's default value, so an unassigned
+        /// XMLErrorCode reads as success.
+        /// </summary>
+        NoError,
+        FailedReadIO,
+        BadVersion,
+        CreateFailed,
+        XMLStringEmpty,
+        XMLMessageError,
+        ParsingError,
+        SessionFailed,
+        OpenSessionFailed,
+        CloseSessionFailed,
+        BadCommand,
+        BadCommandType,
+        BadCommandParams,
+        BadUserName,
+        NoSessionHandle,
+        FailedUserInfo,
+        BadObjectPointer,
+        OutOfMemory,
+        ObjectCreateFailed,
+        ObjectDeleteFailed,
+        ObjectModifyFailed,
+        ObjectGetFailed,
+        ObjectMethodFailed,
+        ObjectGetBulkFailed,
+        NoObjectFound,
+        AccessDenied,
+        InvalidSession,
+        UserAlreadyExist,
+        InsufficientParamList,
+        VolumeExpandFailed,
+        BadCommandParType,
+        MissingTagName,
+        MissingTagType,
+        MissingTagValue,
+        MissingTagCounter,
+        MissingTagParams,
+        MissingTagCmd,
+        MissingTagXML,
+        BadUserPassword,
+        MissingCertificate,
+        SetCertificate,
+        FailedRestartWeb,
+        LUNOutOfRange,
+        RemoteWWWIsNotValid,
+        LocalWWWIsNotValid,
+        VolumeIDIsNotValid,
+        LogFileError,
+        ServerIsNotValid,
+        DiskPoolIsNotValid,
+        MapAlreadyInUse,
+        InvalidDiskManagementDiscipline,
+        SourceVolumeIDIsNotValid,
+        DestinationVolumeIDIsNotValid,
+        SourceVolumeLargerThanDestination,
+        InvalidObjectState,
+        MethodFailed,
+        DestinationSourceLoopDetected,
+        ScheduleParsing,
+        BadScheduleStartLimit,
+        BadScheduleEndLimit,
+        BadScheduleMonth,
+        BadScheduleDate,
+        BadScheduleWeek,
+        BadScheduleDay,
+        BadScheduleStartTime,
+        BadScheduleStartDate,
+        BadScheduleEndTime,
+        BadTable,
+        AttributeAdd,
+        AttributeFind,
+        SyncCreate,
+        CommandScheduled,
+        BadIPAddress,
+        NotLicensed,
+        IPFilterAccessDenied,
+        UpgradeSumFail,
+        UpgradeInProgress,
+        /// <summary>
+        /// The misspelled name is the identifier callers compile against, so renaming it breaks
+        /// source compatibility even though its number stays the same.
+        /// </summary>
+        UpdradeNotReady,
+        
+    }
+}
