@@ -13,10 +13,6 @@ namespace Torritix.Magellan.SANParserInterface
 
         #region Fields
 
-        /// <summary>
-        /// HostName has no counterpart in IFcHBAPortGeneralInfoDTO, so it is reachable only through
-        /// this concrete type.
-        /// </summary>
         private string m_sHostName;
         private string m_sModel;
         private string m_sDescription;
@@ -109,9 +105,6 @@ namespace Torritix.Magellan.SANParserInterface
 
         #region Properties
 
-        /// <summary>
-        /// HostName is the only property here that is not part of the interface.
-        /// </summary>
         public string HostName
         {
             get { return m_sHostName; }

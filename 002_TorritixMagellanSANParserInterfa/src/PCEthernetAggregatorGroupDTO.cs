@@ -91,7 +91,7 @@ namespace Torritix.Magellan.SANParserInterface
 		/// Only the group id and the two VLAN strings are copied. The clone keeps the fresh empty
 		/// list from its constructor, so the interfaces are not carried over.
 		/// </summary>
-		object ICloneable.Clone()
+		public object Clone()
 		{
 			PCEthernetAggregatorGroupDTO localePCEthernetAggregatorGroupDTO 
 				= new PCEthernetAggregatorGroupDTO();

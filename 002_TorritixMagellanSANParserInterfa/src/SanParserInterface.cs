@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using Torritix.Magellan.Magellanator;
-using Torritix.Magellan.Pribina.DTO;
 
 namespace Torritix.Magellan.SANParserInterface
 {

@@ -778,7 +778,7 @@ namespace Torritix.Magellan.SANParserInterface
 
         #endregion Properties
 
-        object ICloneable.Clone()
+        public object Clone()
         {
             PCEthernetVLANDTO clone = new PCEthernetVLANDTO();
             clone.VLANID = VLANID;

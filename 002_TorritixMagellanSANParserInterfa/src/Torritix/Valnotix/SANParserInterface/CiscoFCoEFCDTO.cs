@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     /// <summary>
     /// Holds the VSANs and zones read from one switch. Both lists start empty so a switch with no

@@ -1,6 +1,6 @@
 using System;
 
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     /// <summary>
     ///<Object type = "FC" subType= "ConnectivityModule" >

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     /// <summary>
     /// <Object type = "FC" subType= "InterfaceFlowControl" >

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     /// <summary>
     /// Groups the three kinds of policy map read from a switch. All lists start empty so a missing

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     /// <summary>
     /// One spanning-tree session. Bridge and root IDs are created up front, so both are written

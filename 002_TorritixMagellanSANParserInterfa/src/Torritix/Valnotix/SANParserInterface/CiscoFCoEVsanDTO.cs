@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     ///<Object type="FC" subType="VSAN" expose="false">
     ///  <Property name="VSANID" description="VSAN ID" expose="true">100</Property>

@@ -1,4 +1,4 @@
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     using System;
     using System.Collections.Generic;

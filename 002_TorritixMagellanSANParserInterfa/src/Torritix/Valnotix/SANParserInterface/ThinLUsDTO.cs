@@ -1,6 +1,6 @@
 using System;
 
-namespace Torritix.Valnotix.SANParserInterface
+namespace Torritix.Magellan.SANParserInterface
 {
     /// <summary>
     /// Record for one thin volume (thin LU) as read from a storage report. Every numeric field
