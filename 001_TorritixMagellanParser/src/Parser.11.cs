@@ -19,7 +19,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseCelerraSPConfigSP()
 		{
 			this.WriteToStatusBar("Parsing Storage Processor section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"Storage Processor section started...", COLLECTIONPATH);
 			try
 			{
@@ -103,7 +103,7 @@ namespace Torritix.Magellan.Parser
 					// already have been processed by the loop above.
 					ExtractFileToDisk(objSP.IpAddress, "sp");
 				}			
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Storage Processor section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)
@@ -120,7 +120,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseSPConfigCache()
 		{
 			this.WriteToStatusBar("Parsing Cache section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"Cache section started...", COLLECTIONPATH);
 			try
 			{
@@ -185,7 +185,7 @@ namespace Torritix.Magellan.Parser
 						}
 					}
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Cache section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)
@@ -202,7 +202,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseCelerraSPConfigCache()
 		{
 			this.WriteToStatusBar("Parsing Cache section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"Cache section started...", COLLECTIONPATH);
 			try
 			{
@@ -262,7 +262,7 @@ namespace Torritix.Magellan.Parser
 						}
 					}
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Cache section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)
@@ -279,7 +279,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseSPConfigDisks()
 		{
 			this.WriteToStatusBar("Parsing Disk section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"Disk section started...", COLLECTIONPATH);
 			try
 			{
@@ -397,7 +397,7 @@ namespace Torritix.Magellan.Parser
 					}//foreach (XmlNode xNode in xNodelstKeywords)
 					m_objArray.Disks.Add(objDisk);
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Disk section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)
@@ -414,7 +414,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseCelerraSPConfigDisks()
 		{
 			this.WriteToStatusBar("Parsing Disk section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"Disk section started...", COLLECTIONPATH);
 			try
 			{
@@ -514,7 +514,7 @@ namespace Torritix.Magellan.Parser
 					}//foreach (XmlNode xNode in xNodelstKeywords)
 					m_objCelerra.Disks.Add(objDisk);
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Disk section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)
@@ -531,7 +531,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseSPConfigLUNs()
 		{
 			this.WriteToStatusBar("Parsing LUN section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"LUN section started...", COLLECTIONPATH);
 			try
 			{
@@ -619,7 +619,7 @@ namespace Torritix.Magellan.Parser
 					}
 					m_objArray.LUNs.Add(objLun);
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"LUN section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)
@@ -637,7 +637,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseCelerraSPConfigLUNs()
 		{
 			this.WriteToStatusBar("Parsing LUN section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"LUN section started...", COLLECTIONPATH);
 			try
 			{
@@ -718,7 +718,7 @@ namespace Torritix.Magellan.Parser
 					}
 					m_objCelerra.LUNs.Add(objLun);
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"LUN section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)
@@ -736,7 +736,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseSPConfigRaidGroups()
 		{
 			this.WriteToStatusBar("Parsing Raid Groups section");
-			this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+			this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 				"Raid Group section started...", COLLECTIONPATH);
 			try
 			{
@@ -850,7 +850,7 @@ namespace Torritix.Magellan.Parser
 					// are kept.
 					m_objArray.RaidGroups.Add(objRaidGroup);
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Info, 
+				this.WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Raid Group section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception e)

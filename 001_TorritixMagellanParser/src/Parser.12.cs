@@ -18,7 +18,7 @@ namespace Torritix.Magellan.Parser
 		private	void ParseCelerraSPConfigRaidGroups()
 		{
 			WriteToStatusBar("Parsing Raid Groups section");
-			WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, "Raid Group section started...", COLLECTIONPATH);
+			WriteToListView(ParserEventArgs.MessageTypes.Information, "Raid Group section started...", COLLECTIONPATH);
 
 			try
 			{
@@ -112,7 +112,7 @@ namespace Torritix.Magellan.Parser
 											}
 											catch(System.Exception exc)
 											{
-												WriteToListView(ParserEventArgs.MessageTypes.WARNING, "Lun " +
+												WriteToListView(ParserEventArgs.MessageTypes.Warning, "Lun " +
 													strLunNum + " could not be added to RAID Group " + objRaidGroup.ID + ". " +
 													exc.Message, COLLECTIONPATH);
 												continue;
@@ -138,7 +138,7 @@ namespace Torritix.Magellan.Parser
 							// prop and strValue keep the last values assigned in any iteration.
 							// The message can therefore name a property from an earlier child
 							// node.
-							WriteToListView(ParserEventArgs.MessageTypes.WARNING, "A looping error occured. Property Name = " +
+							WriteToListView(ParserEventArgs.MessageTypes.Warning, "A looping error occured. Property Name = " +
 								(prop != null ? prop.Name : "") + ",  Value = " + strValue + ex.Message, COLLECTIONPATH);
 						}
 					}
@@ -148,7 +148,7 @@ namespace Torritix.Magellan.Parser
 					m_objCelerra.RaidGroups.Add(objRaidGroup);
 				}
 
-				WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, 
+				WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Raid Group section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception exc)
@@ -156,7 +156,7 @@ namespace Torritix.Magellan.Parser
 				// An exception here abandons the rest of the section. Groups already added stay in
 				// RaidGroups.
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, 
 					"An error occured while parsing the Raid Group section. " + exc.Message, COLLECTIONPATH);
 			}
 		}
@@ -167,7 +167,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseSPConfigStorageGroups()
 		{
 			WriteToStatusBar("Parsing Storage Groups section");
-			WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, "Storage Groups section started...", COLLECTIONPATH);
+			WriteToListView(ParserEventArgs.MessageTypes.Information, "Storage Groups section started...", COLLECTIONPATH);
 
 			try
 			{
@@ -267,7 +267,7 @@ namespace Torritix.Magellan.Parser
 						}
 						catch(Exception ex)
 						{
-							WriteToListView(ParserEventArgs.MessageTypes.WARNING, "A looping error occured. Property Name = " +
+							WriteToListView(ParserEventArgs.MessageTypes.Warning, "A looping error occured. Property Name = " +
 								(prop != null ? prop.Name : "") + ",  Value = " + strValue + ex.Message, COLLECTIONPATH);
 						}
 					}
@@ -275,13 +275,13 @@ namespace Torritix.Magellan.Parser
 					m_objArray.StorageGroups.Add(objStorageGrp);
 				}
 
-				WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, 
+				WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Storage Groups section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception exc)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, 
 					"An error occured while parsing the Storage Groups section. " + exc.Message, COLLECTIONPATH);
 			}
 		}
@@ -292,7 +292,7 @@ namespace Torritix.Magellan.Parser
 		private void ParseCelerraSPConfigStorageGroups()
 		{
 			WriteToStatusBar("Parsing Storage Groups section");
-			WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, "Storage Groups section started...", COLLECTIONPATH);
+			WriteToListView(ParserEventArgs.MessageTypes.Information, "Storage Groups section started...", COLLECTIONPATH);
 
 			try
 			{
@@ -381,7 +381,7 @@ namespace Torritix.Magellan.Parser
 						}
 						catch(Exception ex)
 						{
-							WriteToListView(ParserEventArgs.MessageTypes.WARNING, "A looping error occured. Property Name = " +
+							WriteToListView(ParserEventArgs.MessageTypes.Warning, "A looping error occured. Property Name = " +
 								(prop != null ? prop.Name : "") + ",  Value = " + strValue + ex.Message, COLLECTIONPATH);
 						}
 					}
@@ -389,13 +389,13 @@ namespace Torritix.Magellan.Parser
 					m_objCelerra.StorageGroups.Add(objStorageGrp);
 				}
 
-				WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, 
+				WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Storage Groups section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception exc)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, 
 					"An error occured while parsing the Storage Groups section. " + exc.Message, COLLECTIONPATH);
 			}
 		}
@@ -410,7 +410,7 @@ namespace Torritix.Magellan.Parser
 
 			try
 			{
-				WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, "Snap Views section started...", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Information, "Snap Views section started...", COLLECTIONPATH);
 
 				PropertyInfo					prop			= null;
 				string							strValue		= "Unknown";
@@ -609,13 +609,13 @@ namespace Torritix.Magellan.Parser
 					}
 				}
 				
-				WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, 
+				WriteToListView(ParserEventArgs.MessageTypes.Information, 
 					"Snap Views section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception exc)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, 
 					"An error occured while parsing the Snap Views section. " + exc.Message, COLLECTIONPATH);
 			}
 		}
@@ -629,7 +629,7 @@ namespace Torritix.Magellan.Parser
 			WriteToStatusBar("Parsing Clone info");
 			try
 			{
-				WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, "Parsing Clone info started..", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing Clone info started..", COLLECTIONPATH);
 				PropertyInfo prop = null;
 				string strValue = "Unknown";
 				ArrayList alMatchingList = new ArrayList();
@@ -713,12 +713,12 @@ namespace Torritix.Magellan.Parser
 					}
 				}
 
-				WriteToListView(ParserEventArgs.MessageTypes.MESSAGE, "Cloneinfo section parsed successfully.", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Information, "Cloneinfo section parsed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception exc)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, 
 					"An error occured while parsing the CloneInfo section. " + exc.Message, COLLECTIONPATH);
 			}
 		}

@@ -22,7 +22,7 @@ namespace Torritix.Magellan.Parser
             try
             {
                 WriteToStatusBar("Parsing INI File for Client Profile...");
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing INI file for Client Profile...", COLLECTIONPATH);
 
                 // The position of each entry is its meaning: index 0 goes to Name, 1 to Address1
@@ -241,7 +241,7 @@ namespace Torritix.Magellan.Parser
                 // This runs even after an error, so the log always ends with "complete".
                 WriteToStatusBar("Parsing Collect INI complete");
 
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing Collect INI complete.", COLLECTIONPATH);
             }
         }
@@ -305,7 +305,7 @@ namespace Torritix.Magellan.Parser
                 // completion messages.
                 WriteToStatusBar("Parsing Lasso XML file for Client Profile...");
 
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing Lasso XML file for Client Profile...", COLLECTIONPATH);
             }
             catch (System.Exception ex)
@@ -317,7 +317,7 @@ namespace Torritix.Magellan.Parser
             {
                 WriteToStatusBar("Parsing Lasso XML complete");
 
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing Lasso XML complete.", COLLECTIONPATH);
             }
         }
@@ -487,7 +487,7 @@ namespace Torritix.Magellan.Parser
             try
             {
                 WriteToStatusBar("Parsing Resume File for Enclosure ServiceTags...");
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing Resume file for Enclosure ServiceTags...", COLLECTIONPATH);
                 
                 // Fills ServiceTag, RENRILIOSerialNumber and AssemblyName for the enclosures of the one
@@ -599,7 +599,7 @@ namespace Torritix.Magellan.Parser
             {
                 WriteToStatusBar("Parsing Resume complete");
 
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing Resume complete.", COLLECTIONPATH);
             }
         }
@@ -720,7 +720,7 @@ namespace Torritix.Magellan.Parser
         {
             WriteToStatusBar("Parsing MetaLUNs section");
 
-            WriteToListView(ParserEventArgs.MessageTypes.Normal,
+            WriteToListView(ParserEventArgs.MessageTypes.Information,
                 "MetaLUNs section started...", COLLECTIONPATH);
 
             try
@@ -841,7 +841,7 @@ namespace Torritix.Magellan.Parser
                     }
                 }
 
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "MetaLUNs section parsed successfully.", COLLECTIONPATH);
 
             }
@@ -864,7 +864,7 @@ namespace Torritix.Magellan.Parser
         private void ParseIPConfig(StringBuilder bldrHost)
         {
             WriteToStatusBar("Parsing IPConfig started...");
-            WriteToListView(ParserEventArgs.MessageTypes.Normal,
+            WriteToListView(ParserEventArgs.MessageTypes.Information,
                 "Parsing IPConfig started...", COLLECTIONPATH);
 
             try
@@ -1051,7 +1051,7 @@ namespace Torritix.Magellan.Parser
             {
                 WriteToStatusBar("Parsing IPConfig complete");
 
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing IPConfig complete.", COLLECTIONPATH);
             }
         }
@@ -1064,7 +1064,7 @@ namespace Torritix.Magellan.Parser
         private void ParseIFConfig(StringBuilder bldrHost)
         {
             WriteToStatusBar("Parsing IFConfig started...");
-            WriteToListView(ParserEventArgs.MessageTypes.Normal,
+            WriteToListView(ParserEventArgs.MessageTypes.Information,
                 "Parsing IFConfig started...", COLLECTIONPATH);
 
             System.Text.RegularExpressions.MatchCollection objMatches = null;
@@ -1165,7 +1165,7 @@ namespace Torritix.Magellan.Parser
             {
                 WriteToStatusBar("Parsing IFConfig complete");
 
-                WriteToListView(ParserEventArgs.MessageTypes.Normal,
+                WriteToListView(ParserEventArgs.MessageTypes.Information,
                     "Parsing IFConfig complete.", COLLECTIONPATH);
             }
         }

@@ -19,12 +19,12 @@ namespace Torritix.Magellan.Parser
 					if ((m_objHost != null)) {
 						WriteToStatusBar(("Parsing WinMSD for host " 
 										+ (m_objHost.ServerName + "...")));
-						WriteToListView(ParserEventArgs.MessageTypes.Message, ("Parsing WinMSD for host " 
+						WriteToListView(ParserEventArgs.MessageTypes.Information, ("Parsing WinMSD for host " 
 										+ (m_objHost.ServerName + "...")), COLLECTIONPATH);
 					}
 					else {
 						WriteToStatusBar("Parsing WinMSD for host unknown ...");
-						WriteToListView(ParserEventArgs.MessageTypes.Message, "Parsing WinMSD for host unknown ...", COLLECTIONPATH);
+						WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing WinMSD for host unknown ...", COLLECTIONPATH);
 					}
 					XmlNode xNode = m_xmlHostDefs.SelectSingleNode("/root/section[@name=\'WinMSD\']");
 					ArrayList alMatches = new ArrayList();
@@ -134,7 +134,7 @@ namespace Torritix.Magellan.Parser
 			finally {
 				// The finally block reports completion even after an error or empty input.
 				WriteToStatusBar("Parsing WinMSD complete");
-				WriteToListView(ParserEventArgs.MessageTypes.Message,
+				WriteToListView(ParserEventArgs.MessageTypes.Information,
 					("Parsing WinMSD complete for " 
 					+ ((m_objHost != null ? m_objHost.ServerName : "unknown") + ".")), COLLECTIONPATH);
 			}
@@ -192,7 +192,7 @@ namespace Torritix.Magellan.Parser
 			}
 			finally {
 				WriteToStatusBar("Parsing Diskpart_Vols complete");
-				WriteToListView(ParserEventArgs.MessageTypes.Message,
+				WriteToListView(ParserEventArgs.MessageTypes.Information,
 					("Parsing Diskpart_Vols complete for " 
 					+ ((m_objHost != null ? m_objHost.ServerName : "unknown") + ".")), COLLECTIONPATH);
 			}
@@ -208,7 +208,7 @@ namespace Torritix.Magellan.Parser
 				if ((bldrCluster.Length != 0)) {
 					WriteToStatusBar(("Parsing Cluster Info for host " 
 									+ (m_objHost.ServerName + "...")));
-					WriteToListView(ParserEventArgs.MessageTypes.Message, ("Parsing Cluster Info for host " 
+					WriteToListView(ParserEventArgs.MessageTypes.Information, ("Parsing Cluster Info for host " 
 									+ (m_objHost.ServerName + "...")), COLLECTIONPATH);
 					XmlNode xClusterNode = m_xmlHostDefs.SelectSingleNode("/root/section[@name=\'Clusteredhosts\']");
 					// The full cluster text is stored in m_bldrEntireFile before any
@@ -295,7 +295,7 @@ namespace Torritix.Magellan.Parser
 			}
 			finally {
 				WriteToStatusBar("Parsing Cluster Info complete");
-				WriteToListView(ParserEventArgs.MessageTypes.Message, "Parsing Cluster Info complete.", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing Cluster Info complete.", COLLECTIONPATH);
 			}
 		}
 		private void ParseClusterNodeInfo(System.Text.StringBuilder bldrNodeInfo, System.Xml.XmlNode xNode)
@@ -543,7 +543,7 @@ namespace Torritix.Magellan.Parser
 				if ((bldrDiskKeyInfo.Length != 0)) {
 					WriteToStatusBar(("Parsing Disk key info for host " 
 									+ (m_objHost.ServerName + "...")));
-					WriteToListView(ParserEventArgs.MessageTypes.Message, ("Parsing Disk key Info for host " 
+					WriteToListView(ParserEventArgs.MessageTypes.Information, ("Parsing Disk key Info for host " 
 									+ (m_objHost.ServerName + "...")), COLLECTIONPATH);
 					XmlNode xDiskNode = m_xmlHostDefs.SelectSingleNode("/root/section[@name=\'DiskKey\']");
 					ArrayList alMatches = new ArrayList();
@@ -602,7 +602,7 @@ namespace Torritix.Magellan.Parser
 			}
 			finally {
 				WriteToStatusBar("Parsing disk key Info complete");
-				WriteToListView(ParserEventArgs.MessageTypes.Message, "Parsing disk key Info complete.", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing disk key Info complete.", COLLECTIONPATH);
 			}
 		}
 		private void ParseClusterResources(System.Text.StringBuilder bldrClusterResources)
@@ -614,7 +614,7 @@ namespace Torritix.Magellan.Parser
 				if ((bldrClusterResources.Length != 0)) {
 					WriteToStatusBar(("Parsing Cluster Resources info for host " 
 									+ (m_objHost.ServerName + "...")));
-					WriteToListView(ParserEventArgs.MessageTypes.Message, ("Parsing Cluster Resources Info for host " 
+					WriteToListView(ParserEventArgs.MessageTypes.Information, ("Parsing Cluster Resources Info for host " 
 									+ (m_objHost.ServerName + "...")), COLLECTIONPATH);
 					
 					Regex resReg;
@@ -653,7 +653,7 @@ namespace Torritix.Magellan.Parser
 			}
 			finally {
 				WriteToStatusBar("Parsing Cluster resources info complete");
-				WriteToListView(ParserEventArgs.MessageTypes.Message, "Parsing Cluster resources complete.", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing Cluster resources complete.", COLLECTIONPATH);
 			}
 		}
 	}

@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 using ICSharpCode.SharpZipLib.Zip;
 
 using Torritix.Magellan.SANParserInterface;
-using Torritix.Magellan.SANParserInterface.ParserEventArgs;
+using static Torritix.Magellan.SANParserInterface.ParserEventArgs;
 
 namespace Torritix.Magellan.Parser
 {

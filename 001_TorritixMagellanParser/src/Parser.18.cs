@@ -67,7 +67,7 @@ namespace Torritix.Magellan.Parser
                 }
                 catch (Exception ex)
                 {
-                    WriteToListView(ParserEventArgs.MessageTypes.Failure, ex.Message, COLLECTIONPATH);
+                    WriteToListView(ParserEventArgs.MessageTypes.Error, ex.Message, COLLECTIONPATH);
                 }
             }
             catch (Exception e)
@@ -123,7 +123,7 @@ namespace Torritix.Magellan.Parser
                 }
                 catch (Exception ex)
                 {
-                    WriteToListView(ParserEventArgs.MessageTypes.Failure, ex.Message, COLLECTIONPATH);
+                    WriteToListView(ParserEventArgs.MessageTypes.Error, ex.Message, COLLECTIONPATH);
                 }
             }
             catch (Exception e)
@@ -177,7 +177,7 @@ namespace Torritix.Magellan.Parser
                 }
                 catch (Exception ex)
                 {
-                    WriteToListView(ParserEventArgs.MessageTypes.Failure, ex.Message, COLLECTIONPATH);
+                    WriteToListView(ParserEventArgs.MessageTypes.Error, ex.Message, COLLECTIONPATH);
                 }
             }
             catch (Exception e)
@@ -235,7 +235,7 @@ namespace Torritix.Magellan.Parser
                 }
                 catch (Exception ex)
                 {
-                    WriteToListView(ParserEventArgs.MessageTypes.Failure, ex.Message, COLLECTIONPATH);
+                    WriteToListView(ParserEventArgs.MessageTypes.Error, ex.Message, COLLECTIONPATH);
                 }
             }
             catch (Exception e)
@@ -807,7 +807,7 @@ namespace Torritix.Magellan.Parser
                 }
                 catch (Exception e)
                 {
-                    WriteToListView(ParserEventArgs.MessageTypes.Failure, e.Message, COLLECTIONPATH);
+                    WriteToListView(ParserEventArgs.MessageTypes.Error, e.Message, COLLECTIONPATH);
                 }
             }
             catch (Exception e)

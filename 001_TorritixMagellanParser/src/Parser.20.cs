@@ -113,7 +113,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -144,7 +144,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -175,7 +175,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -205,7 +205,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -233,7 +233,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -461,7 +461,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the cisco definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the cisco definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -491,7 +491,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -551,7 +551,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -575,7 +575,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }
@@ -599,7 +599,7 @@ namespace Torritix.Magellan.Parser
             catch (Exception exception)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.Exception, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the definitions file. " + exception.Message, COLLECTIONPATH);
 
             }
         }

@@ -2,13 +2,7 @@ using System;
 using System.Xml;
 using System.Data.SqlClient;
 using Torritix.Magellan.SANParserInterface;
-using Torritix.Magellan.Parser.NetworkDevice;
 using ICSharpCode.SharpZipLib.Zip;
-using Torritix.Magellan.Parser.Components;
-using Torritix.Magellan.Parser.EnclosureRules;
-using Torritix.Magellan.Parser.RAIDArray;
-using Torritix.Magellan.SANParserInterface.PowerEdgeFX;
-using Torritix.Magellan.Parser.PowerEdgeFX;
 using Torritix.Magellan.Parser.WirelessControllers;
 
 namespace Torritix.Magellan.Parser
@@ -24,7 +18,7 @@ namespace Torritix.Magellan.Parser
         /// </summary>
         private void ParsePowerEdge_FX2()
         {
-            this.WriteToListView(ParserEventArgs.MessageTypes.Message, "Torritix PowerEdge Stomp Chassis parsing started.", COLLECTIONPATH);
+            this.WriteToListView(ParserEventArgs.MessageTypes.Information, "Torritix PowerEdge Stomp Chassis parsing started.", COLLECTIONPATH);
 
             PowerEdgeFXDTO oPowerEdgeFXDTO;
 
@@ -50,11 +44,11 @@ namespace Torritix.Magellan.Parser
                 // one collection produce several messages.
                 if (status)
                 {
-                    this.WriteToListView(ParserEventArgs.MessageTypes.Message, "Torritix PowerEdge Stomp Chassis parsing completed successfully.", COLLECTIONPATH);
+                    this.WriteToListView(ParserEventArgs.MessageTypes.Information, "Torritix PowerEdge Stomp Chassis parsing completed successfully.", COLLECTIONPATH);
                 }
                 else
                 {
-                    this.WriteToListView(ParserEventArgs.MessageTypes.Message, "Torritix PowerEdge Stomp parsing completed with errors.", COLLECTIONPATH);
+                    this.WriteToListView(ParserEventArgs.MessageTypes.Information, "Torritix PowerEdge Stomp parsing completed with errors.", COLLECTIONPATH);
                 }
             }
         }
@@ -64,7 +58,7 @@ namespace Torritix.Magellan.Parser
         #region ParseVCenter
         private void ParseVCenter(XmlDocument m_vCenterFileContent)
         {
-            this.WriteToListView(ParserEventArgs.MessageTypes.Message, "vCenter Parsing started.", COLLECTIONPATH);
+            this.WriteToListView(ParserEventArgs.MessageTypes.Information, "vCenter Parsing started.", COLLECTIONPATH);
             Torritix.Magellan.Parser.Host.vCenterParser vCenterParser = new Torritix.Magellan.Parser.Host.vCenterParser();
             Torritix.Magellan.SANParserInterface.vCenterDTO objvCenter = null;
             
@@ -76,9 +70,9 @@ namespace Torritix.Magellan.Parser
                 m_objSAN.MgmtandMonitoringSoftware.vCenterCollection.Add(objvCenter);
             }
             if (status)
-                this.WriteToListView(ParserEventArgs.MessageTypes.Message, "vCenter parsing completed successfully.", COLLECTIONPATH);
+                this.WriteToListView(ParserEventArgs.MessageTypes.Information, "vCenter parsing completed successfully.", COLLECTIONPATH);
             else
-                this.WriteToListView(ParserEventArgs.MessageTypes.Message, "vCenter parsing completed with errors.", COLLECTIONPATH);
+                this.WriteToListView(ParserEventArgs.MessageTypes.Information, "vCenter parsing completed with errors.", COLLECTIONPATH);
         }
         #endregion
 
@@ -86,7 +80,7 @@ namespace Torritix.Magellan.Parser
 
         private void ParseWirelessController(XmlDocument wirelessControllerXmlContent, string wirelessControllerTxtContent)
         {
-            this.WriteToListView(ParserEventArgs.MessageTypes.Message, "Wireless Controller Parsing started.", COLLECTIONPATH);
+            this.WriteToListView(ParserEventArgs.MessageTypes.Information, "Wireless Controller Parsing started.", COLLECTIONPATH);
             WirelessControllerParser wirelessControllerParser = new WirelessControllerParser();
             Torritix.Magellan.SANParserInterface.WirelessControllerDTO objWirelessControllerDTO = null;
 
@@ -98,17 +92,17 @@ namespace Torritix.Magellan.Parser
             if (!objWirelessControllerDTO.ControllerProperties.IPAddress.Equals(String.Empty))
             {
                 m_objSAN.WirelessControllerCollection.Add(objWirelessControllerDTO);
-                this.WriteToListView(ParserEventArgs.MessageTypes.Message, "Wireless Controller parsing completed successfully.", COLLECTIONPATH);
+                this.WriteToListView(ParserEventArgs.MessageTypes.Information, "Wireless Controller parsing completed successfully.", COLLECTIONPATH);
             }
             else
-                this.WriteToListView(ParserEventArgs.MessageTypes.Message, "Wireless Controller parsing failed.", COLLECTIONPATH);
+                this.WriteToListView(ParserEventArgs.MessageTypes.Information, "Wireless Controller parsing failed.", COLLECTIONPATH);
         }
         #endregion
 
         #region ParseSCVMM
         private void ParseSCVMM(string content)
         {
-            this.WriteToListView(ParserEventArgs.MessageTypes.Message, "SCVMM Parsing started.", COLLECTIONPATH);
+            this.WriteToListView(ParserEventArgs.MessageTypes.Information, "SCVMM Parsing started.", COLLECTIONPATH);
 
             SCVMM scvmmParser = new SCVMM();
             Torritix.Magellan.SANParserInterface.SCVMMDTO objSCVMM = new Torritix.Magellan.SANParserInterface.SCVMMDTO();
@@ -124,9 +118,9 @@ namespace Torritix.Magellan.Parser
             }
             
             if (status)
-                this.WriteToListView(ParserEventArgs.MessageTypes.Message, "SCVMM parsing completed successfully.", COLLECTIONPATH);
+                this.WriteToListView(ParserEventArgs.MessageTypes.Information, "SCVMM parsing completed successfully.", COLLECTIONPATH);
             else
-                this.WriteToListView(ParserEventArgs.MessageTypes.Message, "SCVMM parsing completed with errors.", COLLECTIONPATH);
+                this.WriteToListView(ParserEventArgs.MessageTypes.Information, "SCVMM parsing completed with errors.", COLLECTIONPATH);
         }
         #endregion
         #endregion

@@ -53,7 +53,7 @@ namespace Torritix.Magellan.Parser
         /// </summary>
         private void ParseCiscoFC()
         {
-            WriteToListView(ParserEventArgs.MessageTypes.Message, "Cisco FC Switch parsing started.", COLLECTIONPATH);
+            WriteToListView(ParserEventArgs.MessageTypes.Information, "Cisco FC Switch parsing started.", COLLECTIONPATH);
             try
             {
                 CiscoDTO objCiscoDTO = new CiscoDTO();
@@ -68,7 +68,7 @@ namespace Torritix.Magellan.Parser
                     // The DTO is added only on success, so a failed parse leaves no partial Cisco
                     // entry in the model.
                     m_objSAN.CiscoCollection.Add(objCiscoDTO);
-                    WriteToListView(ParserEventArgs.MessageTypes.Message, "Cisco FC Switch parsing completed successfully.", COLLECTIONPATH);
+                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Cisco FC Switch parsing completed successfully.", COLLECTIONPATH);
                     // Returning here skips the failure message below, which is reached only when
                     // parsing did not succeed.
                     return;
@@ -78,7 +78,7 @@ namespace Torritix.Magellan.Parser
             {
                 DebugLogger.WriteToLog("Cisco FC switch parsing failed. " + ex.Message);
             }
-            WriteToListView(ParserEventArgs.MessageTypes.Message, "Cisco FC Switch parsing failed.", COLLECTIONPATH);
+            WriteToListView(ParserEventArgs.MessageTypes.Information, "Cisco FC Switch parsing failed.", COLLECTIONPATH);
         }
 
         //added to set the status of parsing xsl"Status" attribute value of any definition file 
@@ -98,7 +98,7 @@ namespace Torritix.Magellan.Parser
                         if (attribute.Name.ToLower() == "status")
                         {
                             //write to the parse status box
-                            WriteToListView(ParserEventArgs.MessageTypes.Message, attribute.Value, COLLECTIONPATH);
+                            WriteToListView(ParserEventArgs.MessageTypes.Information, attribute.Value, COLLECTIONPATH);
                         }
                     }
                 }
@@ -121,7 +121,7 @@ namespace Torritix.Magellan.Parser
                         if (attribute.Name.ToLower() == "status")
                         {
                             //write to the parse status box
-                            WriteToListView(ParserEventArgs.MessageTypes.Message, attribute.Value, COLLECTIONPATH);
+                            WriteToListView(ParserEventArgs.MessageTypes.Information, attribute.Value, COLLECTIONPATH);
                         }
                     }
                 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torritix.Magellan.SANParserInterface;
 using System.Text.RegularExpressions;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 
 namespace Torritix.Magellan.Parser
 {

@@ -264,7 +264,7 @@ namespace Torritix.Magellan.Parser
                                 }
                                 catch (Exception exp)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the prom info file " + exp.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the prom info file " + exp.Message, COLLECTIONPATH);
                                 }
 
                             }
@@ -273,7 +273,7 @@ namespace Torritix.Magellan.Parser
                         }
                         catch (Exception expx)
                         {
-                            WriteToListView(ParserEventArgs.MessageTypes.PARSERWARNING, "An error occured while parsing the array with serial number " + objZipArray.ZipArrayID + ".  " + expx.Message, COLLECTIONPATH);
+                            WriteToListView(ParserEventArgs.MessageTypes.Warning, "An error occured while parsing the array with serial number " + objZipArray.ZipArrayID + ".  " + expx.Message, COLLECTIONPATH);
                         }// end of try catch for each array
                     }
                 }
@@ -422,7 +422,7 @@ namespace Torritix.Magellan.Parser
                             }
                             catch (Exception expx)
                             {
-                                WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing a host.  " + expx.Message, COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing a host.  " + expx.Message, COLLECTIONPATH);
                             }//end of try catch for each host
                         }//end of foreach Host
 
@@ -537,7 +537,7 @@ namespace Torritix.Magellan.Parser
                             }
                             catch (Exception exp)
                             {
-                                WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the service tag file for the host located at IP " + ((ZipServiceTag)m_oUnzipper.ServiceTags[intTagCtr]).IPAddress + ".  " + exp.Message, COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the service tag file for the host located at IP " + ((ZipServiceTag)m_oUnzipper.ServiceTags[intTagCtr]).IPAddress + ".  " + exp.Message, COLLECTIONPATH);
                             }
                         }
                     }
@@ -555,7 +555,7 @@ namespace Torritix.Magellan.Parser
                             }
                             catch (Exception exp)
                             {
-                                WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the Resume file " + exp.Message, COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Resume file " + exp.Message, COLLECTIONPATH);
                             }
                         }
                     }
@@ -588,13 +588,13 @@ namespace Torritix.Magellan.Parser
                             }
                             catch (Exception exp)
                             {
-                                WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing a switch.  " + exp.Message, COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing a switch.  " + exp.Message, COLLECTIONPATH);
                             }
                         }
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing a switch.  " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing a switch.  " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -616,7 +616,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing a tape library.  " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing a tape library.  " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -638,7 +638,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing a tape library of type 2k/4k.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing a tape library of type 2k/4k.. " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -661,7 +661,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing md3000 version 2 collection.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing md3000 version 2 collection.. " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -680,7 +680,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing md3000 version 2 collection.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing md3000 version 2 collection.. " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -851,7 +851,7 @@ namespace Torritix.Magellan.Parser
                                 }
                                 catch (Exception exp)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the prom info file " + exp.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the prom info file " + exp.Message, COLLECTIONPATH);
                                 }
 
                             }
@@ -860,7 +860,7 @@ namespace Torritix.Magellan.Parser
                         }
                         catch (Exception expx)
                         {
-                            WriteToListView(ParserEventArgs.MessageTypes.PARSERWARNING, "An error occured while parsing the array with serial number " + objZipCelerra.ZipArrayID + ".  " + expx.Message, COLLECTIONPATH);
+                            WriteToListView(ParserEventArgs.MessageTypes.Warning, "An error occured while parsing the array with serial number " + objZipCelerra.ZipArrayID + ".  " + expx.Message, COLLECTIONPATH);
                         }// end of try catch for each array
                     }
                 }
@@ -953,7 +953,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception expx)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing non RENRILIO host collection.. " + expx.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing non RENRILIO host collection.. " + expx.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -978,7 +978,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing Equallogic collection.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing Equallogic collection.. " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1012,7 +1012,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception expx)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing NAS collection.. " + expx.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing NAS collection.. " + expx.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1033,7 +1033,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing Chassis collection.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing Chassis collection.. " + exp.Message, COLLECTIONPATH);
                     }
 
                 }
@@ -1050,7 +1050,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing Chassis collection.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing Chassis collection.. " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1066,7 +1066,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing PowerEdge FX2/FX2s Chassis collection.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing PowerEdge FX2/FX2s Chassis collection.. " + exp.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1107,7 +1107,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception exp)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing a tape library of type 2k/4k.. " + exp.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing a tape library of type 2k/4k.. " + exp.Message, COLLECTIONPATH);
                     }
                 }
                 if (m_oUnzipper.GalnorenStorageArrays.Count > 0)
@@ -1125,7 +1125,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception expx)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the galnoren file.  " + expx.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the galnoren file.  " + expx.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1153,7 +1153,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception ex)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the VMWAre HIT Kit file.  " + ex.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the VMWAre HIT Kit file.  " + ex.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1170,7 +1170,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception ex)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the vCenter file.  " + ex.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the vCenter file.  " + ex.Message, COLLECTIONPATH);
                     }
                 }
             
@@ -1192,7 +1192,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception ex)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the Wireless Controller file.  " + ex.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Wireless Controller file.  " + ex.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1212,7 +1212,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception ex)
                     {                        
-                        WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the SCVMM.  " + ex.Message, COLLECTIONPATH);
+                        WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the SCVMM.  " + ex.Message, COLLECTIONPATH);
                     }
                 }
 
@@ -1239,14 +1239,14 @@ namespace Torritix.Magellan.Parser
                 }
                 catch (Exception ex)
                 {
-                    WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured while parsing the collect.ini file.  " + ex.Message, COLLECTIONPATH);
+                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the collect.ini file.  " + ex.Message, COLLECTIONPATH);
                 }
 
             }
             catch (Exception expx)
             {
                 WriteToStatusBar("Error occured");
-                WriteToListView(ParserEventArgs.MessageTypes.PARSERERROR, "An error occured in the ZipController method. " + expx.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured in the ZipController method. " + expx.Message, COLLECTIONPATH);
             }
             finally
             {
@@ -1255,7 +1255,7 @@ namespace Torritix.Magellan.Parser
                 // caller can resume before those steps have finished.
                 this.ResetProgress();
                 WriteToStatusBar("Zip decompression complete");
-                WriteToListView(ParserEventArgs.MessageTypes.PARSERMESSAGE, "Zip decompression complete.", COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Information, "Zip decompression complete.", COLLECTIONPATH);
                 if (resetEvent != null)
                 {
                     resetEvent.Set();

@@ -11,19 +11,9 @@ using Torritix.Magellan.SANParserInterface;
 
 namespace Torritix.Magellan.Parser 
 { 
-	public class Parser : IParser 
+	public partial class Parser : IParser 
 	{ 
 		#region Data Members 
-		private SANDTO m_objSAN; 
-		private ArrayDTO m_objArray; 
-		private CelerraDTO m_objCelerra;
-		private XmlDocument m_xmlGetAllDefs;
-		private StringBuilder m_bldrEntireFile; 
-		private FileType m_enumCurrentFile;
-		private Hashtable m_hashDisksLuns; 
-		private Unzipper m_oUnzipper; 
-		private StringBuilder m_bldrLogFile; 
-		public string COLLECTIONPATH; 
 		#endregion 
 
 		#region Internal Methods 
@@ -156,7 +146,7 @@ namespace Torritix.Magellan.Parser
 											} 
 											catch (Exception ex2) 
 											{ 
-												WriteToListView(ParserEventArgs.MessageTypes.WARNING, "A looping error occured. Property Name = " + obj.Name + ",  Value = " + value + ex2.Message, COLLECTIONPATH); 
+												WriteToListView(ParserEventArgs.MessageTypes.Warning, "A looping error occured. Property Name = " + obj.Name + ",  Value = " + value + ex2.Message, COLLECTIONPATH); 
 											} 
 										} 
 
@@ -356,7 +346,7 @@ namespace Torritix.Magellan.Parser
 			catch (Exception ex) 
 			{ 
 				WriteToStatusBar("Error occured"); 
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Celerra HBA section. " + ex.Message, COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Celerra HBA section. " + ex.Message, COLLECTIONPATH);
 			} 
 		} 
 
@@ -451,7 +441,7 @@ namespace Torritix.Magellan.Parser
 			catch (Exception ex) 
 			{ 
 				WriteToStatusBar("Error occured"); 
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Storage Processor section. " + ex.Message, COLLECTIONPATH); 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Storage Processor section. " + ex.Message, COLLECTIONPATH); 
 			} 
 		} 
 
@@ -518,7 +508,7 @@ namespace Torritix.Magellan.Parser
 			catch (Exception ex) 
 			{ 
 				WriteToStatusBar("Error occured"); 
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Storage Processor section. " + ex.Message, COLLECTIONPATH); 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Storage Processor section. " + ex.Message, COLLECTIONPATH); 
 			} 
 		} 
 
@@ -582,7 +572,7 @@ namespace Torritix.Magellan.Parser
 			catch (Exception ex) 
 			{ 
 				WriteToStatusBar("Error occured"); 
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Cache section. " + ex.Message, COLLECTIONPATH); 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Cache section. " + ex.Message, COLLECTIONPATH); 
 			} 
 		} 
 
@@ -642,7 +632,7 @@ namespace Torritix.Magellan.Parser
 			catch (Exception ex) 
 			{ 
 				WriteToStatusBar("Error occured"); 
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Celerra Cache section. " + ex.Message, COLLECTIONPATH); 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Celerra Cache section. " + ex.Message, COLLECTIONPATH); 
 			} 
 		} 
 
@@ -738,7 +728,7 @@ namespace Torritix.Magellan.Parser
 						} 
 						catch (Exception ex2) 
 						{ 
-							WriteToListView(ParserEventArgs.MessageTypes.WARNING, "A looping error occured. Property Name = " + obj.Name + ",  Value = " + value + ex2.Message, COLLECTIONPATH); 
+							WriteToListView(ParserEventArgs.MessageTypes.Warning, "A looping error occured. Property Name = " + obj.Name + ",  Value = " + value + ex2.Message, COLLECTIONPATH); 
 						} 
 					} 
 					m_objArray.Disks.Add(tempObjDisk); 
@@ -753,7 +743,7 @@ namespace Torritix.Magellan.Parser
 			catch(Exception ex) 
 			{ 
 				WriteToStatusBar("Error occured"); 
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Disk section. " + ex.Message, COLLECTIONPATH); 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Disk section. " + ex.Message, COLLECTIONPATH); 
 			} 
 		} 
 
@@ -840,7 +830,7 @@ namespace Torritix.Magellan.Parser
 						} 
 						catch (Exception ex2) 
 						{ 
-							WriteToListView(ParserEventArgs.MessageTypes.WARNING, "A looping error occured. Property Name = " + obj.Name + ",  Value = " + value + ex2.Message, COLLECTIONPATH); 
+							WriteToListView(ParserEventArgs.MessageTypes.Warning, "A looping error occured. Property Name = " + obj.Name + ",  Value = " + value + ex2.Message, COLLECTIONPATH); 
 						} 
 					} 
 					m_objCelerra.Disks.Add(tempObjDisk); 
@@ -855,7 +845,7 @@ namespace Torritix.Magellan.Parser
 			catch(Exception ex) 
 			{ 
 				WriteToStatusBar("Error occured"); 
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Celerra Disk section. " + ex.Message, COLLECTIONPATH); 
+				WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Celerra Disk section. " + ex.Message, COLLECTIONPATH); 
 			} 
 		} 
 

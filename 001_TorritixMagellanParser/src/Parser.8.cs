@@ -315,7 +315,7 @@ namespace Torritix.Magellan.Parser
 					}
 
 				}
-				this.WriteToListView(ParserEventArgs.MessageTypes.Debug, "Association of Disks to LUNs processed successfully.", COLLECTIONPATH);
+				this.WriteToListView(ParserEventArgs.MessageTypes.Trace, "Association of Disks to LUNs processed successfully.", COLLECTIONPATH);
 			}
 			catch(Exception ex)
 			{
@@ -738,7 +738,7 @@ namespace Torritix.Magellan.Parser
 					m_objArray.StorageGroups.Add(objStorageGroup);
 				}
 
-				WriteToListView(ParserEventArgs.MessageTypes.Debug, "Storage Groups section parsed successfully.", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Trace, "Storage Groups section parsed successfully.", COLLECTIONPATH);
 
 			}
 			catch(Exception ex)
@@ -854,7 +854,7 @@ namespace Torritix.Magellan.Parser
 					m_objCelerra.StorageGroups.Add(objStorageGroup);
 				}
 
-				WriteToListView(ParserEventArgs.MessageTypes.Debug, "Celerra Storage Groups section parsed successfully.", COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Trace, "Celerra Storage Groups section parsed successfully.", COLLECTIONPATH);
 
 			}
 			catch(Exception ex)

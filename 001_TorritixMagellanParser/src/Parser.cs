@@ -640,7 +640,7 @@ namespace Torritix.Magellan.Parser
 
             // The Complete action is excluded from the log because it carries no message of its
             // own; every other message that reaches the form is also appended to Parser.log.
-            if (message != null && action != ParserEventArgs.FormAction.Complete) WriteToLog(message);
+            if (message != null && action != ParserEventArgs.FormAction.ParsingComplete) WriteToLog(message);
 
         }
 
@@ -653,7 +653,7 @@ namespace Torritix.Magellan.Parser
         private void ResetProgress()
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.Reset);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.ResetProgress);
 
         }
 
@@ -668,7 +668,7 @@ namespace Torritix.Magellan.Parser
         private void UpdateProgress()
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.Update);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.UpdateProgress);
 
         }
 
@@ -683,7 +683,7 @@ namespace Torritix.Magellan.Parser
         private void SetProgressMaximum(int progressMaximum)
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.Maximum, progressMaximum);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.SetProgressMaximum, progressMaximum);
 
         }
 
@@ -698,7 +698,7 @@ namespace Torritix.Magellan.Parser
         private void WriteToListView(ParserEventArgs.MessageTypes messageType, string message, string source)
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.ListView, messageType, message, source);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.WriteToListView, messageType, message, source);
 
         }
 
@@ -713,7 +713,7 @@ namespace Torritix.Magellan.Parser
         private void WriteToStatusBar(string message)
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.StatusBar, message);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.WriteToStatusBar, message);
 
         }
 
@@ -730,7 +730,7 @@ namespace Torritix.Magellan.Parser
         private void SetButtonState(bool isEnabled)
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.SetButton, isEnabled);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.SetButtonState, isEnabled);
 
         }
 
@@ -743,7 +743,7 @@ namespace Torritix.Magellan.Parser
         private void ParsingComplete(SANDTO san)
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.Complete, san);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.ParsingComplete, san);
 
         }
 
@@ -758,7 +758,7 @@ namespace Torritix.Magellan.Parser
         private void ShowMessageBox(string message)
         {
 
-            this.OnUpdateProgress(ParserEventArgs.FormAction.MessageBox, message);
+            this.OnUpdateProgress(ParserEventArgs.FormAction.ShowMessageBox, message);
 
         }
 
@@ -852,7 +852,7 @@ namespace Torritix.Magellan.Parser
                     }
                     catch (Exception wex)
                     {
-                        WriteToListView(ParserEventArgs.MessageTypes.Fatal_Error, wex.Message, strFilePath);
+                        WriteToListView(ParserEventArgs.MessageTypes.FatalError, wex.Message, strFilePath);
                         ResetProgress();
                     }
 

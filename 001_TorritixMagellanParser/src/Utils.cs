@@ -39,7 +39,7 @@ namespace Torritix.Magellan.Parser
             }
         }
 
-        public static void SetDTOValue(string propertyName, string value, IDTOObject dto)
+        public static void SetDTOValue<T>(string propertyName, string value, T dto) where T : IDTOObject
         {
             PropertyInfo prop = null;
             prop = dto.GetType().GetProperty(propertyName);
@@ -750,7 +750,7 @@ namespace Torritix.Magellan.Parser
         /// <param name="rowPattern"></param>
         /// <returns></returns>
         public static DataTable ExtractTableData(string content, string rowPattern,
-            string key, string[] columnNames)
+            string key, params string[] columnNames)
         {
             // split index - 0
 
@@ -769,7 +769,7 @@ namespace Torritix.Magellan.Parser
         /// <param name="splitIndex"></param>
         /// <returns></returns>
         public static DataTable ExtractTableData(string content, string rowPattern,
-            int splitIndex, string key, string[] columnNames)
+            int splitIndex, string key, params string[] columnNames)
         {
             DataTable dtFinal = ExtractTableData(content, rowPattern, splitIndex, key, columnNames, null);
 
@@ -785,9 +785,9 @@ namespace Torritix.Magellan.Parser
         /// <param name="splitIndex"></param>
         /// <returns></returns>
         public static DataTable ExtractTableData(string content, string rowPattern,
-            int splitIndex, string key)
+            int splitIndex, string key = "")
         {
-            DataTable dtFinal = ExtractTableData(content, rowPattern, splitIndex, key, null, null);
+            DataTable dtFinal = ExtractTableData(content, rowPattern, splitIndex, key, null, (string[])null);
             return dtFinal;
         }
 
@@ -802,7 +802,7 @@ namespace Torritix.Magellan.Parser
         {
             const int splitIndex = 0;
 
-            DataTable dtFinal = Utils.ExtractTableData(content, rowPattern, splitIndex, "", null, null);
+            DataTable dtFinal = Utils.ExtractTableData(content, rowPattern, splitIndex, "", null, (string[])null);
 
             return dtFinal;
         }

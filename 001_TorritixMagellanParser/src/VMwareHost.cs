@@ -752,7 +752,7 @@ namespace Torritix.Magellan.Parser
                                         // These targets are array-side portal addresses, so a
                                         // kernel NIC counts when it shares a subnet with one,
                                         // judged by that NIC's own netmask.
-                                        if (blIsParsed && Parser.Host.IPAddressValidator.IsInSameSubnet(parsedIPAddress, kernelIPAddress, netmask))
+                                        if (blIsParsed && Host.IPAddressValidator.IsInSameSubnet(parsedIPAddress, kernelIPAddress, netmask))
                                         {
                                             kernelNics.Add(kernelIP);
                                         }
@@ -1359,7 +1359,7 @@ namespace Torritix.Magellan.Parser
                 // holder initialises it. That would throw here, be logged, and leave FcHBA unset.
                 if (m_nonRenrilioZipHost.FcHBAInfo.Length > 0)
                 {
-                    Parser.Host.FibreChannelHBAParser oFCHBAParser = new Parser.Host.FibreChannelHBAParser();
+                    Host.FibreChannelHBAParser oFCHBAParser = new Host.FibreChannelHBAParser();
                     oFCHBAParser.ParseFcHBAInformation(m_nonRenrilioZipHost.FcHBAInfo, ref vmwareHostFcHBADTO);
                     ParseDeviceManufacturerInfo(m_xmlNonRenrilioVsphereHostsDefs.DocumentElement.SelectSingleNode("section[@name = 'FCHBA']"), m_nonRenrilioZipHost.ServerStorageInfo, vmwareHostFcHBADTO);
                 }
@@ -1405,7 +1405,7 @@ namespace Torritix.Magellan.Parser
                 VMWareHostFcHBADTO vmwareHostFcHBADTO = new VMWareHostFcHBADTO();
                 if (m_nonRenrilioZipHost.FcHBAInfo.Length > 0)
                 {
-                    Parser.Host.FibreChannelHBAParser oFCHBAParser = new Parser.Host.FibreChannelHBAParser();
+                    Host.FibreChannelHBAParser oFCHBAParser = new Host.FibreChannelHBAParser();
                     oFCHBAParser.ParseFcHBAInformation(m_nonRenrilioZipHost.FcHBAInfo, ref vmwareHostFcHBADTO);
                     ParseDeviceManufacturerInfo(m_xmlNonRenrilioVsphereHostsDefs.DocumentElement.SelectSingleNode("section[@name = 'FCHBA']"), m_nonRenrilioZipHost.ServerStorageInfo, vmwareHostFcHBADTO);
                 }

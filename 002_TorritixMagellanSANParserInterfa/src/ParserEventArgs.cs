@@ -36,7 +36,12 @@ namespace Torritix.Magellan.SANParserInterface
 			FatalError = -1,
 			Error,
 			Warning,
-			Information
+			Information,
+			Success,
+			Details,
+			Trace,
+			Title,
+			Status
 		}
 
 		/// <summary>

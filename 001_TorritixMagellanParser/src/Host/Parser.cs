@@ -1,11 +1,8 @@
 namespace Torritix.Magellan.Parser.Host
 {
     using System.Xml;
-    using MagellanReportParser;
     using System.Windows;
-    using Torritix.Magellan.VCenterBusinessLayer;
     using System;
-    using Torritix.Magellan.Parser.Storage;
 using Torritix.Magellan.SANParserInterface;
     using System.Text.RegularExpressions;
 

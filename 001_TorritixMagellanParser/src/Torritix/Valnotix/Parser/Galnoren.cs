@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
-using Torritix.Valnotix.SANParserInterface;
+using Torritix.Magellan.SANParserInterface;
 using System.Data;
 using System.Xml.XPath;
 using System.IO;
 using System.Collections;
 using System.Diagnostics;
 
-namespace Torritix.Valnotix.Parser
+namespace Torritix.Magellan.Parser
 {
     public class Galnoren
     {

@@ -11,10 +11,10 @@ using System.Xml.Xsl;
 using ICSharpCode.SharpZipLib.Zip;
 
 using System.Windows.Forms;
-using Torritix.Valnotix.SANParserInterface;
+using Torritix.Magellan.SANParserInterface;
 #endregion
 
-namespace Torritix.Valnotix.Parser
+namespace Torritix.Magellan.Parser
 {
 	/// <summary>
 	/// The Parser class that implements the IParser interface
@@ -29,7 +29,7 @@ namespace Torritix.Valnotix.Parser
 		private void parsePoolProvisioning(StringBuilder bldrLocal)
 		{
 			WriteToStatusBar("Parsing PoolProvisioning section");
-			WriteToListView(ParserEventArgs.MessageTypes.INFORM, "PoolProvisioning section started...",COLLECTIONPATH);
+			WriteToListView(ParserEventArgs.MessageTypes.Information, "PoolProvisioning section started...",COLLECTIONPATH);
 			try
 			{
 				//convert data to xml data format
@@ -242,7 +242,7 @@ namespace Torritix.Valnotix.Parser
 								// myPropertyInfo still holds the last property that was looked up,
 								// possibly from an earlier node, so the reported name may not
 								// belong to the failing element.
-								WriteToListView(ParserEventArgs.MessageTypes.WARNING , "A looping error occured. Property Name = " + (myPropertyInfo != null ? myPropertyInfo.Name : "") + ex_no_node.Message,COLLECTIONPATH);
+								WriteToListView(ParserEventArgs.MessageTypes.Warning , "A looping error occured. Property Name = " + (myPropertyInfo != null ? myPropertyInfo.Name : "") + ex_no_node.Message,COLLECTIONPATH);
 							}
 
 						}
@@ -254,13 +254,13 @@ namespace Torritix.Valnotix.Parser
 				catch(Exception ex_pool_prov)
 				{
 					WriteToStatusBar("Error occured");
-					WriteToListView(ParserEventArgs.MessageTypes.ERROR , "An error occured while parsing the PoolProvisioning section. " + ex_pool_prov.Message,COLLECTIONPATH);
+					WriteToListView(ParserEventArgs.MessageTypes.Error , "An error occured while parsing the PoolProvisioning section. " + ex_pool_prov.Message,COLLECTIONPATH);
 				}
 			}
 			catch(Exception ex_pool_provisioning)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR , "An error occured while parsing the Pool Provisioning section. " + ex_pool_provisioning.Message,COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Error , "An error occured while parsing the Pool Provisioning section. " + ex_pool_provisioning.Message,COLLECTIONPATH);
 			}
 		}
 
@@ -271,7 +271,7 @@ namespace Torritix.Valnotix.Parser
 		private void parseThinProvisioning(StringBuilder bldrLocal)
 		{
 			WriteToStatusBar("Parsing ThinProvisioning section");
-			WriteToListView(ParserEventArgs.MessageTypes.INFORM , "ThinProvisioning section started...",COLLECTIONPATH);
+			WriteToListView(ParserEventArgs.MessageTypes.Information , "ThinProvisioning section started...",COLLECTIONPATH);
 			try
 			{
 				string strSPConfigOut = bldrLocal.ToString();
@@ -406,7 +406,7 @@ namespace Torritix.Valnotix.Parser
 							{
 								// A failing node is logged as a warning and skipped. Thin pools
 								// already added from that node are kept.
-								WriteToListView(ParserEventArgs.MessageTypes.WARNING , "A looping error occured. Property Name = " + (myPropertyInfo != null ? myPropertyInfo.Name : "") + ex_no_node.Message,COLLECTIONPATH);
+								WriteToListView(ParserEventArgs.MessageTypes.Warning , "A looping error occured. Property Name = " + (myPropertyInfo != null ? myPropertyInfo.Name : "") + ex_no_node.Message,COLLECTIONPATH);
 							}
 
 						}
@@ -417,13 +417,13 @@ namespace Torritix.Valnotix.Parser
 				catch(Exception ex_pool_prov )
 				{
 					WriteToStatusBar("Error occured");
-					WriteToListView(ParserEventArgs.MessageTypes.ERROR , "An error occured while parsing the PoolProvisioning section. " + ex_pool_prov.Message,COLLECTIONPATH);
+					WriteToListView(ParserEventArgs.MessageTypes.Error , "An error occured while parsing the PoolProvisioning section. " + ex_pool_prov.Message,COLLECTIONPATH);
 				}
 			}
 			catch(Exception ex_pool_provisioning)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR , "An error occured while parsing the Pool Provisioning section. " + ex_pool_provisioning.Message,COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Error , "An error occured while parsing the Pool Provisioning section. " + ex_pool_provisioning.Message,COLLECTIONPATH);
 			}
 		}
 
@@ -434,7 +434,7 @@ namespace Torritix.Valnotix.Parser
 		private void parseDiskPools(StringBuilder bldrLocal)
 		{
 			WriteToStatusBar("Parsing DiskPool section");
-			WriteToListView(ParserEventArgs.MessageTypes.INFORM , "DiskPool section started...",COLLECTIONPATH);
+			WriteToListView(ParserEventArgs.MessageTypes.Information , "DiskPool section started...",COLLECTIONPATH);
 			try
 			{
 				string strDiskpoolsOut = bldrLocal.ToString();
@@ -556,7 +556,7 @@ namespace Torritix.Valnotix.Parser
 									}
 									catch(Exception ex_no_node)
 									{
-										WriteToListView(ParserEventArgs.MessageTypes.WARNING , "A looping error occured. Property Name = " + (myPropertyInfo != null ? myPropertyInfo.Name : "") + ex_no_node.Message,COLLECTIONPATH);
+										WriteToListView(ParserEventArgs.MessageTypes.Warning , "A looping error occured. Property Name = " + (myPropertyInfo != null ? myPropertyInfo.Name : "") + ex_no_node.Message,COLLECTIONPATH);
 									}
 								}
 								// Add the current diskpool object to the array
@@ -568,13 +568,13 @@ namespace Torritix.Valnotix.Parser
 				catch(Exception ex_diskpools)
 				{
 					WriteToStatusBar("Error occured");
-					WriteToListView(ParserEventArgs.MessageTypes.ERROR , "An error occured while parsing the DiskPools section. " + ex_diskpools.Message,COLLECTIONPATH);
+					WriteToListView(ParserEventArgs.MessageTypes.Error , "An error occured while parsing the DiskPools section. " + ex_diskpools.Message,COLLECTIONPATH);
 				}
 			}
 			catch(Exception ex_diskpools)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR , "An error occured while parsing the DiskPools section. " + ex_diskpools.Message,COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Error , "An error occured while parsing the DiskPools section. " + ex_diskpools.Message,COLLECTIONPATH);
 			}
 		}
 		#endregion
@@ -587,7 +587,7 @@ namespace Torritix.Valnotix.Parser
 		private void ParseCelerraSPCfgInfo(StringBuilder bldrCfgInfo, string strProcessorType)
 		{
 			WriteToStatusBar("Parsing Celerra SPCfgInfo section");
-			WriteToListView(ParserEventArgs.MessageTypes.INFORM , "Celerra SP CfgInfo section started...",COLLECTIONPATH);
+			WriteToListView(ParserEventArgs.MessageTypes.Information , "Celerra SP CfgInfo section started...",COLLECTIONPATH);
 			try
 			{
 				// bldrLocal and m_bldrEntireFile start out as the same instance as bldrCfgInfo.
@@ -643,7 +643,7 @@ namespace Torritix.Valnotix.Parser
 				bldrLocal = new StringBuilder();
 
 				bldrLocal.Append(m_bldrEntireFile.ToString().Substring(intStartDiskIndex, intEndDiskIndex - intStartDiskIndex));
-				WriteToListView(ParserEventArgs.MessageTypes.INFORM , "sp cfginfo section parsed successfully.",COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Information , "sp cfginfo section parsed successfully.",COLLECTIONPATH);
 				StringBuilder bldrSPConfigOut = bldrLocal;
 				ArrayList alDisks;
 				XmlNodeList xnlFanPackPatterns = m_xmlSPConfDefs.DocumentElement.ChildNodes[9].ChildNodes[0].ChildNodes;
@@ -703,7 +703,7 @@ namespace Torritix.Valnotix.Parser
 			catch(Exception ex_data_log_folder)
 			{
 				WriteToStatusBar("Error occured");
-				WriteToListView(ParserEventArgs.MessageTypes.ERROR , "An error occured while parsing the Celerra Storage Processor cfginfo section. "+ ex_data_log_folder.Message,COLLECTIONPATH);
+				WriteToListView(ParserEventArgs.MessageTypes.Error , "An error occured while parsing the Celerra Storage Processor cfginfo section. "+ ex_data_log_folder.Message,COLLECTIONPATH);
 			}
 			
 		}

@@ -6,10 +6,10 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Reflection;
 
-using Torritix.Valnotix.SANParserInterface;
+using Torritix.Magellan.SANParserInterface;
 using ICSharpCode.SharpZipLib.Tar;
 
-namespace Torritix.Valnotix.Parser
+namespace Torritix.Magellan.Parser
 {
     public partial class Parser : IParser
     {
@@ -28,7 +28,7 @@ namespace Torritix.Valnotix.Parser
 
             
             WriteToStatusBar("Parsing NX4...");
-            WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing NX4...", COLLECTIONPATH);
+            WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing NX4...", COLLECTIONPATH);
 
 
             try
@@ -110,7 +110,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "LICENSES":
                                 WriteToStatusBar("Parsing NX4 License section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing NX4 License section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing NX4 License section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -151,11 +151,11 @@ namespace Torritix.Valnotix.Parser
                                         }
                                     }
                                     WriteToStatusBar("Completed parsing License section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing License section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing License section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array License section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array License section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -238,7 +238,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "CONTROLSTATION":
                                 WriteToStatusBar("Parsing CONTROL STATION section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing CONTROL STATION section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing CONTROL STATION section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -363,11 +363,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.ControlStation.CSDFData.Add(objCSDFData);
                                     }
                                     WriteToStatusBar("Completed parsing CONTROL STATION section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing CONTROL STATION section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing CONTROL STATION section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array Control Station section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array Control Station section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -379,7 +379,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "CONNECTHOME":
                                 WriteToStatusBar("Parsing CONNECT HOME section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing CONNECT HOME section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing CONNECT HOME section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -489,11 +489,11 @@ namespace Torritix.Valnotix.Parser
                                         }
                                     }
                                     WriteToStatusBar("Completed parsing CONNECT HOME section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing CONNECT HOME section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing CONNECT HOME section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array CONNECT HOME section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array CONNECT HOME section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -505,7 +505,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "ENCLOSURES":
                                 WriteToStatusBar("Parsing ENCLOSURES section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing ENCLOSURES section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing ENCLOSURES section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -693,11 +693,11 @@ namespace Torritix.Valnotix.Parser
                                         }
                                     }
                                     WriteToStatusBar("Completed parsing ENCLOSURES section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing ENCLOSURES section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing ENCLOSURES section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array ENCLOSURES section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array ENCLOSURES section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -707,7 +707,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "DEDUPLICATION":
                                 WriteToStatusBar("Parsing DEDUPLICATION section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing DEDUPLICATION section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing DEDUPLICATION section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -757,11 +757,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.Deduplication.Add(objDeduplication);
                                     }
                                     WriteToStatusBar("Completed parsing DEDUPLICATION section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing DEDUPLICATION section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing DEDUPLICATION section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array DEDUPLICATION section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array DEDUPLICATION section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -771,7 +771,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "DISKINVENTORYCLARIION":
                                 WriteToStatusBar("Parsing DISK INVENTORY CLARIION section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing DISK INVENTORY CLARIION section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing DISK INVENTORY CLARIION section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -840,11 +840,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.DiskInventoryClariion.Add(objDiskInvClariion);
                                     }
                                     WriteToStatusBar("Completed parsing DISK INVENTORY CLARIION section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing DISK INVENTORY CLARIION section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing DISK INVENTORY CLARIION section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array DISK INVENTORY CLARIION section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array DISK INVENTORY CLARIION section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -854,7 +854,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "DISKS":
                                 WriteToStatusBar("Parsing DISKS section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing DISKS section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing DISKS section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -990,11 +990,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.Disks.Add(objClariionDiskDTO);
                                     }
                                     WriteToStatusBar("Completed parsing DISKS section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing DISKS section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing DISKS section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array DISKS section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array DISKS section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -1004,7 +1004,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "FILESYSTEM":
                                 WriteToStatusBar("Parsing FILESYSTEM section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing FILESYSTEM section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing FILESYSTEM section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -1248,11 +1248,11 @@ namespace Torritix.Valnotix.Parser
                                     #endregion
 
                                     WriteToStatusBar("Completed parsing FILESYSTEM section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing FILESYSTEM section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing FILESYSTEM section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array FILESYSTEM section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array FILESYSTEM section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -1262,7 +1262,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "INTERCONNECTS":
                                 WriteToStatusBar("Parsing INTERCONNECTS section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing INTERCONNECTS section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing INTERCONNECTS section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -1328,11 +1328,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.Interconnects.Add(objInterconnectsDTO);
                                     }
                                     WriteToStatusBar("Completed parsing INTERCONNECTS section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing INTERCONNECTS section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing INTERCONNECTS section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array INTERCONNECTS section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array INTERCONNECTS section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -1344,7 +1344,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "SERVERS":
                                 WriteToStatusBar("Parsing SERVERS section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing SERVERS section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing SERVERS section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -1842,11 +1842,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.Servers.Add(objServerDataDTO);
                                     }
                                     WriteToStatusBar("Completed parsing SERVERS section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing SERVERS section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing SERVERS section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array SERVERS section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array SERVERS section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -1856,7 +1856,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "STORAGEPOOLS":
                                 WriteToStatusBar("Parsing STORAGEPOOLS section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing STORAGEPOOLS section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing STORAGEPOOLS section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -1938,11 +1938,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.StoragePools.Add(objSPDTO);
                                     }
                                     WriteToStatusBar("Completed parsing STORAGEPOOLS section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing STORAGEPOOLS section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing STORAGEPOOLS section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array STORAGEPOOLS section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array STORAGEPOOLS section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -1954,7 +1954,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "STORAGE":
                                 WriteToStatusBar("Parsing STORAGE section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing STORAGE section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing STORAGE section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -2076,11 +2076,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.Storage.Add(objStorageClariionDTO);
                                     }
                                     WriteToStatusBar("Completed parsing STORAGE section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing STORAGE section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing STORAGE section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array STORAGE section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array STORAGE section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -2091,7 +2091,7 @@ namespace Torritix.Valnotix.Parser
 
                             case "VOLUMES":
                                 WriteToStatusBar("Parsing VOLUMES section...");
-                                WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Parsing VOLUMES section...", COLLECTIONPATH);
+                                WriteToListView(ParserEventArgs.MessageTypes.Information, "Parsing VOLUMES section...", COLLECTIONPATH);
 
                                 try
                                 {
@@ -2192,11 +2192,11 @@ namespace Torritix.Valnotix.Parser
                                         objNX4.Volumes.Add(objVolumeDTO);
                                     }
                                     WriteToStatusBar("Completed parsing VOLUMES section...");
-                                    WriteToListView(ParserEventArgs.MessageTypes.INFORMATION, "Completed parsing VOLUMES section...", COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Information, "Completed parsing VOLUMES section...", COLLECTIONPATH);
                                 }
                                 catch (System.Exception ex)
                                 {
-                                    WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array VOLUMES section.  " + ex.Message, COLLECTIONPATH);
+                                    WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array VOLUMES section.  " + ex.Message, COLLECTIONPATH);
                                 }
                                 break;
 
@@ -2449,7 +2449,7 @@ namespace Torritix.Valnotix.Parser
             }
             catch (System.Exception ex)
             {
-                WriteToListView(ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the NX4 array.  " + ex.Message, COLLECTIONPATH);
+                WriteToListView(ParserEventArgs.MessageTypes.Error, "An error occured while parsing the NX4 array.  " + ex.Message, COLLECTIONPATH);
             }
 
             #endregion

@@ -1,4 +1,4 @@
-namespace Torritix.Valnotix.Parser
+namespace Torritix.Magellan.Parser
 {
     #region Using Directives
     using System;
@@ -7,8 +7,8 @@ namespace Torritix.Valnotix.Parser
     using System.Text.RegularExpressions;
     using System.Reflection;
     using System.Collections;
-    using Torritix.Valnotix.Utility.Constants;
-    using Torritix.Valnotix.SANParserInterface;
+    using Torritix.Magellan.Utility.Constants;
+    using Torritix.Magellan.SANParserInterface;
     using System.Windows.Forms;
     using System.Threading;
     using System.Diagnostics;
@@ -426,13 +426,13 @@ namespace Torritix.Valnotix.Parser
                 else if (m_enumCurrentFile == FileType.GALVEVIK)
                 {
                     GalvevikFCSwitch objGalvevik = new GalvevikFCSwitch();
-                    this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.INFO, "Galvevik FC Parsing Started,", COLLECTIONPATH);
+                    this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Information, "Galvevik FC Parsing Started,", COLLECTIONPATH);
                     // m_objSwitch is replaced by the switch object the parser returns, even when
                     // it reports failure.
                     bool flgResult = objGalvevik.ParseDevice(m_bldrEntireFile, m_xmlGalvevikDefs, out m_objSwitch, m_alSwitchSections);
                     this.UpdateProgress();
                     // This message is written whether or not ParseDevice succeeded.
-                    this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.INFO, "Galvevik version info. section parsed successfully.", COLLECTIONPATH);
+                    this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Information, "Galvevik version info. section parsed successfully.", COLLECTIONPATH);
                     if (flgResult)
                     {
                         ExtractFileToDisk(m_objSwitch.Name, "switch");
@@ -535,12 +535,12 @@ namespace Torritix.Valnotix.Parser
                 // This completion message is reached only when no exception escaped the branches
                 // above.
                 this.WriteToStatusBar("Processing complete.");
-                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.INFO, "Processing complete.", COLLECTIONPATH);
+                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Information, "Processing complete.", COLLECTIONPATH);
             }
             catch (Exception exc)
             {
                 this.WriteToStatusBar("Error occured");
-                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.ERROR, "An error occured in the ParseFile() method. " + exc.Message, COLLECTIONPATH);
+                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Error, "An error occured in the ParseFile() method. " + exc.Message, COLLECTIONPATH);
             }
             finally
             {
@@ -668,7 +668,7 @@ namespace Torritix.Valnotix.Parser
             catch (Exception exc)
             {
                 this.WriteToStatusBar("Error occured");
-                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Agent/Host section. " + exc.Message, COLLECTIONPATH);
+                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Agent/Host section. " + exc.Message, COLLECTIONPATH);
             }
         }
 
@@ -759,7 +759,7 @@ namespace Torritix.Valnotix.Parser
             catch (Exception exc)
             {
                 this.WriteToStatusBar("Error occured");
-                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Celerra Agent/Host section. " + exc.Message, COLLECTIONPATH);
+                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Celerra Agent/Host section. " + exc.Message, COLLECTIONPATH);
             }
         }
 
@@ -971,7 +971,7 @@ namespace Torritix.Valnotix.Parser
             catch (Exception exc)
             {
                 this.WriteToStatusBar("Error occured");
-                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.ERROR, "An error occured while parsing the Array section. " + exc.Message, COLLECTIONPATH);
+                this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Error, "An error occured while parsing the Array section. " + exc.Message, COLLECTIONPATH);
             }
         }
         #endregion
