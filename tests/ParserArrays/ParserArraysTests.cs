@@ -1,0 +1,263 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Xml;
+using Program.Tests.Parser;
+using Xunit;
+
+namespace Program.Tests.ParserArrays
+{
+    /// <summary>
+    /// Storage-array jobs of ParserMagellan.exe: each test zips a hand-made collection from
+    /// data/&lt;job&gt;, parses it as a user does and checks the SAN XML for the sample's values.
+    /// </summary>
+    public class ParserArraysTests
+    {
+        private static string Data(string job)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserArrays", "data", job);
+        }
+
+        /// <summary>Zips the job's data folder into a new temp folder and returns the zip path.</summary>
+        private static string Collection(string job, string tempFolder)
+        {
+            string zip = Path.Combine(tempFolder, job + "_collection.zip");
+            ParserTestHelper.ZipFolder(Data(job), zip);
+            return zip;
+        }
+
+        /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
+        private static XmlDocument Parse(string collection)
+        {
+            ParserRun run = ParserTestHelper.Parse(collection);
+            Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
+            return run.Xml;
+        }
+
+        private static string Text(XmlDocument xml, string xpath)
+        {
+            XmlNode node = xml.SelectSingleNode(xpath);
+            Assert.True(node != null, "missing " + xpath);
+            return node.InnerText;
+        }
+
+        [Fact]
+        public void NX4LogConfigIsParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                // The NX4 log_config entry is a gzip of the command output and the report XML.
+                string folder = Path.Combine(temp, "nx4");
+                Directory.CreateDirectory(folder);
+                using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
+                using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
+                {
+                    byte[] text = File.ReadAllBytes(Path.Combine(Data("nx4"), "log_config.txt"));
+                    gzip.Write(text, 0, text.Length);
+                }
+                string zip = Path.Combine(temp, "nx4_collection.zip");
+                ParserTestHelper.ZipFolder(folder, zip);
+
+                XmlDocument xml = Parse(zip);
+
+                Assert.NotNull(xml);
+                Assert.Equal("NX4SN0042", Text(xml, "/SAN/NX4Collection/NX4/CelerraSerialNumber"));
+                Assert.Equal("5.6.47-11", Text(xml, "/SAN/NX4Collection/NX4/CSNASVersion"));
+                Assert.Equal("10.20.30.40", Text(xml, "/SAN/NX4Collection/NX4/ControlStation/ManagementIP"));
+                Assert.Equal(new[] { "snapsure", "replicatorV2" }, Values(xml, "/SAN/NX4Collection/NX4/Licenses/*/Name"));
+                Assert.Equal(new[] { "enabled", "disabled" }, Values(xml, "/SAN/NX4Collection/NX4/Licenses/*/Status"));
+                Assert.Equal(new[] { "root_disk", "d7" }, Values(xml, "/SAN/NX4Collection/NX4/Disks/*/DiskName"));
+                Assert.Equal(new[] { "11263", "549623" }, Values(xml, "/SAN/NX4Collection/NX4/Disks/*/SizeMb"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void GalnorenAllTablesIsParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                XmlDocument xml = Parse(Collection("galnoren", temp));
+
+                Assert.NotNull(xml);
+                string g = "/SAN/GalnorenCollection/Galnoren";
+                Assert.Equal("SC-Lab-07", Text(xml, g + "/System/Name"));
+                Assert.Equal("64012", Text(xml, g + "/System/StorageCenterId"));
+                // Cache status 2 reads Down, any other Up; cache setting 1 reads Enabled.
+                Assert.Equal("Down", Text(xml, g + "/System/ReadCacheStatus"));
+                Assert.Equal("Up", Text(xml, g + "/System/WriteCacheStatus"));
+                Assert.Equal("Enabled", Text(xml, g + "/System/ReadCacheSetting"));
+                // One controller per platform target row, joined to its System/Controller row.
+                Assert.Equal(new[] { "SN 64013", "SN 64014" }, Values(xml, g + "/Controllers/Controller/Name"));
+                Assert.Equal(new[] { "10.11.12.14", "10.11.12.15" }, Values(xml, g + "/Controllers/Controller/IPAddress"));
+                Assert.Equal(new[] { "CT-SC040", "CT-SC030" }, Values(xml, g + "/Controllers/Controller/Model"));
+                Assert.Equal(new[] { "8 GB", "4 GB" }, Values(xml, g + "/Controllers/Controller/Memory"));
+                Assert.Equal(new[] { "6.3.10", "6.3.10" }, Values(xml, g + "/Controllers/Controller/Version"));
+                Assert.Equal(new[] { "True", "False" }, Values(xml, g + "/Controllers/Controller/Leader"));
+                Assert.Equal(new[] { "Up", "Down" }, Values(xml, g + "/Controllers/Controller/Status"));
+                Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
+                Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
+                Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void MDSeriesProfileIsParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                XmlDocument xml = Parse(Collection("mdseries", temp));
+                AssertMDSample(xml);
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void PlainMDProfileTextFileIsParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                // A profile given on its own, not in a zip, is recognised by its header.
+                string profile = Path.Combine(temp, "md_profile.txt");
+                File.Copy(Path.Combine(Data("mdseries"), "StorageArray_MD Series_10.0.0.5.txt"), profile);
+                XmlDocument xml = Parse(profile);
+                AssertMDSample(xml);
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void EqualLogicGroupIsParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                XmlDocument xml = Parse(Collection("eql", temp));
+
+                Assert.NotNull(xml);
+                string g = "/SAN/EQLCollection/EQLArray/Groups/Group";
+                Assert.Equal("EQLGrp01", Text(xml, g + "/GroupName"));
+                Assert.Equal("10.1.1.10", Text(xml, g + "/GroupIPAddress"));
+                Assert.Equal("2", Text(xml, g + "/NumberOfMembers"));
+                Assert.Equal(new[] { "10.1.0.5", " 10.1.0.6" }, Values(xml, g + "/NTPServerAddressList/*"));
+                string pool = g + "/Pools/*";
+                Assert.Equal("default", Text(xml, pool + "/PoolName"));
+                Assert.Equal("7.10TB", Text(xml, pool + "/FreeSpace"));
+                // Members join their pool by name; disks join their member by name.
+                string members = pool + "/Members/*";
+                Assert.Equal(new[] { "member01", "member02" }, Values(xml, members + "/MemberName"));
+                Assert.Equal(new[] { "7XYZ001", "7XYZ002" }, Values(xml, members + "/ServiceTag"));
+                Assert.Equal(new[] { "ok", "expanding" }, Values(xml, members + "/RaidStatus"));
+                Assert.Equal(new[] { "6SL1A0001", "6SL1A0002" }, Values(xml, members + "[1]/Disk/*/SerialNumber"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, members + "[1]/Disk/*/DiskNumber"));
+                Assert.Equal(new[] { "6XS2B0003" }, Values(xml, members + "[2]/Disk/*/SerialNumber"));
+                string volumes = pool + "/Volumes/*";
+                Assert.Equal(new[] { "vol-sql", "vol-exch" }, Values(xml, volumes + "/VolumeName"));
+                Assert.Equal(new[] { "500GB", "1TB" }, Values(xml, volumes + "/Size"));
+                Assert.Equal(new[] { "3", "0" }, Values(xml, volumes + "/NumberOfSnapshots"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void FluidFSNASDiagnosticsAreParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                // The NAS entry is a tar.gz of one folder per storage node.
+                string folder = Path.Combine(temp, "nas");
+                Directory.CreateDirectory(folder);
+                Tar(Data("nas"), Path.Combine(folder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
+                string zip = Path.Combine(temp, "nas_collection.zip");
+                ParserTestHelper.ZipFolder(folder, zip);
+
+                XmlDocument xml = Parse(zip);
+
+                Assert.NotNull(xml);
+                // "PV" in the entry name files the device under PowerVault.
+                string nas = "/SAN/NASCollection/PowerVaultNAS/PVDSFSNAS";
+                Assert.Equal("PowerVault NX3600", Text(xml, nas + "/ProductName"));
+                Assert.Equal("FluidNAS01", Text(xml, nas + "/ClusterName"));
+                Assert.Equal("3.0.7110", Text(xml, nas + "/InstallVersion"));
+                Assert.Equal("2", Text(xml, nas + "/NumberOfStorageNodes"));
+                Assert.Equal("Optimal", Text(xml, nas + "/SystemHealth"));
+                Assert.Equal(new[] { "node0", "node1" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeId"));
+                Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
+                Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
+                Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        /// <summary>Writes folder's node folders into a gzipped tar with the system tar.</summary>
+        private static void Tar(string folder, string tarGz)
+        {
+            var start = new System.Diagnostics.ProcessStartInfo("tar", "-czf \"" + tarGz + "\" node0 node1")
+            {
+                UseShellExecute = false,
+                WorkingDirectory = folder
+            };
+            using (var process = System.Diagnostics.Process.Start(start))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
+        }
+
+        private static void AssertMDSample(XmlDocument xml)
+        {
+            Assert.NotNull(xml);
+            string md = "/SAN/MD3000V2Collection/MD3000V2";
+            Assert.Equal("MDLab01", Text(xml, md + "/Name"));
+            Assert.Equal("2", Text(xml, md + "/NumOfRaidControllerModules"));
+            Assert.Equal("07.80.41.60", Text(xml, md + "/FirwareVersion"));
+            Assert.Equal("true", Text(xml, md + "/SnapshotVirtualDisksEnabled"));
+            // No total in the profile: it is the standard plus the access virtual disks.
+            Assert.Equal("3", Text(xml, md + "/TotalVirtualDisksUsed"));
+            Assert.Equal("7QZK2L1", Text(xml, md + "/V2Enclosure0/ServiceTag"));
+            Assert.Equal(new[] { "Optimal", "Failed" }, Values(xml, md + "/V2Enclosure0/PowerSupplies/*/PowerSupplyStatus"));
+            string controllers = md + "/V2Enclosure0/Controllers/*";
+            Assert.Equal(new[] { "0", "1" }, Values(xml, controllers + "/Slot"));
+            Assert.Equal(new[] { "Online", "Offline" }, Values(xml, controllers + "/Status"));
+            Assert.Equal(new[] { "10.0.0.5", "10.0.0.6" }, Values(xml, controllers + "/IPAddress"));
+            // Each virtual disk goes to the controller named as its current owner.
+            Assert.Equal("Data_1", Text(xml, controllers + "[1]/VirtualDisks/*/Name"));
+            Assert.Equal("20.000 GB", Text(xml, controllers + "[2]/VirtualDisks/*/Capacity"));
+            Assert.Equal(new[] { "S0M1A2B3", "S0M1A2B4" }, Values(xml, md + "/V2Enclosure0/Disks/*/SerialNumber"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/V2Enclosure0/Disks/*/Slot"));
+        }
+
+        private static string[] Values(XmlDocument xml, string xpath)
+        {
+            XmlNodeList nodes = xml.SelectNodes(xpath);
+            string[] values = new string[nodes.Count];
+            for (int i = 0; i < nodes.Count; i++)
+                values[i] = nodes[i].InnerText;
+            return values;
+        }
+    }
+}
