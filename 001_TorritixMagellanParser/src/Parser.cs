@@ -949,9 +949,9 @@ namespace Torritix.Magellan.Parser
 
                 case FileType.MCDATABLADE: ProcessFile(SWITCH_WEIGHT); break;
 
-                case FileType.A: ProcessFile(SPA_WEIGHT); break;
+                case FileType.A: m_isArray = true; ProcessFile(SPA_WEIGHT); break;
 
-                case FileType.B: ProcessFile(SPB_WEIGHT); break;
+                case FileType.B: m_isArray = true; ProcessFile(SPB_WEIGHT); break;
 
                 // ML6000 uses 30 directly, which matches TAPELIBRARY_WEIGHT.
                 case FileType.ML6000: ProcessFile(30); break;

@@ -228,6 +228,105 @@ namespace Program.Tests.ParserArrays
             }
         }
 
+        /// <summary>
+        /// Builds an SP collection from data/&lt;job&gt;/&lt;sp&gt;/&lt;inner&gt;/: each inner folder becomes the
+        /// SP zip's "&lt;serial&gt;_&lt;sp&gt;_&lt;inner&gt;.zip" and each SP folder the collection's
+        /// "&lt;serial&gt;_&lt;sp&gt;_&lt;date&gt;.zip".
+        /// </summary>
+        private static string SPCollection(string job, string serial, string temp)
+        {
+            string top = Path.Combine(temp, "top");
+            Directory.CreateDirectory(top);
+            foreach (string sp in Directory.GetDirectories(Data(job)))
+            {
+                string spName = Path.GetFileName(sp);
+                string stage = Path.Combine(temp, "stage_" + spName);
+                Directory.CreateDirectory(stage);
+                foreach (string inner in Directory.GetDirectories(sp))
+                    ParserTestHelper.ZipFolder(inner, Path.Combine(stage, serial + "_" + spName + "_" + Path.GetFileName(inner) + ".zip"));
+                ParserTestHelper.ZipFolder(stage, Path.Combine(top, serial + "_" + spName + "_20140303.zip"));
+            }
+            return ParserTestHelper.ZipFolder(top, Path.Combine(temp, job + "_collection.zip"));
+        }
+
+        [Fact]
+        public void ClariionSPCollectionsAreParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                XmlDocument xml = Parse(SPCollection("clariion", "APM00071234567", temp));
+
+                Assert.NotNull(xml);
+                string a = "/SAN/ARRAYS/ARRAY";
+                Assert.Equal(1, xml.SelectNodes(a).Count);
+                Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
+                Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+                // Both SPs land on one array, paired by their signatures.
+                Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
+                Assert.Equal("B", Text(xml, a + "/SPB/SPID"));
+                Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+                Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
+                Assert.Equal("CX3-20c", Text(xml, a + "/SPA/Model"));
+                Assert.Equal("6.28.21 (0.48)", Text(xml, a + "/SPB/AgentRevision"));
+                Assert.Equal("Enabled", Text(xml, a + "/SPA/ReadCacheState"));
+                Assert.Equal("8", Text(xml, a + "/SPA/CachePagingSize"));
+                // The cfg info is read after the getall: its subnet mask and gateway win.
+                Assert.Equal("255.255.252.0", Text(xml, a + "/SPA/SubnetMask"));
+                Assert.Equal("10.5.4.1", Text(xml, a + "/SPB/Gateway"));
+                // The SP A system date sets the collection version.
+                Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
+                Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
+                Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
+                Assert.Equal(new[] { "274845", "938727" }, Values(xml, a + "/Disks/Disk/Size"));
+                // The TLA part number from the cfg info picks the drive reference entry.
+                Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
+                Assert.Equal(new[] { "15K", "7.2K" }, Values(xml, a + "/Disks/Disk/RotationalSpeed"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
+                Assert.Equal(new[] { "10240", "20480" }, Values(xml, a + "/LUNs/LUN/CapacityM"));
+                // Disks and LUNs are joined through the disk's LUN list and the RAID group.
+                Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
+                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11" }, Values(xml, a + "/Disks/Disk[2]/LUNs/*"));
+                Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/LUNs/LUN/RaidGroup"));
+                Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
+                Assert.Equal("r5", Text(xml, a + "/RaidGroups/RaidGroup/Type"));
+                string sg = a + "/StorageGroups/StorageGroup";
+                Assert.Equal("SG_host01", Text(xml, sg + "/Name"));
+                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
+                Assert.Equal(new[] { "SG_host01", "SG_host01" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void PlainSPGetAllFileIsParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                string getall = Path.Combine(temp, "spa_getall.txt");
+                File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
+
+                XmlDocument xml = Parse(getall);
+
+                Assert.NotNull(xml);
+                string a = "/SAN/ARRAYS/ARRAY";
+                Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
+                Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+                Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
+                Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
         private static void AssertMDSample(XmlDocument xml)
         {
             Assert.NotNull(xml);
