@@ -229,14 +229,12 @@ namespace Program.Tests.ParserArrays
         }
 
         /// <summary>
-        /// Builds an SP collection from data/&lt;job&gt;/&lt;sp&gt;/&lt;inner&gt;/: each inner folder becomes the
-        /// SP zip's "&lt;serial&gt;_&lt;sp&gt;_&lt;inner&gt;.zip" and each SP folder the collection's
-        /// "&lt;serial&gt;_&lt;sp&gt;_&lt;date&gt;.zip".
+        /// Writes the SP zips of data/&lt;job&gt;/&lt;sp&gt;/&lt;inner&gt;/ into folder: each inner folder becomes
+        /// the SP zip's "&lt;serial&gt;_&lt;sp&gt;_&lt;inner&gt;.zip" and each SP folder "&lt;serial&gt;_&lt;sp&gt;_&lt;date&gt;.zip".
         /// </summary>
-        private static string SPCollection(string job, string serial, string temp)
+        private static void SPZips(string job, string serial, string temp, string folder)
         {
-            string top = Path.Combine(temp, "top");
-            Directory.CreateDirectory(top);
+            Directory.CreateDirectory(folder);
             foreach (string sp in Directory.GetDirectories(Data(job)))
             {
                 string spName = Path.GetFileName(sp);
@@ -244,9 +242,8 @@ namespace Program.Tests.ParserArrays
                 Directory.CreateDirectory(stage);
                 foreach (string inner in Directory.GetDirectories(sp))
                     ParserTestHelper.ZipFolder(inner, Path.Combine(stage, serial + "_" + spName + "_" + Path.GetFileName(inner) + ".zip"));
-                ParserTestHelper.ZipFolder(stage, Path.Combine(top, serial + "_" + spName + "_20140303.zip"));
+                ParserTestHelper.ZipFolder(stage, Path.Combine(folder, serial + "_" + spName + "_20140303.zip"));
             }
-            return ParserTestHelper.ZipFolder(top, Path.Combine(temp, job + "_collection.zip"));
         }
 
         [Fact]
@@ -255,7 +252,9 @@ namespace Program.Tests.ParserArrays
             string temp = ProgramRunner.NewTempFolder();
             try
             {
-                XmlDocument xml = Parse(SPCollection("clariion", "APM00071234567", temp));
+                string top = Path.Combine(temp, "top");
+                SPZips("clariion", "APM00071234567", temp, top);
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")));
 
                 Assert.NotNull(xml);
                 string a = "/SAN/ARRAYS/ARRAY";
@@ -295,6 +294,42 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
                 Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
                 Assert.Equal(new[] { "SG_host01", "SG_host01" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void CelerraSPCollectIsParsed()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                // The Celerra's back-end SP collections come inside an SPCOLLECT zip.
+                string spcollect = Path.Combine(temp, "spcollect");
+                SPZips("celerra", "APM00083300123", temp, spcollect);
+                string top = Path.Combine(temp, "top");
+                Directory.CreateDirectory(top);
+                ParserTestHelper.ZipFolder(spcollect, Path.Combine(top, "NS20-SPCOLLECT.zip"));
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "celerra_collection.zip")));
+
+                Assert.NotNull(xml);
+                Assert.Equal(0, xml.SelectNodes("/SAN/ARRAYS/ARRAY").Count);
+                string c = "/SAN/CelerraCollection/Celerra";
+                Assert.Equal(1, xml.SelectNodes(c).Count);
+                Assert.Equal("NS20-Backend", Text(xml, c + "/Name"));
+                Assert.Equal("10.6.6.10", Text(xml, c + "/SPA/IpAddress"));
+                Assert.Equal("10.6.6.11", Text(xml, c + "/SPB/IpAddress"));
+                Assert.Equal("spb-ns20", Text(xml, c + "/SPB/NetName"));
+                Assert.Equal("CX3-10c", Text(xml, c + "/SPA/Model"));
+                Assert.Equal(new[] { "9QK7CD01", "9QK7CD02" }, Values(xml, c + "/Disks/*/SerialNumber"));
+                Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, c + "/Disks/*/DriveType"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, c + "/LUNs/*/Name"));
+                Assert.Equal("0", Text(xml, c + "/RaidGroups/*/ID"));
+                Assert.Equal("Celerra_SG", Text(xml, c + "/StorageGroups/*/Name"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, c + "/StorageGroups/*/HLUALUs/*/HLU"));
             }
             finally
             {
