@@ -294,6 +294,25 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
                 Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
                 Assert.Equal(new[] { "SG_host01", "SG_host01" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
+                // Enclosures with their fans and power supplies; the PROM info gives each its
+                // serial number and service tag; the drives' sizes are summed per enclosure.
+                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "SPE3 (Storage Processor Enclosure)", "DAE3P (Disk Array Enclosure)" }, Values(xml, a + "/Enclosures/Enclosure/EnclosureType"));
+                Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/Fans/*/State"));
+                Assert.Equal(new[] { "A", "B" }, Values(xml, a + "/Enclosures/Enclosure[2]/PowerSupplies/*/Name"));
+                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
+                Assert.Equal("1x292;1x997;", Text(xml, a + "/Enclosures/Enclosure[1]/SizeOfDrives"));
+                // Meta LUNs and their component LUNs from the metalun info.
+                Assert.Equal("2", Text(xml, a + "/MetaLuns/NumMetaLuns"));
+                Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*[1]/Components/*/*/Name"));
+                // Pools, thin pools and disk pools from the array configuration.
+                Assert.Equal(new[] { "Pool 0", "Pool 1" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Name"));
+                Assert.Equal(new[] { "OK", "Faulted" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Status"));
+                Assert.Equal("240", Text(xml, a + "/PoolProvisioning/*/Pools/*[1]/RAIDGroups/*/ID"));
+                Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
+                Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
+                Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
             }
             finally
             {
