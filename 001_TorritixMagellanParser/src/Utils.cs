@@ -175,7 +175,7 @@ namespace Torritix.Magellan.Parser
                     // Get range
                     if (index == iPos.Count - 1)
                     {
-                        range = new SectionRange(iPos[index].Index, content.Length - 1);
+                        range = new SectionRange(iPos[index].Index, content.Length);
                     }
                     else
                     {
@@ -229,7 +229,7 @@ namespace Torritix.Magellan.Parser
                     // Get range
                     if (index == iPos.Count - 1)
                     {
-                        range = new SectionRange(iPos[index].Index, bldrToSplit.Length - 1);
+                        range = new SectionRange(iPos[index].Index, bldrToSplit.Length);
                     }
                     else
                     {
@@ -261,7 +261,7 @@ namespace Torritix.Magellan.Parser
                     // Get range
                     if (index == iPos.Count - 1)
                     {
-                        range = new SectionRange(iPos[index].Index, content.Length - 1);
+                        range = new SectionRange(iPos[index].Index, content.Length);
                     }
                     else
                     {

@@ -313,6 +313,23 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
                 Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
                 Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
+                // Replication: MirrorView (sync) with its images, SAN Copy sessions, SnapView
+                // sessions and snapshots, clone groups.
+                string mv = a + "/MirrorViewsList/*";
+                Assert.Equal("Sync", Text(xml, mv + "/ConfigType"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsPrimaryMirrored/*/Name"));
+                Assert.Equal(new[] { "MV_SQL", "MV_LOG" }, Values(xml, mv + "/MirrorViewList/*/Name"));
+                Assert.Equal(new[] { "1", "2" }, Values(xml, mv + "/MirrorViewList/*[1]/MirrorImages/*/IsPrimary"));
+                Assert.Equal(new[] { "N/A", "Synchronized", "N/A" }, Values(xml, mv + "/MirrorViewList/*/MirrorImages/*/ImageState"));
+                Assert.Equal("8", Text(xml, a + "/SanCopies/*/MaxCurrentSessions"));
+                Assert.Equal(new[] { "SC_DB_nightly", "SC_LOG_hourly" }, Values(xml, a + "/SanCopies/*/Sessions/*/Name"));
+                Assert.Equal(new[] { "100", "42" }, Values(xml, a + "/SanCopies/*/Sessions/*/PCTComplete"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/SnapableLuns/*"));
+                Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
+                Assert.Equal(new[] { "Active", "Inactive" }, Values(xml, a + "/Snap/Snapshots/*/State"));
+                Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
+                Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
+                Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
             }
             finally
             {
