@@ -27,9 +27,9 @@ namespace Program.Tests.ParserArrays
         }
 
         /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
-        private static XmlDocument Parse(string collection)
+        private static XmlDocument Parse(string collection, string stripIps = "0")
         {
-            ParserRun run = ParserTestHelper.Parse(collection);
+            ParserRun run = ParserTestHelper.Parse(collection, stripIps);
             Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
             return run.Xml;
         }
@@ -189,6 +189,7 @@ namespace Program.Tests.ParserArrays
                 string folder = Path.Combine(temp, "nas");
                 Directory.CreateDirectory(folder);
                 Tar(Data("nas"), Path.Combine(folder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
+
                 string zip = Path.Combine(temp, "nas_collection.zip");
                 ParserTestHelper.ZipFolder(folder, zip);
 
@@ -206,6 +207,52 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
                 Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
                 Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void NASDeviceKindIsTakenFromTheEntryName()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                string folder = Path.Combine(temp, "nas");
+                Directory.CreateDirectory(folder);
+                Tar(Data("nas"), Path.Combine(folder, "NAS_EQL FluidFS NAS_10.2.2.21.tar.gz"));
+                Tar(Data("nas"), Path.Combine(folder, "NAS_Galnoren FluidFS NAS_10.2.2.22.tar.gz"));
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nas_kinds.zip")));
+
+                Assert.NotNull(xml);
+                Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/PowerVaultNAS/*").Count);
+                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/EqualLogicNAS/EQLDSFSNAS/ClusterName"));
+                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/GalnorenNAS/GALNORENDSFSNAS/ClusterName"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void StrippingIPsHidesTheSPAddresses()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                string getall = Path.Combine(temp, "spa_getall.txt");
+                File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
+
+                XmlDocument xml = Parse(getall, "1");
+
+                Assert.NotNull(xml);
+                string sp = "/SAN/ARRAYS/ARRAY/SPA";
+                Assert.Equal("**Restricted**", Text(xml, sp + "/IpAddress"));
+                Assert.Equal("**Restricted**", Text(xml, sp + "/SubnetMask"));
+                Assert.Equal("spa-lab", Text(xml, sp + "/NetName"));
             }
             finally
             {
