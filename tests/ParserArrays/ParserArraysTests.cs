@@ -279,7 +279,7 @@ namespace Program.Tests.ParserArrays
         /// Writes the SP zips of data/&lt;job&gt;/&lt;sp&gt;/&lt;inner&gt;/ into folder: each inner folder becomes
         /// the SP zip's "&lt;serial&gt;_&lt;sp&gt;_&lt;inner&gt;.zip" and each SP folder "&lt;serial&gt;_&lt;sp&gt;_&lt;date&gt;.zip".
         /// </summary>
-        private static void SPZips(string job, string serial, string temp, string folder)
+        private static void SPZips(string job, string serial, string temp, string folder, string leaveOut = null)
         {
             Directory.CreateDirectory(folder);
             foreach (string sp in Directory.GetDirectories(Data(job)))
@@ -288,7 +288,15 @@ namespace Program.Tests.ParserArrays
                 string stage = Path.Combine(temp, "stage_" + spName);
                 Directory.CreateDirectory(stage);
                 foreach (string inner in Directory.GetDirectories(sp))
-                    ParserTestHelper.ZipFolder(inner, Path.Combine(stage, serial + "_" + spName + "_" + Path.GetFileName(inner) + ".zip"));
+                {
+                    // A copy of the inner folder without the file left out, if any.
+                    string copy = Path.Combine(temp, "copy_" + spName + "_" + Path.GetFileName(inner));
+                    Directory.CreateDirectory(copy);
+                    foreach (string file in Directory.GetFiles(inner))
+                        if (leaveOut == null || !Path.GetFileName(file).Equals(leaveOut))
+                            File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
+                    ParserTestHelper.ZipFolder(copy, Path.Combine(stage, serial + "_" + spName + "_" + Path.GetFileName(inner) + ".zip"));
+                }
                 ParserTestHelper.ZipFolder(stage, Path.Combine(folder, serial + "_" + spName + "_20140303.zip"));
             }
         }
@@ -377,6 +385,45 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
                 Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
                 Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void SPCfgInfoStandsInForAMissingGetAll()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                // SP A's getall is missing: SP A is read from its cfg info, SP B from its getall.
+                string top = Path.Combine(temp, "top");
+                SPZips("clariion", "APM00071234567", temp, top, "APM00071234567_spa_navi_getall.txt");
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "cfg_collection.zip")));
+
+                Assert.NotNull(xml);
+                string a = "/SAN/ARRAYS/ARRAY";
+                Assert.Equal(1, xml.SelectNodes(a).Count);
+                Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
+                Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+                Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
+                Assert.Equal("1234567", Text(xml, a + "/SPA/SPSignature"));
+                Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+                Assert.Equal("spa-lab", Text(xml, a + "/SPA/NetName"));
+                Assert.Equal("8", Text(xml, a + "/SPA/CachePagingSize"));
+                Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
+                Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
+                Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
+                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
+                Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
+                Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
+                Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
+                Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/StorageGroups/StorageGroup/HLUALUs/HLUALU/HLU"));
             }
             finally
             {
