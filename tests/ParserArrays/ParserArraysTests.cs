@@ -368,6 +368,14 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
                 Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
                 Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
+                // Each SP's reserved LUN pool, its LUN lists joined to the array's LUNs; the
+                // getall's resume information names the enclosures' assemblies.
+                Assert.Equal("10.000", Text(xml, a + "/ReservedLUNPoolA/UnallocatedGB"));
+                Assert.Equal("2", Text(xml, a + "/ReservedLUNPoolB/TotalLUNCount"));
+                Assert.Equal(new[] { "LUN 0" }, Values(xml, a + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/ReservedLUNPoolB/UnallocatedLUNs/*/Name"));
+                Assert.Equal(0, xml.SelectNodes(a + "/ReservedLUNPoolB/AllocatedLUNs/*").Count);
+                Assert.Equal(new[] { "CX3-20c DPE Chassis", "DAE3P Chassis" }, Values(xml, a + "/Enclosures/Enclosure/AssemblyName"));
                 // Replication: MirrorView (sync) with its images, SAN Copy sessions, SnapView
                 // sessions and snapshots, clone groups.
                 string mv = a + "/MirrorViewsList/*";
