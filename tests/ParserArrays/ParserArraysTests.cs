@@ -368,6 +368,18 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
                 Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
                 Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
+                // Hosts from the HBA section: joined to the storage group by HBA UID and given its
+                // LUNs; a SAN Copy initiator goes to the array initiators; SP ports per SP.
+                Assert.Equal(new[] { "dbhost01" }, Values(xml, "/SAN/HOSTS/HOST/ServerName"));
+                Assert.Equal("10.7.7.21", Text(xml, "/SAN/HOSTS/HOST/ServerIPAddress"));
+                Assert.Equal("LPe11002", Text(xml, "/SAN/HOSTS/HOST/HBAs/HBA/ModelDescription"));
+                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, "/SAN/HOSTS/HOST/HBAs/HBA/Ports/*/SP"));
+                Assert.Equal(new[] { "YES", "NO" }, Values(xml, "/SAN/HOSTS/HOST/HBAs/HBA/Ports/*/LoggedIn"));
+                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:10;CX3-Lab", "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, "/SAN/HOSTS/HOST/ArrayLuns/*"));
+                Assert.Equal("dbhost01", Text(xml, a + "/StorageGroups/StorageGroup/Hosts/Host/ServerName"));
+                Assert.Equal("CX3-Remote", Text(xml, "/SAN/ArrayInitiators/Host/ServerName"));
+                Assert.Equal("1Gbps, 2Gbps, 4Gbps", Text(xml, a + "/SPA/SPPorts/SPPort/AvailableSpeeds"));
+                Assert.Equal("Down", Text(xml, a + "/SPB/SPPorts/SPPort/LinkStatus"));
                 // Each SP's reserved LUN pool, its LUN lists joined to the array's LUNs; the
                 // getall's resume information names the enclosures' assemblies.
                 Assert.Equal("10.000", Text(xml, a + "/ReservedLUNPoolA/UnallocatedGB"));
