@@ -172,6 +172,19 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "vol-sql", "vol-exch" }, Values(xml, volumes + "/VolumeName"));
                 Assert.Equal(new[] { "500GB", "1TB" }, Values(xml, volumes + "/Size"));
                 Assert.Equal(new[] { "3", "0" }, Values(xml, volumes + "/NumberOfSnapshots"));
+                // Network ports and controllers join their member by name; ACLs and connections
+                // their volume; storage containers their pool.
+                Assert.Equal(new[] { "10.1.1.11", "10.1.1.12" }, Values(xml, members + "[1]/NetworkInfo/*/IPAddress"));
+                Assert.Equal(new[] { "up" }, Values(xml, members + "[2]/NetworkInfo/*/Status"));
+                Assert.Equal(new[] { "CM0001A", "CM0001B" }, Values(xml, members + "[1]/Enclosures/*/ControllerSerialNumber"));
+                Assert.Equal(new[] { "CM0002A" }, Values(xml, members + "[2]/Enclosures/*/ControllerSerialNumber"));
+                Assert.Equal(new[] { "read-write", "read-only" }, Values(xml, volumes + "/ACL"));
+                Assert.Equal("iqn.1991-05.com.example:dbhost01", Text(xml, volumes + "[1]/InitiatorNames"));
+                Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
+                Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
+                Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
+                Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
+                Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
             }
             finally
             {
