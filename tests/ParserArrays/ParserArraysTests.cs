@@ -546,6 +546,15 @@ namespace Program.Tests.ParserArrays
             Assert.Equal("20.000 GB", Text(xml, controllers + "[2]/VirtualDisks/*/Capacity"));
             Assert.Equal(new[] { "S0M1A2B3", "S0M1A2B4" }, Values(xml, md + "/V2Enclosure0/Disks/*/SerialNumber"));
             Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/V2Enclosure0/Disks/*/Slot"));
+            // The disk group gives each of its virtual disks the group's physical disks; the
+            // mappings give each host its virtual disk and controller.
+            Assert.Equal("5", Text(xml, md + "/DiskGroups/*/RAIDLevel"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/DiskGroups/*/AssociatedVirtualDisk/*/VirtualDisk"));
+            Assert.Equal(new[] { "S0M1A2B3", "S0M1A2B4" }, Values(xml, controllers + "[2]/VirtualDisks/*/Disks/*/SerialNumber"));
+            Assert.Equal(new[] { "dbhost01", "dbhost02" }, Values(xml, md + "/Hosts/*/HostName"));
+            Assert.Equal(new[] { "Windows", "Linux" }, Values(xml, md + "/Hosts/*/HostType"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/VirtualDisks/*/Name"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/Controller/*"));
         }
 
         private static string[] Values(XmlDocument xml, string xpath)
