@@ -100,6 +100,13 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "6.3.10", "6.3.10" }, Values(xml, g + "/Controllers/Controller/Version"));
                 Assert.Equal(new[] { "True", "False" }, Values(xml, g + "/Controllers/Controller/Leader"));
                 Assert.Equal(new[] { "Up", "Down" }, Values(xml, g + "/Controllers/Controller/Status"));
+                // Present fans and power supplies join their controller; a fan inside its normal
+                // range reads Normal.
+                Assert.Equal(new[] { "Fan A1", "Fan A2" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Name"));
+                Assert.Equal(new[] { "Normal", "" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Status"));
+                Assert.Equal(new[] { "Fan B1" }, Values(xml, g + "/Controllers/Controller[2]/Fans/Fan/Name"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, g + "/Controllers/Controller[1]/PowerSupplies/PowerSupply/Failure"));
+                Assert.Equal(new[] { "PSU B1" }, Values(xml, g + "/Controllers/Controller[2]/PowerSupplies/PowerSupply/Name"));
                 Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
                 Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
                 Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
