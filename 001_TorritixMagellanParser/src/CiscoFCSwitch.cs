@@ -252,9 +252,8 @@ namespace Torritix.Magellan.Parser
                     }
                 }
 
-                // This is the same node as loopNode, so zones and zonesets are split with the same
-                // definition node.
-                XmlNode zonesXmlNode = xmlNode.SelectSingleNode("loop");
+                // Zones are defined in the loop nested in the zoneset loop.
+                XmlNode zonesXmlNode = loopNode.SelectSingleNode("loop");
                 List<CiscoZoneDTO> cisZonesList = new List<CiscoZoneDTO>();
 
                 // Parse the zone info

@@ -1680,9 +1680,9 @@ namespace Torritix.Magellan.Parser
                 // A controller can arrive as both a .txt and a .xml file. Both fill the same
                 // object, matched by IP.
                 oWirelessController = WirelessControllers.Find(item => item.IPAddress == match.Groups[1].Value.Trim());
-                // Group 2 is the extension part of the match (".txt" or ".xml") and decides which
+                // Group 3 is the extension part of the match (".txt" or ".xml") and decides which
                 // field gets filled.
-                contentFileType = match.Groups[2].Value.Trim();
+                contentFileType = match.Groups[3].Value.Trim();
 
                 if (oWirelessController == null)
                 {

@@ -1,0 +1,200 @@
+using System;
+using System.IO;
+using System.Xml;
+using Program.Tests.Parser;
+using Xunit;
+
+namespace Program.Tests.ParserSwitches
+{
+    /// <summary>
+    /// One test per switch and wireless-controller job of ParserMagellan: the hand-made collection under
+    /// data/&lt;job&gt; is zipped, parsed by the exe, and the SAN XML is checked for the sample's values.
+    /// </summary>
+    public class SwitchJobTests
+    {
+        /// <summary>Zips data/&lt;job&gt; (optionally only the named files) and runs ParserMagellan on it.</summary>
+        internal static ParserRun ParseSample(string job, params string[] onlyFiles)
+        {
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", job);
+            string dir = ProgramRunner.NewTempFolder();
+            string folder = Path.Combine(dir, job);
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(source))
+            {
+                if (onlyFiles.Length == 0 || Array.IndexOf(onlyFiles, Path.GetFileName(file)) >= 0)
+                    File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            var run = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(dir, job + ".zip")));
+            Assert.True(run.Xml != null, run.Output);
+            return run;
+        }
+
+        internal static string Text(XmlNode context, string xpath)
+        {
+            XmlNode node = context.SelectSingleNode(xpath);
+            Assert.True(node != null, "no node at " + xpath);
+            return node.InnerText;
+        }
+
+        [Fact]
+        public void CiscoMdsSwitchGivesPortsVsansAndZoneSets()
+        {
+            XmlDocument xml = ParseSample("cisco").Xml;
+
+            XmlNode cisco = xml.SelectSingleNode("/SAN/CiscoCollection/Cisco");
+            Assert.Equal("mds-a", Text(cisco, "Name"));
+            Assert.Equal("5.2(8c)", Text(cisco, "Firmware"));
+            Assert.Equal("MDS 9148", Text(cisco, "Model"));
+            Assert.Equal("10.20.0.11", Text(cisco, "IPAddress"));
+            Assert.Equal("JAF1234ABCD", Text(cisco, "Servicetag"));
+            Assert.Equal(2, cisco.SelectNodes("Blades/Blade/Ports/Port").Count);
+            Assert.Equal("21:00:00:24:ff:00:00:02", Text(cisco, "Blades/Blade/Ports/Port[ID='fc1/2']/PortName"));
+            Assert.Equal("20", Text(cisco, "Blades/Blade/Ports/Port[ID='fc1/2']/VSANID"));
+            Assert.Equal("interop3", Text(cisco, "VSANS/VSAN[ID='20']/InteropMode"));
+            XmlNode zoneSetA = cisco.SelectSingleNode("VSANS/VSAN[ID='10']/ZoneSets/CiscoZoneSet");
+            Assert.Equal("ZS_A", Text(zoneSetA, "Name"));
+            Assert.Equal("true", Text(zoneSetA, "BoolActive"));
+            Assert.Equal("21:00:00:24:ff:00:00:01", Text(zoneSetA, "Zones/CiscoZone[Name='Z_alpha']/ZoneMembers/ZoneMember/PWWN"));
+            Assert.Equal("false", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet[Name='ZS_B']/BoolActive"));
+            Assert.Equal("Z_beta", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet/Zones/CiscoZone/Name"));
+        }
+
+        [Fact]
+        public void WirelessControllerJoinsItsXmlAndTextFiles()
+        {
+            XmlDocument xml = ParseSample("wireless").Xml;
+
+            XmlNode wc = xml.SelectSingleNode("/SAN/WirelessControllerCollection/PowerConnectController");
+            Assert.Equal("10.30.0.5", Text(wc, "ControllerProperties/IPAddress"));
+            Assert.Equal("WC0012345", Text(wc, "ControllerProperties/SerialNumber"));
+            Assert.Equal("41 degrees Celsius", Text(wc, "ControllerProperties/Temperature"));
+            Assert.Equal("10.30.1.22", Text(wc, "AccessPoints/AccessPoint[Name='ap-floor2']/IPAddress"));
+            Assert.Equal("Failed", Text(wc, "Fans/Fan[Name='Fan2']/Status"));
+            // The tables come from the .txt file of the same controller.
+            Assert.Equal("200", Text(wc, "GlobalFirewallPolicies/FirewallPolicy[Policy='Prohibit-IP-spoofing']/Rate"));
+            Assert.Equal("Disabled", Text(wc, "LicensedFeatures/Feature[Feature='RFProtect']/Status"));
+            Assert.Equal("5", Text(wc, "AAAAuthMethodStatistics/AuthMethod[Method='Mac']/Failures"));
+            Assert.Equal("Inactive", Text(wc, "AAAProfileList/AAAProfile[Name='guest-prof']/ProfileStatus"));
+            Assert.Equal("10,11", Text(wc, "VLANMappingTable/VLANMapping[VLANName='corp-pool']/VLANIds"));
+            Assert.Equal("Enabled", Text(wc, "VLANMappingTable/VLANMapping[VLANName='corp-pool']/PoolStatus"));
+        }
+
+        [Fact]
+        public void PowerConnectFCoEAndGalvevikEthernetSwitchesGoToTheirOwnLists()
+        {
+            XmlDocument xml = ParseSample("pcfcoe").Xml;
+
+            XmlNode sw = xml.SelectSingleNode("/SAN/STACKMEMBERS/STACKMEMBER/PCFCOESWITCHES/PCFCOESWITCH");
+            Assert.Equal("CN0FCOE42", Text(sw, "SerialNumber"));
+            Assert.Equal("10.40.0.7", Text(sw, "IPAddress"));
+            Assert.Equal("Enabled", Text(sw, "SpanningTree"));
+            Assert.Equal("ROOT", Text(sw, "RootPort/Role"));
+            XmlNode fcoeVlan = sw.SelectSingleNode("VLANs/VLAN[VlanID='1002']");
+            Assert.Equal(2, fcoeVlan.SelectNodes("Interfaces/Interface").Count);
+            Assert.Equal("9208", Text(fcoeVlan, "Interfaces/Interface[Name='TengigabitEthernet 0/2']/MTU"));
+            Assert.Equal("Converged", Text(fcoeVlan, "Interfaces/Interface[Name='TengigabitEthernet 0/2']/Hardware"));
+            Assert.Equal("0050.5600.0001", Text(fcoeVlan, "Interfaces/Interface[Name='TengigabitEthernet 0/2']/MACAddresses/MACAddress"));
+            Assert.Equal("No_Light", Text(sw, "FC/SwitchPorts/FCSwitchPortDTO[PortID='9']/State"));
+            Assert.Equal("10:00:00:05:1e:aa:bb:01", Text(sw, "FC/Cfgs/FCSwitchCfgDTO[ZoneName='Z_host1']/Zones/FCZoneDTO[AliasName='host1_hba']/WWN"));
+            Assert.Equal("1,3", Text(sw, "FC/Cfgs/FCSwitchCfgDTO/Zones/FCZoneDTO[AliasName='array_spa']/PortID"));
+
+            XmlNode beth = xml.SelectSingleNode("/SAN/GALVEVIKFCOESWITCHES/GALVEVIKFCOESWITCH");
+            Assert.Equal("BRCB8000X1", Text(beth, "SerialNumber"));
+            Assert.Equal("10.40.0.8", Text(beth, "IPAddress"));
+            Assert.Single(xml.SelectNodes("/SAN/STACKMEMBERS/STACKMEMBER"));
+        }
+
+        [Fact]
+        public void CiscoEthernetStackGivesOneSwitchPerUnit()
+        {
+            XmlDocument xml = ParseSample("ciscoeth").Xml;
+
+            XmlNode stack = xml.SelectSingleNode("/SAN/CiscoSTACKMEMBERS/CiscoSTACKMEMBER");
+            Assert.Equal("GREEN", Text(stack, "Temperature"));
+            Assert.Equal("NOT_PRESENT", Text(stack, "Fans/Fan[Name='2']/State"));
+            Assert.Equal("20,30", Text(stack, "TrunkPorts/TrunkPort[Port='Gi2/0/48']/AllowedVLan"));
+            XmlNode master = stack.SelectSingleNode("CiscoEthernetswitches/CiscoEthernetswitch[UnitNo='1']");
+            XmlNode member = stack.SelectSingleNode("CiscoEthernetswitches/CiscoEthernetswitch[UnitNo='2']");
+            Assert.Equal("Master", Text(master, "ManagementStatus"));
+            Assert.Equal("FOC1111A001", Text(master, "SerialNumber"));
+            Assert.Equal("WS-C3750X-24T", Text(member, "Model"));
+            Assert.Equal("FOC2222B002", Text(member, "SerialNumber"));
+            Assert.Equal("1 week, 4 days", Text(member, "UpTime"));
+            XmlNode port = master.SelectSingleNode("VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Gi1/0/1']");
+            Assert.Equal("9000", Text(port, "MTU"));
+            Assert.Equal("7", Text(port, "RXPause"));
+            Assert.Equal("0022.5566.0001", Text(port, "MACAddresses/MACAddress"));
+            Assert.Equal(2, master.SelectNodes("VLANs/VLAN[VLANID='20']/Ports/Port").Count);
+            Assert.Equal("a-half", Text(member, "VLANs/VLAN[VLANID='20']/Interfaces/Interface[PortName='Gi2/0/2']/Duplex"));
+            XmlNode channel = master.SelectSingleNode("EtherChannels/EtherChannel[PortChannel='Po1']");
+            Assert.Equal("LACP", Text(channel, "Protocol"));
+            Assert.Equal(2, channel.SelectNodes("Ports/Port").Count);
+            Assert.Equal("0022.5566.0003", Text(channel, "MACAddresses/MACAddress"));
+            Assert.Empty(member.SelectNodes("EtherChannels/EtherChannel"));
+        }
+
+        [Fact]
+        public void GalvevikSwitchGivesPortsZonesLoginsAndKeepsItsRawText()
+        {
+            ParserRun run = ParseSample("galvevik");
+
+            XmlNode sw = run.Xml.SelectSingleNode("/SAN/FABRICS/FABRIC/SWITCHES/SWITCH[Name='fcsw-a']");
+            Assert.Equal("Galvevik 300 Switch", Text(sw, "GalvevikType"));
+            Assert.Equal("ALJ0612F00Y", Text(sw, "SerialNumber"));
+            Assert.Equal("10.60.0.4", Text(sw, "Ip"));
+            Assert.Equal("1", Text(sw, "DomainId"));
+            Assert.Equal("v7.0.2c", Text(sw, "FabricOs"));
+            Assert.Equal("HEALTHY", Text(sw, "State"));
+            Assert.Equal(3, sw.SelectNodes("SwitchPorts/SwitchPort").Count);
+            Assert.Equal("10:00:00:05:1e:aa:bb:02", Text(sw, "SwitchPorts/SwitchPort[ID='2']/Wwn"));
+            Assert.Equal("2", Text(sw, "SwitchLoginServers/SwitchLoginServer[PortName='10:00:00:05:1e:aa:bb:02']/PortID"));
+            Assert.Equal(2, sw.SelectNodes("RemoteWWNs/*").Count);
+            XmlNode cfg = sw.SelectSingleNode("Cfgs/SwitchCfg[Name='cfg_A']");
+            // "1,2" names port 2, whose WWN belongs to the alias array_spa.
+            Assert.Equal("2", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host1']/Aliases/SwitchAlias[Name='array_spa']/Ports/Port/PortIndex"));
+            Assert.Equal("Not Available", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host2']/Aliases/SwitchAlias/Name"));
+            Assert.Equal("10:00:00:05:1e:aa:bb:01", Text(cfg, "EffectiveZones/SwitchEffectiveZone[Name='Z_host1']/EffectiveZoneAliases/EffectiveZoneAlias[Name='host1_hba']/Wwns/Wwn"));
+
+            string raw = Path.Combine(Path.GetDirectoryName(run.OutputFolder), "tmp", "Wrangler", "RawFiles", "fcsw-a.txt");
+            Assert.Contains("switchName:     fcsw-a", File.ReadAllText(raw));
+        }
+
+        [Fact]
+        public void McDataSwitchJoinsItsPortTables()
+        {
+            XmlDocument xml = ParseSample("mcdata").Xml;
+
+            XmlNode sw = xml.SelectSingleNode("/SAN/FABRICS/FABRIC/SWITCHES/SWITCH[Name='edge-mc1']");
+            Assert.Equal("MCDATA", Text(sw, "SwitchType"));
+            Assert.Equal("MC4500X123", Text(sw, "ServiceTag"));
+            Assert.Equal("10.70.0.9", Text(sw, "Ip"));
+            XmlNode port1 = sw.SelectSingleNode("SwitchPorts/SwitchPort[ID='1']");
+            Assert.Equal("array-b", Text(port1, "Name"));
+            Assert.Equal("Offline", Text(port1, "State"));
+            Assert.Equal("20:01:08:00:88:a0:00:01", Text(port1, "Wwn"));
+            Assert.Equal("SM", Text(port1, "Media"));
+            Assert.Equal("1234", Text(sw, "SwitchFRUs/SwitchFRU[Name='CTP']/PwrOnHrs"));
+            Assert.Equal("2112", Text(sw, "SwitchLoginServers/SwitchLoginServer/RxFldSz"));
+            Assert.Equal("10:00:08:00:88:a0:00:77", Text(sw, "RemoteWWNs/*"));
+            XmlNode cfg = sw.SelectSingleNode("Cfgs/SwitchCfg[Name='ZS_prod']");
+            Assert.Equal(2, cfg.SelectNodes("EffectiveZones/SwitchEffectiveZone[Name='Z_host_a']/Wwns/SwitchEffectiveWwn").Count);
+            Assert.Equal("10:00:00:00:c9:aa:bb:02", Text(cfg, "EffectiveZones/SwitchEffectiveZone[Name='Z_host_b']/Wwns/SwitchEffectiveWwn/Name"));
+        }
+
+        [Fact]
+        public void McDataBladeGivesABladeInItsOwnFabric()
+        {
+            XmlDocument xml = ParseSample("mcdatablade").Xml;
+
+            XmlNode blade = xml.SelectSingleNode("/SAN/FABRICS/FABRIC/SwitchBlades/SwitchBlade[Name='blade-a']");
+            Assert.Equal("10:00:00:c0:dd:00:aa:01", Text(blade, "WWN"));
+            Assert.Equal("5", Text(blade, "DomainID"));
+            Assert.Equal("CH0123456", Text(blade, "ChassisSerialNumber"));
+            Assert.Equal("Rack 4", Text(blade, "Location"));
+            Assert.Equal("10.80.0.12", Text(blade, "IPAddress"));
+            Assert.Equal("Online", Text(blade, "State"));
+            Assert.Equal("4Gb/s", Text(blade, "SwitchBladePorts/SwitchBladePortDTO[PortID='1']/LinkSpeed"));
+            Assert.Equal("10:00:00:05:1e:00:00:02", Text(blade, "SwitchBladeLoginServers/SwitchBladeLoginServerDTO[PortID='1']/RemoteNodeWWN"));
+        }
+    }
+}
