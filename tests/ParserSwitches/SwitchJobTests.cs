@@ -196,5 +196,29 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("4Gb/s", Text(blade, "SwitchBladePorts/SwitchBladePortDTO[PortID='1']/LinkSpeed"));
             Assert.Equal("10:00:00:05:1e:00:00:02", Text(blade, "SwitchBladeLoginServers/SwitchBladeLoginServerDTO[PortID='1']/RemoteNodeWWN"));
         }
+            [Fact]
+        public void CiscoNexusFCoESwitchGivesInterfacesVlansVsansAndZones()
+        {
+            XmlDocument xml = ParseSample("ciscofcoe").Xml;
+
+            XmlNode sw = xml.SelectSingleNode("/SAN/CiscoFCoESwitches/CiscoFCoESwitch");
+            Assert.Equal("10.90.0.2", Text(sw, "IPAddress"));
+            Assert.Equal("nx5k-a", Text(sw, "Hostname"));
+            Assert.Equal("7.0(8)N1(1)", Text(sw, "System"));
+            Assert.Equal("Mon Dec  7 10:00:00 2026", Text(sw, "SystemStartTime"));
+            Assert.Equal(2, sw.SelectNodes("SwitchEnabledFeatures/EnabledFeature").Count);
+            Assert.Equal("cfs eth distribute", Text(sw, "SwitchFeatures/Feature[3]"));
+            XmlNode port = sw.SelectSingleNode("Vlans/Vlan[VlanID='100']/Interfaces/Interface[Port='Eth1/2']");
+            Assert.Equal("Link not connected", Text(port, "Reason"));
+            Assert.Equal("auto", Text(port, "Duplex"));
+            Assert.Equal("array-b spa", Text(port, "Name"));
+            Assert.Equal("0025.b500.0002", Text(port, "MACAddresses/MACAddress"));
+            Assert.Equal(2, sw.SelectNodes("Vlans/Vlan[VlanID='100']/Interfaces/Interface").Count);
+            Assert.Equal("Eth1/4", Text(sw, "Lacp/LACPNeighbors/LACPNeighborInfo[2]/Port"));
+            Assert.Equal("0x8000,0-5-73-f1-00-01", Text(sw, "Lacp/LacpPortChannels/PortChannel/LocalSystemIdentifier"));
+            Assert.Equal("20:00:54:7f:ee:00:00:01", Text(sw, "FC/VSans/VSan[VSanID='100']/Interfaces/Interface/WWN"));
+            Assert.Equal("down", Text(sw, "FC/VSans/VSan[VSanID='1']/OperState"));
+            Assert.Equal(2, sw.SelectNodes("FC/Zones/Zone[ZoneName='Z_esx1']/Pwwns/Pwwn").Count);
+        }
     }
 }
