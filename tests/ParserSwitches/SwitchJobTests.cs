@@ -220,5 +220,93 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("down", Text(sw, "FC/VSans/VSan[VSanID='1']/OperState"));
             Assert.Equal(2, sw.SelectNodes("FC/Zones/Zone[ZoneName='Z_esx1']/Pwwns/Pwwn").Count);
         }
+            [Fact]
+        public void PowerConnectEthernetStackMapsPortsToVlansPerUnit()
+        {
+            XmlDocument xml = ParseSample("pcethernet").Xml;
+
+            XmlNode master = xml.SelectSingleNode("/SAN/STACKMEMBERS/STACKMEMBER/ETHERNETSWITCHES/ETHERNETSWITCH[SerialNumber='CN0PC6248A']");
+            XmlNode member = xml.SelectSingleNode("/SAN/STACKMEMBERS/STACKMEMBER/ETHERNETSWITCHES/ETHERNETSWITCH[SerialNumber='CN0PC6248B']");
+            Assert.Equal("pc6248-a", Text(master, "SwitchName"));
+            Assert.Equal("10.100.0.6", Text(master, "IPAddress"));
+            Assert.Equal("4X1ABC2", Text(master, "ServiceTag"));
+            Assert.Equal("1", Text(master, "UnitNo"));
+            Assert.Equal("A02", Text(master, "HWVersion"));
+            Assert.Equal("Enabled", Text(master, "SpanningTree"));
+            Assert.Equal("Root", Text(master, "RootPort/Role"));
+            Assert.Equal("CN0PC6248B", Text(master, "Members/Member"));
+            // 1/g1-1/g3 expands to three ports of the master; 2/g1 belongs to unit 2.
+            Assert.Equal(3, master.SelectNodes("VLANs/VLAN[VLANID='1']/Interfaces/Interface").Count);
+            XmlNode port = master.SelectSingleNode("VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='1/g3']");
+            Assert.Equal("Half", Text(port, "Duplex"));
+            Assert.Equal("Down", Text(port, "LinkState"));
+            Assert.Equal("9000", Text(port, "MTU"));
+            Assert.Equal("Static", Text(master, "VLANs/VLAN[VLANID='10']/VLANType"));
+            Assert.Equal("2", Text(member, "UnitNo"));
+            Assert.Equal("Active", Text(member, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='2/g1']/FlowControl"));
+            Assert.Equal("2/g2", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface/PortName"));
+        }
+
+        [Fact]
+        public void Force10StackGivesOneSwitchPerOnlineUnit()
+        {
+            XmlDocument xml = ParseSample("force10").Xml;
+
+            XmlNode stack = xml.SelectSingleNode("/SAN/Force10StackMembers/Force10StackMember");
+            // Unit 2 is not present, so only units 0 and 1 are kept.
+            Assert.Equal(2, stack.SelectNodes("FORCE10SWITCHES/FORCE10SWITCH").Count);
+            XmlNode unit0 = stack.SelectSingleNode("FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']");
+            XmlNode unit1 = stack.SelectSingleNode("FORCE10SWITCHES/FORCE10SWITCH[UnitNo='1']");
+            Assert.Equal("HADL123456789", Text(unit0, "SerialNumber"));
+            Assert.Equal("4X5Y6Z7", Text(unit0, "ServiceTag"));
+            Assert.Equal("10.110.0.4", Text(unit0, "IPAddress"));
+            Assert.Equal("Yes", Text(unit0, "StackStatus"));
+            Assert.Equal("f10-a", Text(unit0, "Name"));
+            Assert.Equal("Enabled", Text(unit0, "SpanningTree"));
+            Assert.Equal("HADL987654321", Text(unit0, "Members/Member"));
+            Assert.Equal("Standby Unit", Text(unit1, "ManagementStatus"));
+            Assert.Equal("00:01:e8:8b:00:02", Text(unit1, "BurnedInMAC"));
+            Assert.Equal("servers", Text(unit0, "VLANs/VLAN[VLANID='10']/VLANName"));
+            Assert.Equal("Untagged", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/Type"));
+            Assert.Equal("Down", Text(unit0, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 0/1']/Status"));
+            // Te 1/0 lies on unit 1 and is listed in that unit's copy of both VLANs.
+            Assert.Equal("Tagged", Text(unit1, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 1/0']/Type"));
+            Assert.Equal(2, unit1.SelectNodes("VLANs/VLAN").Count);
+        }
+
+        [Fact]
+        public void Force10FromALasso43CollectionIsReadWithTheOlderDefinitions()
+        {
+            XmlDocument xml = ParseSample("force10_43").Xml;
+
+            XmlNode unit0 = xml.SelectSingleNode("/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']");
+            Assert.Equal("DL2H1000001", Text(unit0, "SerialNumber"));
+            Assert.Equal("S60", Text(unit0, "Model"));
+            Assert.Equal("8.3.3.7", Text(unit0, "DetectedCodeVersion"));
+            Assert.Equal("DL2H1000002", Text(unit0, "Members/Member"));
+        }
+
+        [Fact]
+        public void TorritixNetworkingSwitchesGoToThePowerConnectOrForce10Parser()
+        {
+            string dir = ProgramRunner.NewTempFolder();
+            string folder = Path.Combine(dir, "torritixnet");
+            Directory.CreateDirectory(folder);
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data");
+            // The PowerConnect and Force10 samples, declared as Torritix Networking switches.
+            File.WriteAllText(Path.Combine(folder, "EthernetSwitch_Torritix Networking_PowerConnect_10.120.0.6.txt"),
+                "Lasso_Device_Type:Ethernet Switch_Torritix Networking_PowerConnect\r\n" + File.ReadAllText(Directory.GetFiles(Path.Combine(data, "pcethernet"))[0]));
+            File.WriteAllText(Path.Combine(folder, "EthernetSwitch_Torritix Networking_Force10_10.120.0.7.txt"),
+                "Lasso_Device_Type:Ethernet Switch_Torritix Networking_Force10\r\n" + File.ReadAllText(Directory.GetFiles(Path.Combine(data, "force10"))[0]));
+
+            XmlDocument xml = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(dir, "torritixnet.zip"))).Xml;
+
+            XmlNodeList switches = xml.SelectNodes("/SAN/TorritixNetworkingSwitches/TorritixNetworkingSwitch");
+            Assert.Equal(2, switches.Count);
+            Assert.Equal("CN0PC6248A", Text(xml, "/SAN/TorritixNetworkingSwitches/TorritixNetworkingSwitch/STACKMEMBER/ETHERNETSWITCHES/ETHERNETSWITCH[UnitNo='1']/SerialNumber"));
+            Assert.Equal("HADL123456789", Text(xml, "/SAN/TorritixNetworkingSwitches/TorritixNetworkingSwitch/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']/SerialNumber"));
+            Assert.Empty(xml.SelectNodes("/SAN/STACKMEMBERS/STACKMEMBER"));
+            Assert.Empty(xml.SelectNodes("/SAN/Force10StackMembers/Force10StackMember"));
+        }
     }
 }
