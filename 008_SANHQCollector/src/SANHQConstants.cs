@@ -12,10 +12,10 @@ namespace SANHQCollector
 		public const String SANHQ_REG_PATH = "SOFTWARE\\EqualLogic\\PerformanceMonitor";
 		public static RegistryKey LOCAL_REG_KEY = Registry.LocalMachine;
         /// <summary>
-        /// The drive letter comes from the system directory, so on a C: system this is
+        /// The drive comes from the SystemDrive setting, so on a C: system this is
         /// C:\temp\Torritix\Lasso.
         /// </summary>
-        public static String APPLICATION_DATA_DIR   = Environment.SystemDirectory.Substring(0,Environment.SystemDirectory.IndexOf(":")) + ":\\temp\\Torritix\\Lasso";
+        public static String APPLICATION_DATA_DIR   = Environment.GetEnvironmentVariable("SystemDrive") + "\\temp\\Torritix\\Lasso";
         public static String LASSO_GRPx_ABSOLUTE_DIR_PATH = APPLICATION_DATA_DIR + "\\LassoGrpx";
 		public const String LASSOGRPx_DIR_NAME = "LassoGrpx";
 		public const String GROUP_IP_ADDRESS_LBL = "GroupIPAddress";
