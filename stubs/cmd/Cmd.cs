@@ -23,6 +23,11 @@ namespace Stubs
             var words = args.Skip(1).ToList();
             string outputFile = null;
             int redirect = words.IndexOf(">");
+            if (redirect == words.Count - 1)
+            {
+                Console.Error.WriteLine("The syntax of the command is incorrect.");
+                return 1;
+            }
             if (redirect >= 0)
             {
                 outputFile = WindowsArgumentPath.Resolve(words[redirect + 1]);
