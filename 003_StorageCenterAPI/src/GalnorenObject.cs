@@ -1,7 +1,6 @@
 namespace StorageCenterAPI
 {
     using StorageCenterAPI.Logging;
-    using StorageCenterAPI.Types;
     using StorageCenterAPI.XML;
 
     using System;

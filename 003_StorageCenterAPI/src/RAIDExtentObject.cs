@@ -157,7 +157,7 @@ namespace StorageCenterAPI
 
             public bool DegradedMode
             {
-                get { return GetAttributeBool(ATTRIBUTE_DegradedMode); }
+                get { return GetAttributeBool(ATTRIBUTE_DegradedMode, 1, 0, false); }
             }
 
             public string DelayedRebuildExpiry
@@ -175,7 +175,7 @@ namespace StorageCenterAPI
 
             public bool DelayedRebuildPending
             {
-                get { return GetAttributeBool(ATTRIBUTE_DelayedRebuildPending); }
+                get { return GetAttributeBool(ATTRIBUTE_DelayedRebuildPending, 1, 0, false); }
             }
 
             public uint DiskID

@@ -130,12 +130,12 @@ namespace StorageCenterAPI
 
             public bool LockAcquired
             {
-                get { return GetAttributeBool(ATTRIBUTE_LockAcquired); }
+                get { return GetAttributeBool(ATTRIBUTE_LockAcquired, 1, 0, false); }
             }
 
             public bool Running
             {
-                get { return GetAttributeBool(ATTRIBUTE_Running); }
+                get { return GetAttributeBool(ATTRIBUTE_Running, 1, 0, false); }
             }
         }
     }

@@ -142,7 +142,7 @@ namespace StorageCenterAPI.Alert
         /// </summary>
         public bool Action1
         {
-            get { return GetAttributeBool(ATTRIBUTE_Action1, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Action1, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Action1, value, 1, 0); }
         }
         /// <summary>
@@ -158,7 +158,7 @@ namespace StorageCenterAPI.Alert
         /// </summary>
         public bool Action2
         {
-            get { return GetAttributeBool(ATTRIBUTE_Action2, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Action2, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Action2, value, 1, 0); }
         }
         public string Action2String
@@ -168,7 +168,7 @@ namespace StorageCenterAPI.Alert
         }
         public bool Action3
         {
-            get { return GetAttributeBool(ATTRIBUTE_Action3, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Action3, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Action3, value, 1, 0); }
         }
         public string Action3String
@@ -178,7 +178,7 @@ namespace StorageCenterAPI.Alert
         }
         public bool Action4
         {
-            get { return GetAttributeBool(ATTRIBUTE_Action4, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Action4, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Action4, value, 1, 0); }
         }
         public string Action4String
@@ -188,7 +188,7 @@ namespace StorageCenterAPI.Alert
         }
         public bool Action5
         {
-            get { return GetAttributeBool(ATTRIBUTE_Action5, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Action5, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Action5, value, 1, 0); }
         }
         public string Action5String
@@ -198,7 +198,7 @@ namespace StorageCenterAPI.Alert
         }
         public bool Action6
         {
-            get { return GetAttributeBool(ATTRIBUTE_Action6, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Action6, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Action6, value, 1, 0); }
         }
         public string Action6String
@@ -208,7 +208,7 @@ namespace StorageCenterAPI.Alert
         }
         public bool Action7
         {
-            get { return GetAttributeBool(ATTRIBUTE_Action7, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Action7, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Action7, value, 1, 0); }
         }
         public string Action7String

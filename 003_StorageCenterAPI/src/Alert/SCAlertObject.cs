@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using StorageCenterAPI.ExceptionSC;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.Alert

@@ -353,7 +353,7 @@ namespace StorageCenterAPI.CMM
 
             // Returns null both when the array reports an error and when it sends back no job
             // element; only the first element is used.
-            if (result != null && result.ErrorCode == XMLErrors.ERROR_NONE)
+            if (result != null && result.ErrorCode == ErrorCode.NoError)
             {
                 List<XmlNodeList> nodeLists = result.GetChildNodes(OBJECT_XML_KEY);
 

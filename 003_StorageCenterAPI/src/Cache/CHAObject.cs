@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using StorageCenterAPI.ExceptionSC;
-using StorageCenterAPI.Connection;
 using StorageCenterAPI.XML;
-using StorageCenterAPI.Utility;
 
 namespace StorageCenterAPI.Cache
 {

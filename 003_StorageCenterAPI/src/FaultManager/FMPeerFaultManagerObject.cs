@@ -50,27 +50,27 @@ namespace StorageCenterAPI.FaultManager
         {
             // Flags are sent as 1 for true and 0 for false; the same pair is passed on get and set
             // so the two stay consistent.
-            get { return GetAttributeBool(ATTRIBUTE_Bypass, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Bypass, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Bypass, value, 1, 0); }
         }
         public Boolean FanSlowDown
         {
-            get { return GetAttributeBool(ATTRIBUTE_FanSlowDown, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FanSlowDown, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_FanSlowDown, value, 1, 0); }
         }
         public Boolean FanSpeedUp
         {
-            get { return GetAttributeBool(ATTRIBUTE_FanSpeedUp, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FanSpeedUp, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_FanSpeedUp, value, 1, 0); }
         }
         public Boolean Hold
         {
-            get { return GetAttributeBool(ATTRIBUTE_Hold, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Hold, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_Hold, value, 1, 0); }
         }
         public Boolean NoLeader
         {
-            get { return GetAttributeBool(ATTRIBUTE_NoLeader, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_NoLeader, 1, 0, false); }
             set { SetAttributeBool(ATTRIBUTE_NoLeader, value, 1, 0); }
         }
         /// <summary>

@@ -399,10 +399,9 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool AppEnabledBypassA
         {
-            // Boolean attributes are read through whichAttribute.Value with index 0, which is the
-            // same selector and index the setters use, so a get after a set reads back the same
-            // field.
-            get { return GetAttributeBool(ATTRIBUTE_AppEnabledBypassA, (uint)whichAttribute.Value, 0); }
+            // Boolean attributes are read with 1 as true and 0 as false, the same values the
+            // setters use, so a get after a set reads back the same field.
+            get { return GetAttributeBool(ATTRIBUTE_AppEnabledBypassA, 1, 0, false); }
         }
 
         /// <summary>
@@ -411,7 +410,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool AppEnabledBypassB
         {
-            get { return GetAttributeBool(ATTRIBUTE_AppEnabledBypassB, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_AppEnabledBypassB, 1, 0, false); }
         }
 
         /// <summary>
@@ -438,7 +437,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool BypassEnabledA
         {
-            get { return GetAttributeBool(ATTRIBUTE_BypassEnabledA, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_BypassEnabledA, 1, 0, false); }
         }
 
         /// <summary>
@@ -447,7 +446,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool BypassEnabledB
         {
-            get { return GetAttributeBool(ATTRIBUTE_BypassEnabledB, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_BypassEnabledB, 1, 0, false); }
         }
         
         /// <summary>
@@ -456,7 +455,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool DevEnabledBypassA
         {
-            get { return GetAttributeBool(ATTRIBUTE_DevEnabledBypassA, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_DevEnabledBypassA, 1, 0, false); }
         }
 
         /// <summary>
@@ -465,7 +464,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool DevEnabledBypassB
         {
-            get { return GetAttributeBool(ATTRIBUTE_DevEnabledBypassB, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_DevEnabledBypassB, 1, 0, false); }
         }
 
         /// <summary>
@@ -474,7 +473,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool DeviceOff
         {
-            get { return GetAttributeBool(ATTRIBUTE_DeviceOff, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_DeviceOff, 1, 0, false); }
         }
 
         /// <summary>
@@ -492,7 +491,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool DoNotRemove
         {
-            get { return GetAttributeBool(ATTRIBUTE_DoNotRemove, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_DoNotRemove, 1, 0, false); }
         }
 
         /// <summary>
@@ -510,7 +509,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool EnclosureEnabledBypassA
         {
-            get { return GetAttributeBool(ATTRIBUTE_EncEnabledBypassA, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_EncEnabledBypassA, 1, 0, false); }
         }
 
         /// <summary>
@@ -519,7 +518,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool EnclosureEnabledBypassB
         {
-            get { return GetAttributeBool(ATTRIBUTE_EncEnabledBypassB, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_EncEnabledBypassB, 1, 0, false); }
         }
 
         /// <summary>
@@ -528,7 +527,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool FaultSensed
         {
-            get { return GetAttributeBool(ATTRIBUTE_FaultSensed, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FaultSensed, 1, 0, false); }
         }
 
         /// <summary>
@@ -555,7 +554,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool OvPredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); }
         }
 
         /// <summary>
@@ -564,7 +563,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool OvSwapDetect
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); }
         }
 
         /// <summary>
@@ -591,7 +590,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool PredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_PredictFail, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); }
         }
 
         /// <summary>
@@ -600,7 +599,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool ReadyToInsert
         {
-            get { return GetAttributeBool(ATTRIBUTE_ReadyToInsert, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_ReadyToInsert, 1, 0, false); }
         }
 
         /// <summary>
@@ -609,7 +608,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool ReadyToRemove
         {
-            get { return GetAttributeBool(ATTRIBUTE_ReadyToRemove, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_ReadyToRemove, 1, 0, false); }
         }
 
         /// <summary>
@@ -618,7 +617,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool Report
         {
-            get { return GetAttributeBool(ATTRIBUTE_Report, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Report, 1, 0, false); }
         }
 
         /// <summary>
@@ -627,10 +626,10 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestDiskOff
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestDiskOff, (uint)whichAttribute.Value, 0); }
-            // Setting this value writes only the attribute selected by whichAttribute.Value at
-            // index 0, and the same arguments are used by every writable flag in this class.
-            set { SetAttributeBool(ATTRIBUTE_RequestDiskOff, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestDiskOff, 1, 0, false); }
+            // Setting this value writes 1 or 0, and the same arguments are used by every writable
+            // flag in this class.
+            set { SetAttributeBool(ATTRIBUTE_RequestDiskOff, value, 1, 0); }
         }
 
         /// <summary>
@@ -639,8 +638,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestDoNotRemove
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestDoNotRemove, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestDoNotRemove, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestDoNotRemove, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestDoNotRemove, value, 1, 0); }
         }
 
         /// <summary>
@@ -649,10 +648,10 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestEnableBypassA
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestEnableBypassA, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestEnableBypassA, 1, 0, false); }
             // Bypass A and bypass B are separate attributes, so clearing one request leaves the
             // other one set.
-            set { SetAttributeBool(ATTRIBUTE_RequestEnableBypassA, value, (uint)whichAttribute.Value, 0); }
+            set { SetAttributeBool(ATTRIBUTE_RequestEnableBypassA, value, 1, 0); }
         }
 
         /// <summary>
@@ -661,8 +660,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestEnableBypassB
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestEnableBypassB, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestEnableBypassB, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestEnableBypassB, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestEnableBypassB, value, 1, 0); }
         }
 
         /// <summary>
@@ -671,8 +670,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestFault
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestFault, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestFault, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestFault, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestFault, value, 1, 0); }
         }
 
         /// <summary>
@@ -680,10 +679,10 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestInsert
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestInsert, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestInsert, 1, 0, false); }
             // This is the only writable flag here without a note saying it must be cleared
             // explicitly.
-            set { SetAttributeBool(ATTRIBUTE_RequestInsert, value, (uint)whichAttribute.Value, 0); }
+            set { SetAttributeBool(ATTRIBUTE_RequestInsert, value, 1, 0); }
         }
 
         /// <summary>
@@ -692,8 +691,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestPredictFailure
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
 
         /// <summary>
@@ -702,8 +701,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestSwapClear
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
 
         /// <summary>
@@ -712,8 +711,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestVisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
 
         /// <summary>
@@ -751,7 +750,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool SwapDetected
         {
-            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); }
         }
 
         /// <summary>
@@ -769,8 +768,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool VisualFault
         {
-            get { return GetAttributeBool(ATTRIBUTE_VisualFault, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_VisualFault, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_VisualFault, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_VisualFault, value, 1, 0); }
         }
 
         /// <summary>
@@ -779,7 +778,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool VisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, 1, 0, false); }
         }
 
         #endregion

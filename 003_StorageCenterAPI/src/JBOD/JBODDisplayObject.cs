@@ -306,9 +306,9 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool OvPredictFail
         {
-            // Boolean attributes use whichAttribute.Value and index 0, the same selector and index
-            // used by the setters below.
-            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, (uint)whichAttribute.Value, 0); }
+            // Boolean attributes use 1 as true and 0 as false, the same values used by the setters
+            // below.
+            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); }
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool OvSwapDetect
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); }
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool PredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_PredictFail, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); }
         }
 
         /// <summary>
@@ -335,10 +335,10 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestPredictFailure
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
             // The setter writes with the same selector and index that the getter reads, so the new
             // value reads back directly.
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, (uint)whichAttribute.Value, 0); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
 
         /// <summary>
@@ -347,8 +347,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestSwapClear
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
 
         /// <summary>
@@ -357,8 +357,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestVisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool SwapDetected
         {
-            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); }
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool VisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, 1, 0, false); }
         }
 
         #endregion

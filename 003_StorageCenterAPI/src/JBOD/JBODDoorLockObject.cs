@@ -312,9 +312,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool OvPredictFail
         {
-            // Flags are read through whichAttribute.Value with index 0, the same selector and
-            // index the setters use.
-            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, (uint)whichAttribute.Value, 0); }
+            // Flags are read with 1 as true and 0 as false, the same values the setters use.
+            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); }
         }
 
         /// <summary>
@@ -323,7 +322,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool OvSwapDetect
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); }
         }
 
         /// <summary>
@@ -332,7 +331,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool PredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_PredictFail, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); }
         }
 
         /// <summary>
@@ -341,9 +340,9 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestPredictFailure
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
             // The setter writes with the same selector and index that the getter reads.
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, (uint)whichAttribute.Value, 0); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
 
         /// <summary>
@@ -352,8 +351,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestSwapClear
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
 
         /// <summary>
@@ -362,8 +361,8 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestVisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, (uint)whichAttribute.Value, 0); }
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
 
         /// <summary>
@@ -392,7 +391,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool SwapDetected
         {
-            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); }
         }
 
         /// <summary>
@@ -410,7 +409,7 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool VisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, (uint)whichAttribute.Value, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, 1, 0, false); }
         }
 
         #endregion

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Misc;
-using StorageCenterAPI.ContextOperations.ManageContext;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.JBOD
@@ -133,11 +131,11 @@ namespace StorageCenterAPI.JBOD
         }
         public bool FailureIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_FailureIndicator); }
+            get { return GetAttributeBool(ATTRIBUTE_FailureIndicator, 1, 0, false); }
         }
         public bool FailureRequested
         {
-            get { return GetAttributeBool(ATTRIBUTE_FailureRequested); }
+            get { return GetAttributeBool(ATTRIBUTE_FailureRequested, 1, 0, false); }
         }
         public uint JBOD
         {
@@ -149,15 +147,15 @@ namespace StorageCenterAPI.JBOD
         }
         public bool OvPredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail); }
+            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); }
         }
         public bool OvSwapDetect
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect); }
+            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); }
         }
         public bool PredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_PredictFail); }
+            get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); }
         }
         /// <summary>
         /// The Request properties are the only writable attributes here; setting one changes only
@@ -165,28 +163,28 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestPredictFailure
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure); }
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
         public bool RequestSwapClear
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear); }
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
         public bool RequestVisualFailure
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualFailure); }
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualFailure, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualFailure, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualFailure, value, 1, 0); }
         }
         public bool RequestVisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator); }
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
         public bool RequestVisualWarning
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualWarning); }
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualWarning, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualWarning, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualWarning, value, 1, 0); }
         }
         /// <summary>
         /// Status is cast straight from the integer attribute, so a code with no JBODStatus member
@@ -202,7 +200,7 @@ namespace StorageCenterAPI.JBOD
         }
         public bool SwapDetected
         {
-            get { return GetAttributeBool(ATTRIBUTE_SwapDetected); }
+            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); }
         }
         public string VendorInfo
         {
@@ -210,15 +208,15 @@ namespace StorageCenterAPI.JBOD
         }
         public bool VisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator); }
+            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, 1, 0, false); }
         }
         public bool WarningIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_WarningIndicator); }
+            get { return GetAttributeBool(ATTRIBUTE_WarningIndicator, 1, 0, false); }
         }
         public bool WarningRequested
         {
-            get { return GetAttributeBool(ATTRIBUTE_WarningRequested); }
+            get { return GetAttributeBool(ATTRIBUTE_WarningRequested, 1, 0, false); }
         }
         #endregion
 

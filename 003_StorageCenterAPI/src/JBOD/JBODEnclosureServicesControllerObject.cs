@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Misc;
-using StorageCenterAPI.ContextOperations.ManageContext;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.JBOD
@@ -139,11 +137,11 @@ namespace StorageCenterAPI.JBOD
         }
         public bool OvPredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail); }
+            get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); }
         }
         public bool OvSwapDetect
         {
-            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect); }
+            get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); }
         }
         public uint Position
         {
@@ -151,7 +149,7 @@ namespace StorageCenterAPI.JBOD
         }
         public bool PredictFail
         {
-            get { return GetAttributeBool(ATTRIBUTE_PredictFail); }
+            get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); }
         }
         public uint PrimaryController
         {
@@ -163,23 +161,23 @@ namespace StorageCenterAPI.JBOD
         /// </summary>
         public bool RequestController
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestController); }
-            set { SetAttributeBool(ATTRIBUTE_RequestController, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestController, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestController, value, 1, 0); }
         }
         public bool RequestPredictFailure
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure); }
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
         public bool RequestSwapClear
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear); }
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
         public bool RequestVisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator); }
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
         /// <summary>
         /// This is an unchecked cast from the integer attribute, so status codes outside the
@@ -195,7 +193,7 @@ namespace StorageCenterAPI.JBOD
         }
         public bool SwapDetected
         {
-            get { return GetAttributeBool(ATTRIBUTE_SwapDetected); }
+            get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); }
         }
         public string VendorInfo
         {
@@ -203,7 +201,7 @@ namespace StorageCenterAPI.JBOD
         }
         public bool VisualIndicator
         {
-            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator); }
+            get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, 1, 0, false); }
         }
         #endregion
 

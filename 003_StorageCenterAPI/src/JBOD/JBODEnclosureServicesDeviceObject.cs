@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Misc;
-using StorageCenterAPI.ContextOperations.ManageContext;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.JBOD
@@ -117,7 +115,7 @@ namespace StorageCenterAPI.JBOD
         }
         public bool CriticalSection
         {
-            get { return GetAttributeBool(ATTRIBUTE_CriticalSection); }
+            get { return GetAttributeBool(ATTRIBUTE_CriticalSection, 1, 0, false); }
         }
         public uint Errors
         {
@@ -152,11 +150,11 @@ namespace StorageCenterAPI.JBOD
         }
         public bool SesDirect
         {
-            get { return GetAttributeBool(ATTRIBUTE_SesDirect); }
+            get { return GetAttributeBool(ATTRIBUTE_SesDirect, 1, 0, false); }
         }
         public bool SesIndirect
         {
-            get { return GetAttributeBool(ATTRIBUTE_SesIndirect); }
+            get { return GetAttributeBool(ATTRIBUTE_SesIndirect, 1, 0, false); }
         }
         public JBODStatus Status
         {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Misc;
-using StorageCenterAPI.ContextOperations.ManageContext;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.JBOD

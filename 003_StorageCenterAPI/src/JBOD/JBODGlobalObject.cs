@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Misc;
-using StorageCenterAPI.ContextOperations.ManageContext;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.JBOD
@@ -108,18 +106,18 @@ namespace StorageCenterAPI.JBOD
 
         public bool UpdatesAllowed
         {
-            get { return GetAttributeBool(ATTRIBUTE_UpdatesAllowed); }
-            set { SetAttributeBool(ATTRIBUTE_UpdatesAllowed, value); }
+            get { return GetAttributeBool(ATTRIBUTE_UpdatesAllowed, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_UpdatesAllowed, value, 1, 0); }
         }
         public bool UpdatesAvailable
         {
-            get { return GetAttributeBool(ATTRIBUTE_UpdatesAvailable); }
-            set { SetAttributeBool(ATTRIBUTE_UpdatesAvailable, value); }
+            get { return GetAttributeBool(ATTRIBUTE_UpdatesAvailable, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_UpdatesAvailable, value, 1, 0); }
         }
         public bool UpdatesInProgress
         {
-            get { return GetAttributeBool(ATTRIBUTE_UpdatesInProgress); }
-            set { SetAttributeBool(ATTRIBUTE_UpdatesInProgress, value); }
+            get { return GetAttributeBool(ATTRIBUTE_UpdatesInProgress, 1, 0, false); }
+            set { SetAttributeBool(ATTRIBUTE_UpdatesInProgress, value, 1, 0); }
         }
         #endregion
 

@@ -226,7 +226,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the ACFailure attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool ACFailure { get { return GetAttributeBool(ATTRIBUTE_AcFailure, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool ACFailure { get { return GetAttributeBool(ATTRIBUTE_AcFailure, 1, 0, false); } }
 
         /// <summary>
         /// Gets the ArrayIndex1 attribute.
@@ -244,25 +244,25 @@ namespace StorageCenterAPI.JBOD
         /// Gets the DCFailure attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool DCFailure { get { return GetAttributeBool(ATTRIBUTE_DcFailure, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool DCFailure { get { return GetAttributeBool(ATTRIBUTE_DcFailure, 1, 0, false); } }
 
         /// <summary>
         /// Gets the DCOverCurrent attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool DCOverCurrent { get { return GetAttributeBool(ATTRIBUTE_DcOvrCurr, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool DCOverCurrent { get { return GetAttributeBool(ATTRIBUTE_DcOvrCurr, 1, 0, false); } }
 
         /// <summary>
         /// Gets the DCOverVoltage attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool DCOverVoltage { get { return GetAttributeBool(ATTRIBUTE_DcOvrVolt, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool DCOverVoltage { get { return GetAttributeBool(ATTRIBUTE_DcOvrVolt, 1, 0, false); } }
 
         /// <summary>
         /// Gets the DCUnderVoltage attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool DCUnderVoltage { get { return GetAttributeBool(ATTRIBUTE_DcUndrVolt, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool DCUnderVoltage { get { return GetAttributeBool(ATTRIBUTE_DcUndrVolt, 1, 0, false); } }
 
         /// <summary>
         /// Gets the ElementSpecificInfo attribute.
@@ -274,19 +274,19 @@ namespace StorageCenterAPI.JBOD
         /// Gets the Failure attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool Failure { get { return GetAttributeBool(ATTRIBUTE_Failure, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool Failure { get { return GetAttributeBool(ATTRIBUTE_Failure, 1, 0, false); } }
 
         /// <summary>
         /// Gets the HighTempFailure attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool HighTempFailure { get { return GetAttributeBool(ATTRIBUTE_HiTempFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool HighTempFailure { get { return GetAttributeBool(ATTRIBUTE_HiTempFail, 1, 0, false); } }
 
         /// <summary>
         /// Gets the HighTempWarning attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool HighTempWarning { get { return GetAttributeBool(ATTRIBUTE_HiTempWarn, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool HighTempWarning { get { return GetAttributeBool(ATTRIBUTE_HiTempWarn, 1, 0, false); } }
 
         /// <summary>
         /// Gets the JBOD attribute.
@@ -298,13 +298,13 @@ namespace StorageCenterAPI.JBOD
         /// Gets the Off attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool Off { get { return GetAttributeBool(ATTRIBUTE_Off, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool Off { get { return GetAttributeBool(ATTRIBUTE_Off, 1, 0, false); } }
 
         /// <summary>
         /// Gets the OnRequested attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool OnRequested { get { return GetAttributeBool(ATTRIBUTE_OnRequestd, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool OnRequested { get { return GetAttributeBool(ATTRIBUTE_OnRequestd, 1, 0, false); } }
 
         /// <summary>
         /// Gets the OverallInfo attribute.
@@ -316,13 +316,13 @@ namespace StorageCenterAPI.JBOD
         /// Gets the OvPredictFail attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool OvPredictFail { get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool OvPredictFail { get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); } }
 
         /// <summary>
         /// Gets the OvSwapDetect attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool OvSwapDetect { get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool OvSwapDetect { get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); } }
 
         /// <summary>
         /// Gets the Position attribute.
@@ -340,7 +340,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the PredictFail attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool PredictFail { get { return GetAttributeBool(ATTRIBUTE_PredictFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool PredictFail { get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); } }
 
         /// <summary>
         /// Gets and Sets the RequestFailureIndicator attribute.
@@ -350,10 +350,10 @@ namespace StorageCenterAPI.JBOD
         {
             // A missing or unreadable flag reads as false, because false is the default given to
             // GetAttributeBool.
-            get { return GetAttributeBool(ATTRIBUTE_RequestFailureIndicator, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestFailureIndicator, 1, 0, false); }
             // Setting this only changes the attribute held on this object; nothing in this class
             // sends it to the array, and the Write Methods region is empty.
-            set { SetAttributeBool(ATTRIBUTE_RequestFailureIndicator, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestFailureIndicator, value, 1, 0); }
         }
 
         /// <summary>
@@ -364,10 +364,10 @@ namespace StorageCenterAPI.JBOD
         {
             // Reads back the value last set here or received from the service, defaulting to false
             // when the attribute is absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestPowerOn, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPowerOn, 1, 0, false); }
             // Uses the same boolean type and format as the getter, so a value written here reads
             // back unchanged through the getter.
-            set { SetAttributeBool(ATTRIBUTE_RequestPowerOn, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPowerOn, value, 1, 0); }
         }
 
         /// <summary>
@@ -378,9 +378,9 @@ namespace StorageCenterAPI.JBOD
         {
             // Defaults to false when the reply did not include this attribute, for example when
             // GetBulk was called with a narrower attribute list.
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
             // Written with the same boolean encoding used by every flag on this object.
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
 
         /// <summary>
@@ -390,9 +390,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestSwapClear 
         {
             // Defaults to false when absent, so false can mean either cleared or not fetched.
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
             // Written with the same boolean encoding as the read side.
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
 
         /// <summary>
@@ -402,10 +402,10 @@ namespace StorageCenterAPI.JBOD
         public bool RequestVisualIndicator
         {
             // Defaults to false when absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
             // Only the request flag is written here; the read-only VisualOn property is a separate
             // attribute and is not changed by this setter.
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the SwapDetected attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool SwapDetected { get { return GetAttributeBool(ATTRIBUTE_SwapDetected, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool SwapDetected { get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); } }
 
         /// <summary>
         /// Gets the VendorInfo attribute.
@@ -436,7 +436,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the VisualOn attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool VisualOn { get { return GetAttributeBool(ATTRIBUTE_VisualOn, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool VisualOn { get { return GetAttributeBool(ATTRIBUTE_VisualOn, 1, 0, false); } }
         #endregion
 
 

@@ -195,7 +195,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the Disabled attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool Disabled { get { return GetAttributeBool(ATTRIBUTE_Disabled, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool Disabled { get { return GetAttributeBool(ATTRIBUTE_Disabled, 1, 0, false); } }
 
         /// <summary>
         /// Gets the ElementSpecificInfo attribute.
@@ -213,7 +213,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the LossOfLink attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool LossOfLink { get { return GetAttributeBool(ATTRIBUTE_LossOfLink, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool LossOfLink { get { return GetAttributeBool(ATTRIBUTE_LossOfLink, 1, 0, false); } }
 
         /// <summary>
         /// Gets the OverallInfo attribute.
@@ -225,13 +225,13 @@ namespace StorageCenterAPI.JBOD
         /// Gets the OvPredictFail attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool OvPredictFail { get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool OvPredictFail { get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); } }
 
         /// <summary>
         /// Gets the OvSwapDetect attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool OvSwapDetect { get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool OvSwapDetect { get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); } }
 
         /// <summary>
         /// Gets the PortXEvr attribute.
@@ -243,13 +243,13 @@ namespace StorageCenterAPI.JBOD
         /// Gets the PredictFail attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool PredictFail { get { return GetAttributeBool(ATTRIBUTE_PredictFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool PredictFail { get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); } }
 
         /// <summary>
         /// Gets the Reporting attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool Reporting { get { return GetAttributeBool(ATTRIBUTE_Reporting, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool Reporting { get { return GetAttributeBool(ATTRIBUTE_Reporting, 1, 0, false); } }
 
         /// <summary>
         /// Gets and Sets the RequestDisable attribute.
@@ -259,9 +259,9 @@ namespace StorageCenterAPI.JBOD
         {
             // Defaults to false when absent, so an unfetched flag cannot be told apart from a
             // cleared one.
-            get { return GetAttributeBool(ATTRIBUTE_RequestDisable, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestDisable, 1, 0, false); }
             // This changes only the local attribute; this class has no write method that sends it.
-            set { SetAttributeBool(ATTRIBUTE_RequestDisable, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestDisable, value, 1, 0); }
         }
 
         /// <summary>
@@ -271,9 +271,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestPredictFailure 
         {
             // Defaults to false when absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
             // Uses the same encoding as the getter, so a value written here reads back unchanged.
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
 
         /// <summary>
@@ -283,9 +283,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestSwapClear 
         {
             // Defaults to false when absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
             // Uses the same boolean encoding as the other request flags.
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
 
         /// <summary>
@@ -295,9 +295,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestVisualIndicator
         {
             // Defaults to false when absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
             // Sets only the request; the read-only VisualIndicator is a separate attribute.
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the SwapDetected attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool SwapDetected { get { return GetAttributeBool(ATTRIBUTE_SwapDetected, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool SwapDetected { get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); } }
 
         /// <summary>
         /// Gets the VendorInfo attribute.
@@ -328,13 +328,13 @@ namespace StorageCenterAPI.JBOD
         /// Gets the VisualIndicator attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool VisualIndicator { get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool VisualIndicator { get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, 1, 0, false); } }
 
         /// <summary>
         /// Gets the XmitterFail attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool XmitterFail { get { return GetAttributeBool(ATTRIBUTE_XmitterFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool XmitterFail { get { return GetAttributeBool(ATTRIBUTE_XmitterFail, 1, 0, false); } }
         #endregion
 
 

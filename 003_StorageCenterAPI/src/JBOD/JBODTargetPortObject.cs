@@ -191,7 +191,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the Enabled attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool Enabled { get { return GetAttributeBool(ATTRIBUTE_Enabled, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool Enabled { get { return GetAttributeBool(ATTRIBUTE_Enabled, 1, 0, false); } }
 
         /// <summary>
         /// Gets the JBOD attribute.
@@ -209,25 +209,25 @@ namespace StorageCenterAPI.JBOD
         /// Gets the OvPredictFail attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool OvPredictFail { get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool OvPredictFail { get { return GetAttributeBool(ATTRIBUTE_OvPredictFail, 1, 0, false); } }
 
         /// <summary>
         /// Gets the OvSwapDetect attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool OvSwapDetect { get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool OvSwapDetect { get { return GetAttributeBool(ATTRIBUTE_OvSwapDetect, 1, 0, false); } }
 
         /// <summary>
         /// Gets the PredictFail attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool PredictFail { get { return GetAttributeBool(ATTRIBUTE_PredictFail, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool PredictFail { get { return GetAttributeBool(ATTRIBUTE_PredictFail, 1, 0, false); } }
 
         /// <summary>
         /// Gets the Reporting attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool Reporting { get { return GetAttributeBool(ATTRIBUTE_Reporting, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool Reporting { get { return GetAttributeBool(ATTRIBUTE_Reporting, 1, 0, false); } }
 
         /// <summary>
         /// Gets and Sets the RequestEnable attribute.
@@ -236,9 +236,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestEnable 
         {
             // Defaults to false when absent, which is not proof that the port is disabled.
-            get { return GetAttributeBool(ATTRIBUTE_RequestEnable, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestEnable, 1, 0, false); }
             // This changes only the local attribute; this class has no write method that sends it.
-            set { SetAttributeBool(ATTRIBUTE_RequestEnable, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestEnable, value, 1, 0); }
         }
 
         /// <summary>
@@ -248,9 +248,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestPredictFailure 
         {
             // Defaults to false when absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestPredictFailure, 1, 0, false); }
             // Uses the same encoding as the getter.
-            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestPredictFailure, value, 1, 0); }
         }
 
         /// <summary>
@@ -260,9 +260,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestSwapClear 
         {
             // Defaults to false when absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestSwapClear, 1, 0, false); }
             // Uses the same encoding as the getter.
-            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestSwapClear, value, 1, 0); }
         }
 
         /// <summary>
@@ -272,9 +272,9 @@ namespace StorageCenterAPI.JBOD
         public bool RequestVisualIndicator
         {
             // Defaults to false when absent.
-            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); }
+            get { return GetAttributeBool(ATTRIBUTE_RequestVisualIndicator, 1, 0, false); }
             // Sets only the request flag, not the read-only VisualIndicator attribute.
-            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT); }
+            set { SetAttributeBool(ATTRIBUTE_RequestVisualIndicator, value, 1, 0); }
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the SwapDetected attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool SwapDetected { get { return GetAttributeBool(ATTRIBUTE_SwapDetected, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool SwapDetected { get { return GetAttributeBool(ATTRIBUTE_SwapDetected, 1, 0, false); } }
 
         /// <summary>
         /// Gets the TargetPort attribute.
@@ -311,7 +311,7 @@ namespace StorageCenterAPI.JBOD
         /// Gets the VisualIndicator attribute.
         /// </summary>
         /// <value>The bool.</value>
-        public bool VisualIndicator { get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, TYPE_OF_BOOLEAN.GALNOREN, BOOLEAN_FORMAT.DEFAULT, false); } }
+        public bool VisualIndicator { get { return GetAttributeBool(ATTRIBUTE_VisualIndicator, 1, 0, false); } }
         #endregion
 
 

@@ -7,7 +7,7 @@ namespace Logging
     /// <summary>
     /// Helper Class to log all the debug messages in a common location under the user profile directory
     /// </summary>
-    public sealed class Logger
+    public sealed class Logger : StorageCenterAPI.Logging.ILogger
     {
         /// <summary>
         /// Captured once per Logger so every line can be traced to the writing process when several
@@ -76,6 +76,14 @@ namespace Logging
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Receives the library's messages once registered with StorageCenterAPI.Logging.Logger.AddLogger.
+        /// </summary>
+        public void WriteLogMessage(string LogMessage, StorageCenterAPI.Logging.LogLevel MessageLevel)
+        {
+            WriteLog(MessageLevel.ToString() + ": " + LogMessage);
         }
 
         /// <summary>

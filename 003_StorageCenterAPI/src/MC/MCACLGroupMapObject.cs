@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Connection;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.MC
@@ -115,7 +114,7 @@ namespace StorageCenterAPI.MC
             // Create sends only the object type; the subtype constant is not passed here.
             XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
             MCACLGroupMapObject retObj = null;
-            if(result != null && (ErrorCode)result.ErrorCode == ErrorCode.ERR_SUCCESS)
+            if(result != null && (ErrorCode)result.ErrorCode == ErrorCode.NoError)
             {
                 List<XmlNodeList> nodeList = result.GetChildNodes(OBJECT_XML_KEY);
                 // Only the first returned node is wrapped; any others are ignored.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Connection;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.MC

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.Connection;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.MC
@@ -111,7 +110,7 @@ namespace StorageCenterAPI.MC
             attributes.Add(ATTRIBUTE_ServiceSSL, Convert.ToString(false));
             XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
             MCExtSoapObject retObj = null;
-            if(result != null && (ErrorCode)result.ErrorCode == ErrorCode.ERR_SUCCESS)
+            if(result != null && (ErrorCode)result.ErrorCode == ErrorCode.NoError)
             {
                 // Only the first returned node is wrapped.
                 List<XmlNodeList> nodeList = result.GetChildNodes(OBJECT_XML_KEY);

@@ -239,7 +239,7 @@ namespace StorageCenterAPI.MC
             MCIPFilterObject aObject = null;
             // A null result or any error code leaves the object null, so callers only need to
             // check the return value to know whether creation succeeded.
-            if (aResult != null && aResult.ErrorCode == XMLResult.ErrorCodeType.NoError)
+            if (aResult != null && aResult.ErrorCode == ErrorCode.NoError)
             {
                 // Only the first "AccessIPFilter" node in the reply is used to build the object.
                 var aNodeList = aResult.GetChildNodes(OBJECT_XML_KEY);

@@ -317,7 +317,7 @@ namespace StorageCenterAPI.Mapping
 			MappingProfileObject vRetObj = null;
 			// Any error code, or a null result, gives null. The error itself is not passed back to
 			// the caller.
-			if (vResults != null && vResults.ErrorCode == ErrorCodes.NONE)
+			if (vResults != null && vResults.ErrorCode == ErrorCode.NoError)
 			{
 				// Only the first returned profile is used; any others in the reply are ignored.
 				List<XmlNodeList> vObjList = vResults.GetChildNodes(OBJECT_XML_KEY);

@@ -186,7 +186,7 @@ namespace StorageCenterAPI.Ports
         public bool DevicePresent
         {
             // 1 maps to true and 0 maps to false, as passed to GetAttributeBool.
-            get { return GetAttributeBool(ATTRIBUTE_DevicePresent, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_DevicePresent, 1, 0, false); }
         }
 
         // Variable Property of the object

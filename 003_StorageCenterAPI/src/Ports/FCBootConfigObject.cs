@@ -197,31 +197,31 @@ namespace StorageCenterAPI.Ports
         {
             // In every bool property in this class, an attribute value of 1 reads as true and 0
             // reads as false.
-            get { return GetAttributeBool(ATTRIBUTE_Ack0On, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Ack0On, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool AdiscOn
         {
-            get { return GetAttributeBool(ATTRIBUTE_AdiscOn, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_AdiscOn, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool AllowGANXTResidual
         {
-            get { return GetAttributeBool(ATTRIBUTE_AllowGANXTResidual, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_AllowGANXTResidual, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool Class2On
         {
-            get { return GetAttributeBool(ATTRIBUTE_Class2On, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Class2On, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool CommandQueuingTarget
         {
-            get { return GetAttributeBool(ATTRIBUTE_CmdQingTarget, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_CmdQingTarget, 1, 0, false); }
         }
 
         // Variable Property of the object
@@ -235,13 +235,13 @@ namespace StorageCenterAPI.Ports
         // Variable Property of the object
         public bool EnableDebugDumpOnError
         {
-            get { return GetAttributeBool(ATTRIBUTE_EnableDbgDmponErr, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_EnableDbgDmponErr, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool EnableQueueFullEvent
         {
-            get { return GetAttributeBool(ATTRIBUTE_EnableQFullEvent, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_EnableQFullEvent, 1, 0, false); }
         }
 
         // Variable Property of the object
@@ -253,43 +253,43 @@ namespace StorageCenterAPI.Ports
         // Variable Property of the object
         public bool FairArbitration
         {
-            get { return GetAttributeBool(ATTRIBUTE_FairArb, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FairArb, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool FibreChannelConfirmOn
         {
-            get { return GetAttributeBool(ATTRIBUTE_FcChanConfirmOn, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FcChanConfirmOn, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool FibreChannelTapeOn
         {
-            get { return GetAttributeBool(ATTRIBUTE_FcTapeOn, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FcTapeOn, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool FullDuplex
         {
-            get { return GetAttributeBool(ATTRIBUTE_FullDuplex, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FullDuplex, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool FullLipOnLi
         {
-            get { return GetAttributeBool(ATTRIBUTE_FullLipOnLi, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_FullLipOnLi, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool GetResCountOn
         {
-            get { return GetAttributeBool(ATTRIBUTE_GetResCntOn, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_GetResCntOn, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool InitialLipOff
         {
-            get { return GetAttributeBool(ATTRIBUTE_InitialLipOff, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_InitialLipOff, 1, 0, false); }
         }
 
         // Variable Property of the object
@@ -303,7 +303,7 @@ namespace StorageCenterAPI.Ports
         // Variable Property of the object
         public bool LinkFailLogoutOff
         {
-            get { return GetAttributeBool(ATTRIBUTE_LinkFailLogoutOff, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_LinkFailLogoutOff, 1, 0, false); }
         }
 
         // Variable Property of the object
@@ -321,13 +321,13 @@ namespace StorageCenterAPI.Ports
         // Variable Property of the object
         public bool LoginUnknownPort
         {
-            get { return GetAttributeBool(ATTRIBUTE_LoginUnknownPort, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_LoginUnknownPort, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool LoopIdSearchDown
         {
-            get { return GetAttributeBool(ATTRIBUTE_LpIdSrchDwn2, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_LpIdSrchDwn2, 1, 0, false); }
         }
 
         // Variable Property of the object
@@ -372,19 +372,19 @@ namespace StorageCenterAPI.Ports
         // Variable Property of the object
         public bool ReadXferReadyOn
         {
-            get { return GetAttributeBool(ATTRIBUTE_ReadXferRdyOn, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_ReadXferRdyOn, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool SoftIDOnlyOn
         {
-            get { return GetAttributeBool(ATTRIBUTE_SoftIdOnlyOn, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_SoftIdOnlyOn, 1, 0, false); }
         }
 
         // Variable Property of the object
         public bool Term50Ohm
         {
-            get { return GetAttributeBool(ATTRIBUTE_Term50Ohm, 1, 0); }
+            get { return GetAttributeBool(ATTRIBUTE_Term50Ohm, 1, 0, false); }
         }
 
         // Variable Property of the object

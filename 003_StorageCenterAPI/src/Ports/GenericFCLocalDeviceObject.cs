@@ -1,6 +1,4 @@
 using System.Xml;
-using StorageCenterAPI.Port;
-using StorageCenterAPI.StorageCenterLayer;
 
 namespace StorageCenterAPI.Ports
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using StorageCenterAPI.IO;
-using StorageCenterAPI.IO.Drive;
 using StorageCenterAPI.Logging;
 
 namespace StorageCenterAPI.Ports

@@ -111,7 +111,7 @@ namespace StorageCenterAPI.Ports
             attributes.Add(ATTRIBUTE_DestRole, Convert.ToString((int)iDestRole)); 
             XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes); 
             ISCSIRemotePortConfigObject retVal = null;
-            if (result != null && result.ErrorCode == StatusCodes.ERROR_SUCCESS)
+            if (result != null && result.ErrorCode == ErrorCode.NoError)
             {
                 List<XmlNodeList> nodeLists = result.GetChildNodes(OBJECT_XML_KEY);
                 if(nodeLists != null && nodeLists.Count > 0)

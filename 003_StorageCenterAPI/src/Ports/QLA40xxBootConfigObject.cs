@@ -148,7 +148,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSlotIndex">The slot index of the object</param>
         /// <param name="iFunctionIndex">The function index of the object</param>
         /// <returns></returns>
-        public static QLA40xxBootConfigObject Get(Api.StorageCenter iSystemCom, uint iControllerIndex, int iSlotIndex, int iFunctionIndex)
+        public static QLA40xxBootConfigObject Get(StorageCenter iSystemCom, uint iControllerIndex, int iSlotIndex, int iFunctionIndex)
         {
             // Filter on all three key attributes so at most one adapter function should match.
             Dictionary<String, String> iFilter = new Dictionary<String, String>(3);
@@ -178,7 +178,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iFilter">A filter where the KEY is an attribute name and the VALUE is the desired value of the attribute</param>
         /// <param name="iDoAsync">[Future not used] Indicates that this request should be made on a separate thread</param>
         /// <returns>The collection of QLA40xxBootConfigObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxBootConfigObject> GetBulk(Api.StorageCenter iSystemCom, String[] iAttributes, Dictionary<String, String> iFilter, bool iDoAsync)
+        public static List<QLA40xxBootConfigObject> GetBulk(StorageCenter iSystemCom, String[] iAttributes, Dictionary<String, String> iFilter, bool iDoAsync)
         {
             // Starts empty so the caller gets an empty list, not null, when the array returns no
             // records.
@@ -205,7 +205,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <param name="iDoAsync">[Future not used] Indicates that this request should be made on a separate thread</param>
         /// <returns>The collection of QLA40xxBootConfigObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxBootConfigObject> GetBulk(Api.StorageCenter iSystemCom, bool iDoAsync)
+        public static List<QLA40xxBootConfigObject> GetBulk(StorageCenter iSystemCom, bool iDoAsync)
         {
             // Null attributes and null filter request every attribute of every boot configuration.
             return GetBulk(iSystemCom, null, null, iDoAsync);
@@ -218,7 +218,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <param name="iFilter">A filter where the KEY is an attribute name and the VALUE is the desired value of the attribute</param>
         /// <returns>The collection of QLA40xxBootConfigObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxBootConfigObject> GetBulk(Api.StorageCenter iSystemCom, Dictionary<String, String> iFilter)
+        public static List<QLA40xxBootConfigObject> GetBulk(StorageCenter iSystemCom, Dictionary<String, String> iFilter)
         {
             // Always synchronous; the filter keys must be attribute names as declared above.
             return GetBulk(iSystemCom, null, iFilter, false);
@@ -231,7 +231,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <param name="iAttributes">A list of attribute names that should be included in the results</param>
         /// <returns>The collection of QLA40xxBootConfigObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxBootConfigObject> GetBulk(Api.StorageCenter iSystemCom, String[] iAttributes)
+        public static List<QLA40xxBootConfigObject> GetBulk(StorageCenter iSystemCom, String[] iAttributes)
         {
             // Limits the attributes fetched but applies no filter, so every adapter is returned;
             // properties for attributes not requested are not backed by fetched data.
@@ -243,7 +243,7 @@ namespace StorageCenterAPI.Ports
         /// </summary>
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <returns>The collection of QLA40xxBootConfigObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxBootConfigObject> GetBulk(Api.StorageCenter iSystemCom)
+        public static List<QLA40xxBootConfigObject> GetBulk(StorageCenter iSystemCom)
         {
             // Fetches everything synchronously; this can be the largest request of the overloads.
             return GetBulk(iSystemCom, null, null, false);

@@ -84,7 +84,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSlotIndex">The slot index of the object</param>
         /// <param name="iFunctionIndex">The function index of the object</param>
         /// <returns></returns>
-        public static QLA40xxCMStatsObject Get(Api.StorageCenter iSystemCom, uint iControllerIndex, uint iSlotIndex, uint iFunctionIndex)
+        public static QLA40xxCMStatsObject Get(StorageCenter iSystemCom, uint iControllerIndex, uint iSlotIndex, uint iFunctionIndex)
         {
             // Unlike the boot configuration Get, slot and function are uint here; all three
             // indexes form the filter.
@@ -111,7 +111,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iFilter">A filter where the KEY is an attribute name and the VALUE is the desired value of the attribute</param>
         /// <param name="iDoAsync">[Future not used] Indicates that this request should be made on a separate thread</param>
         /// <returns>The collection of QLA40xxCMStatsObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxCMStatsObject> GetBulk(Api.StorageCenter iSystemCom, String[] iAttributes, Dictionary<String, String> iFilter, bool iDoAsync)
+        public static List<QLA40xxCMStatsObject> GetBulk(StorageCenter iSystemCom, String[] iAttributes, Dictionary<String, String> iFilter, bool iDoAsync)
         {
             // Starts empty so an empty result is a list, not null.
             List<QLA40xxCMStatsObject> objColl = new List<QLA40xxCMStatsObject>();
@@ -136,7 +136,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <param name="iDoAsync">[Future not used] Indicates that this request should be made on a separate thread</param>
         /// <returns>The collection of QLA40xxCMStatsObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxCMStatsObject> GetBulk(Api.StorageCenter iSystemCom, bool iDoAsync)
+        public static List<QLA40xxCMStatsObject> GetBulk(StorageCenter iSystemCom, bool iDoAsync)
         {
             // Null attributes and null filter return every statistics record.
             return GetBulk(iSystemCom, null, null, iDoAsync);
@@ -149,7 +149,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <param name="iFilter">A filter where the KEY is an attribute name and the VALUE is the desired value of the attribute</param>
         /// <returns>The collection of QLA40xxCMStatsObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxCMStatsObject> GetBulk(Api.StorageCenter iSystemCom, Dictionary<String, String> iFilter)
+        public static List<QLA40xxCMStatsObject> GetBulk(StorageCenter iSystemCom, Dictionary<String, String> iFilter)
         {
             return GetBulk(iSystemCom, null, iFilter, false);
         }
@@ -161,7 +161,7 @@ namespace StorageCenterAPI.Ports
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <param name="iAttributes">A list of attribute names that should be included in the results</param>
         /// <returns>The collection of QLA40xxCMStatsObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxCMStatsObject> GetBulk(Api.StorageCenter iSystemCom, String[] iAttributes)
+        public static List<QLA40xxCMStatsObject> GetBulk(StorageCenter iSystemCom, String[] iAttributes)
         {
             return GetBulk(iSystemCom, iAttributes, null, false);
         }
@@ -171,7 +171,7 @@ namespace StorageCenterAPI.Ports
         /// </summary>
         /// <param name="iSystemCom">The Storage Center to apply the get operation to</param>
         /// <returns>The collection of QLA40xxCMStatsObject objects from the specified SC that match the filter provided</returns>
-        public static List<QLA40xxCMStatsObject> GetBulk(Api.StorageCenter iSystemCom)
+        public static List<QLA40xxCMStatsObject> GetBulk(StorageCenter iSystemCom)
         {
             return GetBulk(iSystemCom, null, null, false);
         }

@@ -326,13 +326,13 @@ namespace StorageCenterAPI.Ports
                 // The stored text is mapped to a boolean using the numeric zero as false and the
                 // numeric one as true. The final false argument is passed through to
                 // GetAttributeBool.
-                return GetAttributeBool(ATTRIBUTE_getMgmtData, (uint)GalnorenObject.eGalnorenBoolAttribGetFalseValues.GetFalseValuesNUMERIC_ZERO, (uint)GalnorenObject.eGalnorenBoolAttribGetTrueValues.GetTrueValuesNUMERIC_ONE, false);
+                return GetAttributeBool(ATTRIBUTE_getMgmtData, 1, 0, false);
             }
             set
             {
                 // The same zero/one encoding is used when writing, so a value written here reads
                 // back unchanged through the getter. This is the only setter in the class.
-                SetAttributeBool(ATTRIBUTE_getMgmtData, value, (uint)GalnorenObject.eGalnorenBoolAttribSetFalseValues.SetFalseValuesNUMERIC_ZERO, (uint)GalnorenObject.eGalnorenBoolAttribSetTrueValues.SetTrueValuesNUMERIC_ONE);
+                SetAttributeBool(ATTRIBUTE_getMgmtData, value, 1, 0);
             }
         }
 
@@ -740,7 +740,7 @@ namespace StorageCenterAPI.Ports
             {
                 // This reads with the same zero/one mapping as GetManagementData, but it has no
                 // setter, so this flag cannot be changed through this class.
-                return GetAttributeBool(ATTRIBUTE_UseNullDevice, (uint)GalnorenObject.eGalnorenBoolAttribGetFalseValues.GetFalseValuesNUMERIC_ZERO, (uint)GalnorenObject.eGalnorenBoolAttribGetTrueValues.GetTrueValuesNUMERIC_ONE, false);
+                return GetAttributeBool(ATTRIBUTE_UseNullDevice, 1, 0, false);
             }
         }
 

@@ -129,20 +129,20 @@ namespace StorageCenterAPI.Ports
         public static List<RMLocalPortObject> GetBulkPrimary(StorageCenter iSystemCom)
         {
             Dictionary<string, string> theFilter = new Dictionary<string, string>(2);
-            theFilter.Add(ATTRIBUTE_Usage,   Convert.ToString((int)RMLocalPortUsage.PrimaryFE));
-            theFilter.Add(ATTRIBUTE_Network, Convert.ToString((int)RMLocalPortNetwork.Enet));
+            theFilter.Add(ATTRIBUTE_Usage,   Convert.ToString((int)RMLocalPortUsage.Primary));
+            theFilter.Add(ATTRIBUTE_Network, Convert.ToString((int)RMLocalPortNetwork.FE));
 
             return (GetBulk(iSystemCom, theFilter));
         }
 
         /// <summary>
-        /// Same shape as GetBulkPrimary, but keeps Reserved usage ports on Enet.
+        /// Same shape as GetBulkPrimary, but keeps Reserved usage ports on the front-end network.
         /// </summary>
         public static List<RMLocalPortObject> GetBulkReserved(StorageCenter iSystemCom)
         {
             Dictionary<string, string> theFilter = new Dictionary<string, string>(2);
             theFilter.Add(ATTRIBUTE_Usage,   Convert.ToString((int)RMLocalPortUsage.Reserved));
-            theFilter.Add(ATTRIBUTE_Network, Convert.ToString((int)RMLocalPortNetwork.Enet));
+            theFilter.Add(ATTRIBUTE_Network, Convert.ToString((int)RMLocalPortNetwork.FE));
 
             return (GetBulk(iSystemCom, theFilter));
         }

@@ -482,7 +482,7 @@ namespace StorageCenterAPI.Removable
         {
             get
             {
-                return GetAttributeBool(ATTRIBUTE_JobReady, 1, 0);
+                return GetAttributeBool(ATTRIBUTE_JobReady, 1, 0, false);
             }
             set
             {
@@ -741,7 +741,7 @@ namespace StorageCenterAPI.Removable
         {
             get
             {
-                return GetAttributeBool(ATTRIBUTE_VolumeDelete, 1, 0);
+                return GetAttributeBool(ATTRIBUTE_VolumeDelete, 1, 0, false);
             }
             set
             {
@@ -1132,7 +1132,7 @@ namespace StorageCenterAPI.Removable
         {
             get
             {
-                return GetAttributeBool(ATTRIBUTE_JobReady, 1, 0);
+                return GetAttributeBool(ATTRIBUTE_JobReady, 1, 0, false);
             }
             set
             {
@@ -1185,7 +1185,7 @@ namespace StorageCenterAPI.Removable
         {
             get
             {
-                return GetAttributeBool(ATTRIBUTE_SegmentLast, 1, 0);
+                return GetAttributeBool(ATTRIBUTE_SegmentLast, 1, 0, false);
             }
             set
             {

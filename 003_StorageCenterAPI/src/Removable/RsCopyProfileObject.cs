@@ -191,7 +191,7 @@ namespace StorageCenterAPI.Removable
 
             // Purpose is always set to Replication; callers cannot choose another purpose through
             // Create.
-            attributes.Add(ATTRIBUTE_Purpose, Convert.ToString((int)Purpose.Replication));
+            attributes.Add(ATTRIBUTE_Purpose, Convert.ToString((int)Purpose.ReplBaseline));
             // The destination index is taken as a signed Int32 here, but the property exposes it
             // as UInt32.
             attributes.Add(ATTRIBUTE_DestinationSystemIndex, Convert.ToString(destinationSystemIndex));
@@ -210,7 +210,7 @@ namespace StorageCenterAPI.Removable
             RsCopyProfileObject newObj = null;
 
             // A transport failure or any nonzero error code gives null instead of an exception.
-            if(results != null && results.ErrorCode == (uint)GalnorenErrorCodes.NoError) {
+            if(results != null && results.ErrorCode == ErrorCode.NoError) {
                 // Get the child objects
                 List<XmlNodeList> childObjects = results.GetChildNodes(OBJECT_XML_KEY);
 

@@ -189,7 +189,7 @@ namespace StorageCenterAPI.Removable
             RsCryptKeyControlObject newObj = null;
 
             // Any error code or a null result makes Create return null.
-            if(results != null && results.ErrorCode == (uint)GalnorenErrorCodes.NoError) {
+            if(results != null && results.ErrorCode == ErrorCode.NoError) {
                 // Get the child objects
                 List<XmlNodeList> childObjects = results.GetChildNodes(OBJECT_XML_KEY);
 

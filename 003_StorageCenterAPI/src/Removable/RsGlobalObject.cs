@@ -1,7 +1,6 @@
 #region Using references
 
 using System.Collections.Generic;
-using StorageCenterAPI.Enums;
 using System.Xml;
 
 #endregion

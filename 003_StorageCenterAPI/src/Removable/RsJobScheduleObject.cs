@@ -154,7 +154,7 @@ namespace StorageCenterAPI.Removable
             // Returns null when there is no result, when the error code is anything but NOERROR,
             // or when the reply has no child nodes under OBJECT_XML_KEY. Otherwise only the first
             // returned record is used.
-            if (results != null && results.ErrorCode == XMLResult.ErrorCodes.NOERROR)
+            if (results != null && results.ErrorCode == ErrorCode.NoError)
             {
                 List<XmlNodeList> objectList = results.GetChildNodes(OBJECT_XML_KEY);
                 if (objectList != null && objectList.Count > 0)

@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using StorageCenterAPI.Enums;
 using System.Xml;
 
 #endregion

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 using StorageCenterAPI.Logging;
-using StorageCenterAPI.API;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.Removable {
@@ -1007,7 +1006,7 @@ namespace StorageCenterAPI.Removable {
         /// the value cannot be retrieved the enum Purose.enUndefined will be returned,
         /// which covers invalid, null, and other cast errors.
         /// </summary>
-        public StorageCenterAPI.Purpose Purpose {
+        public StorageCenterAPI.Removable.Purpose Purpose {
 
             get {
 
@@ -1126,7 +1125,7 @@ namespace StorageCenterAPI.Removable {
         /// Returns the value within the "State" attribute on the Storage Center.  If the value
         /// cannot be retrieved CopyRestoreState.enUndefined will be returned.
         /// </summary>
-        public StorageCenterAPI.CopyRestoreState State {
+        public StorageCenterAPI.Removable.CopyRestoreState State {
 
             get {
 

@@ -353,7 +353,7 @@ namespace StorageCenterAPI.Replication
     {
       XMLResult res = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, opts);
       AsyncReplicationObject retVal = null;
-      if (res != null && res.ErrorCode == LorvenexError.OK)
+      if (res != null && res.ErrorCode == ErrorCode.NoError)
       {
         List<XmlNodeList> newItms = res.GetChildNodes(OBJECT_XML_KEY);
         if (newItms != null && newItms.Count > 0)

@@ -257,7 +257,7 @@ namespace StorageCenterAPI.Replication
 
             ReplicationQOSObject newObject = null;
 
-            if ((xmlResult != null) && (xmlResult.ErrorCode == eXMLErrorCode.SUCCESS))
+            if ((xmlResult != null) && (xmlResult.ErrorCode == ErrorCode.NoError))
             {
 
                 List<XmlNodeList> elements = xmlResult.GetChildNodes(OBJECT_XML_KEY);

@@ -236,7 +236,7 @@ namespace StorageCenterAPI.Replication
 
             // Null comes back when the creation fails or when the reply holds no
             // replicationQOSSchedule node.
-            if ((xmlResult != null) && (xmlResult.ErrorCode == eXMLErrorCode.SUCCESS))
+            if ((xmlResult != null) && (xmlResult.ErrorCode == ErrorCode.NoError))
             {
 
                 List<XmlNodeList> elements = xmlResult.GetChildNodes(OBJECT_XML_KEY);

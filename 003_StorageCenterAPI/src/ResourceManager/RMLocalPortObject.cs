@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 using StorageCenterAPI.Ports;
-using StorageCenterAPI.ResourceManager.Enums;
 using StorageCenterAPI.XML;
 
 namespace StorageCenterAPI.ResourceManager 

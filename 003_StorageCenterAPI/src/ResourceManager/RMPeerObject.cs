@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
-using StorageCenterAPI.ResourceManager.Enums;
 using StorageCenterAPI.XML;
 
 

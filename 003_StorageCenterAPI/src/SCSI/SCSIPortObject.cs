@@ -1,6 +1,5 @@
 using System.Xml;
 using StorageCenterAPI.Ports;
-using StorageCenterAPI.Assets.DataProgressionConfigData;
 using StorageCenterAPI.Logging;
 
 namespace StorageCenterAPI.SCSI

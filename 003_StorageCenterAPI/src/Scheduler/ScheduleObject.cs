@@ -5,10 +5,7 @@ using System.Xml;
 using ICSharpCode.SharpZipLib.Zip;
 
 using StorageCenterAPI.Logging;
-using StorageCenterAPI.Scheduler.Enums;
-using StorageCenterAPI.Scheduler.Internals;
 using StorageCenterAPI.XML;
-using StorageCenterAPI.ExceptionClasses;
 
 namespace StorageCenterAPI.Scheduler 
 {
@@ -189,7 +186,7 @@ namespace StorageCenterAPI.Scheduler
 			XMLResult res = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
 			ScheduleObject retObj = null;
 
-			if ((null != res) && (XMLResult.ErrorConditions.None == res.ErrorCode))
+			if ((null != res) && (ErrorCode.NoError == res.ErrorCode))
 			{
 				List<XmlNodeList> objs = res.GetChildNodes(OBJECT_XML_KEY);
 				if ((null != objs) && (objs.Count > 0))

@@ -6,7 +6,6 @@ using ICSharpCode.SharpZipLib.Zip;
 
 using StorageCenterAPI.Logging;
 using StorageCenterAPI.XML;
-using StorageCenterAPI.ExceptionClasses;
 
 namespace StorageCenterAPI.Scheduler 
 {
@@ -162,7 +161,7 @@ namespace StorageCenterAPI.Scheduler
 			XMLResult res = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
 			ScheduleTemplateMapObject retObj = null;
 
-			if ((null != res) && (XMLResult.ErrorConditions.None == res.ErrorCode))
+			if ((null != res) && (ErrorCode.NoError == res.ErrorCode))
 			{
 				List<XmlNodeList> objs = res.GetChildNodes(OBJECT_XML_KEY);
 				if ((null != objs) && (objs.Count > 0))

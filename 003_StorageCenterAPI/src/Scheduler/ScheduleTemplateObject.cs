@@ -204,7 +204,7 @@ namespace StorageCenterAPI.Scheduler
             ScheduleTemplateObject lObj = null;
             // A null result and a non-success error code both leave lObj null, so null is the only
             // failure signal Create gives.
-            if (lXRes != null && lXRes.ErrorCode == StorageCenterAPI.XML.XMLResult.ErrorCodeType.SUCCESS)
+            if (lXRes != null && lXRes.ErrorCode == StorageCenterAPI.XML.ErrorCode.NoError)
             {
                 // The new template is read back from the reply under the same element name that
                 // bulk reads use.

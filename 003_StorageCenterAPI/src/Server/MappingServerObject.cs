@@ -193,7 +193,7 @@ namespace StorageCenterAPI.Server {
 			options.Add(ATTRIBUTE_Parent, Convert.ToString(parentServer));
 			// The bool maps to the AdminStatus enum's numeric value, since the array expects the
 			// status code, not "true" or "false".
-			options.Add(ATTRIBUTE_ConnectivityAlertAdminStatus, ((connectivityAlert) ? ((int)AdminStatus.Enabled).ToString() : ((int)AdminStatus.Disabled).ToString()));
+			options.Add(ATTRIBUTE_ConnectivityAlertAdminStatus, ((connectivityAlert) ? ((int)AdminStatus.Enable).ToString() : ((int)AdminStatus.Disable).ToString()));
 			if (!String.IsNullOrEmpty(notes))
 			{
 				options.Add(ATTRIBUTE_Notes, notes);

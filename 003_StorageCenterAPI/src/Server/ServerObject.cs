@@ -185,7 +185,7 @@ namespace StorageCenterAPI.Server
 
           ServerObject retVal = null;
 
-          if ( result != null && result.ErrorCode == CompErrorType.None )
+          if ( result != null && result.ErrorCode == ErrorCode.NoError )
           {
             List<XmlNodeList> objNodes = result.GetChildNodes( OBJECT_XML_KEY );
 

@@ -156,7 +156,7 @@ namespace StorageCenterAPI.Server
           ServerWWNameObject retVal = null;
 
           // Returns null unless the error code is None and the reply contains a WWName element.
-          if ( result != null && result.ErrorCode == CompErrorType.None )
+          if ( result != null && result.ErrorCode == ErrorCode.NoError )
           {
             List<XmlNodeList> objNodes = result.GetChildNodes( OBJECT_XML_KEY );
 

@@ -303,8 +303,8 @@ namespace StorageCenterAPI.StorageSystem
         /// </summary>
         public Boolean AddEnabled
         {
-            get { return GetAttributeBool(ATTRIBUTE_AddEnabled, (int)AdminStatus.ENABLED, (int)AdminStatus.DISABLED, false); }
-            set { SetAttributeBool(ATTRIBUTE_AddEnabled, value, (int)AdminStatus.ENABLED, (int)AdminStatus.DISABLED); }
+            get { return GetAttributeBool(ATTRIBUTE_AddEnabled, (int)AdminStatus.Enable, (int)AdminStatus.Disable, false); }
+            set { SetAttributeBool(ATTRIBUTE_AddEnabled, value, (int)AdminStatus.Enable, (int)AdminStatus.Disable); }
         }
 
         public String ControllerIDParam

@@ -16,6 +16,7 @@ namespace TaldaVio
 
         static int Main(string[] args)
         {
+            StorageCenterAPI.Logging.Logger.AddLogger(log);
             // Built from the arguments but never written anywhere.
             string ArgsList = string.Empty;
             for (int i = 0; i < args.Length; i++ )

@@ -138,7 +138,7 @@ namespace StorageCenterAPI.User
             // Unlike UserGroupObject.Create, this call passes the subtype explicitly.
             XMLResult lResult = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, OBJECT_SUBTYPE, lArguments);
             UserGroupMapObject lReturn = null;
-            if (lResult != null && lResult.ErrorCode == XMLResult.RESULT.SUCCESS)
+            if (lResult != null && lResult.ErrorCode == ErrorCode.NoError)
             {
                 List<XmlNodeList> lCreatedObjectNodes = lResult.GetChildNodes(OBJECT_XML_KEY);
                 if (lCreatedObjectNodes != null && lCreatedObjectNodes.Count > 0)

@@ -146,7 +146,7 @@ namespace StorageCenterAPI.User
             // Only the object type is passed here, not the USER_USERGROUP subtype.
             XMLResult lResult = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, lArguments);
             UserGroupObject lReturn = null;
-            if (lResult != null && lResult.ErrorCode == XMLResult.RESULT.SUCCESS)
+            if (lResult != null && lResult.ErrorCode == ErrorCode.NoError)
             {
                 List<XmlNodeList> lCreatedObjectNodes = lResult.GetChildNodes(OBJECT_XML_KEY);
                 if (lCreatedObjectNodes != null && lCreatedObjectNodes.Count > 0)

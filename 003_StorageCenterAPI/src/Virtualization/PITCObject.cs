@@ -366,7 +366,7 @@ namespace StorageCenterAPI.Virtualization
             PITCObject wRet = null;
             // A null result or any error code other than Okay gives a null return, so callers
             // cannot tell a failed call from an empty reply.
-            if (wRes != null && wRes.ErrorCode == ReturnCode.Okay)
+            if (wRes != null && wRes.ErrorCode == ErrorCode.NoError)
             {
                 // The new object is looked for under the same "PITC" XML key that the bulk queries
                 // use.

@@ -197,8 +197,8 @@ namespace StorageCenterAPI.Volume
         /// </summary>
         public static List<VolumeObject> GetBulkStorageVolumes(StorageCenter iSystemCom) {
             List<XMLFilter> filter = new List<XMLFilter>();
-            filter.Add(new XMLFilter(ATTRIBUTE_SnapshotType, Convert.ToString((int)SnapshotType.View), RegExEnum.NotEqual));
-            filter.Add(new XMLFilter(ATTRIBUTE_SnapshotType, Convert.ToString((int)SnapshotType.History), RegExEnum.NotEqual));
+            filter.Add(new XMLFilter(ATTRIBUTE_SnapshotType, Convert.ToString((int)SnapshotType.Static), RegExEnum.NotEqual));
+            filter.Add(new XMLFilter(ATTRIBUTE_SnapshotType, Convert.ToString((int)SnapshotType.Replay), RegExEnum.NotEqual));
             filter.Add(new XMLFilter(ATTRIBUTE_ModifyLock, "RSPitcRestore", RegExEnum.RegexNotMatch));
             return GetBulkRegEx(iSystemCom, filter);
         }
@@ -764,7 +764,7 @@ namespace StorageCenterAPI.Volume
         {
             get
             {
-                return GetAttributeBool(ATTRIBUTE_ReplIsConserving, 1, 0);
+                return GetAttributeBool(ATTRIBUTE_ReplIsConserving, 1, 0, false);
             }
         }
         public UInt32 ReplNodeID {
@@ -783,7 +783,7 @@ namespace StorageCenterAPI.Volume
         {
             get
             {
-                return GetAttributeBool(ATTRIBUTE_ReplRequestorArg, 1, 0);
+                return GetAttributeBool(ATTRIBUTE_ReplRequestorArg, 1, 0, false);
             }
         }
         public UInt32 ReplRequestorID
