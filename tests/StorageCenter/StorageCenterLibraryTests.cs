@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Linq;
+using StorageCenterAPI.Disk;
+using StorageCenterAPI.Server;
+using StorageCenterAPI.StorageSystem;
+using StorageCenterAPI.Volume;
+using StorageCenterAPI.XML;
+using Xunit;
+using SC = StorageCenterAPI.StorageCenter;
+
+namespace Program.Tests.StorageCenter
+{
+    /// <summary>
+    /// The library called as a caller does, against the stand-in array.
+    /// </summary>
+    [Collection("StorageCenter")]
+    public class StorageCenterLibraryTests
+    {
+        readonly ArrayCertificates certificates;
+
+        public StorageCenterLibraryTests(ArrayCertificates certificates)
+        {
+            this.certificates = certificates;
+        }
+
+        [Fact]
+        public void AServerFolderIsCreatedFoundChangedAndDeleted()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+                Assert.NotNull(ssp);
+
+                ServerFolderObject folder = ServerFolderObject.Create(ssp, "Cluster");
+                Assert.Equal(2u, folder.Index);
+                var found = ServerFolderObject.GetBulk(ssp, new Dictionary<string, string> { { ServerFolderObject.ATTRIBUTE_Name, "Cluster" } });
+                Assert.Equal(new uint[] { 2 }, found.Select(f => f.Index).ToArray());
+
+                folder.Notes = "web tier";
+                Assert.True(folder.ModifyObject(ssp));
+                Assert.Equal("web tier", ServerFolderObject.Get(ssp, 2).Notes);
+                Assert.Equal("Servers", ServerFolderObject.Get(ssp, 1).Name);
+                Assert.Equal("", ServerFolderObject.Get(ssp, 1).Notes);
+
+                Assert.True(folder.DeleteObject(ssp));
+                Assert.Null(ServerFolderObject.Get(ssp, 2));
+                Assert.Equal(1, array.Records("ServerFolder").Count);
+                // A second delete finds nothing, and the array's error comes back.
+                Assert.False(folder.DeleteObject(ssp));
+                Assert.Equal(24, ssp.ErrorCode);
+            }
+        }
+
+        /// <summary>
+        /// The not-equal and regex filters leave out view (Static) and history (Replay) volumes and
+        /// volumes locked by a restore.
+        /// </summary>
+        [Fact]
+        public void StorageVolumesAreFilteredByTypeAndLock()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+
+                var volumes = VolumeObject.GetBulkStorageVolumes(ssp);
+
+                Assert.Equal(new[] { "Data", "Logs" }, volumes.Select(v => v.Name).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ErrorsInTheReplyGiveEmptyResultsAndTheArraysCode()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                var stale = new SC(array.Host, "0123456789");
+                Assert.Empty(ControllerObject.GetBulk(stale));
+                Assert.Equal((int)ErrorCode.BadSessionHandle, stale.ErrorCode);
+                Assert.Null(stale.Version);
+
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+                Assert.Empty(DiskObject.GetBulk(ssp));
+                Assert.Equal(11, ssp.ErrorCode);
+                Assert.Equal("Unknown object type TYPE_DISK", ssp.ErrorString);
+
+                Assert.Null(SC.Connect(array.Host, "Admin", "Secret2"));
+            }
+        }
+
+        [Theory]
+        [InlineData("deflate")]
+        [InlineData("gzip")]
+        [InlineData("none")]
+        public void RepliesAreReadInEachEncoding(string encoding)
+        {
+            using (var array = new StandInArray(certificates, encoding))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+
+                Assert.Equal("192.0.2.40", SystemObject.Get(ssp).ManagementIP);
+                Assert.Equal(new[] { "20412", "20413" }, ControllerObject.GetBulk(ssp).Select(c => c.HardwareSN.ToString()).ToArray());
+            }
+        }
+    }
+}
