@@ -299,7 +299,7 @@ namespace StorageCenterAPI.StorageSystem
         }
 
         /// <summary>
-        /// AddEnabled is stored as the ENABLED or DISABLED status value rather than as a boolean.
+        /// AddEnabled is stored as the Enable or Disable status value rather than as a boolean.
         /// </summary>
         public Boolean AddEnabled
         {
