@@ -299,12 +299,12 @@ namespace StorageCenterAPI.StorageSystem
         }
 
         /// <summary>
-        /// AddEnabled is stored as the ENABLED or DISABLED status value rather than as a boolean.
+        /// AddEnabled is stored as the Enable or Disable status value rather than as a boolean.
         /// </summary>
         public Boolean AddEnabled
         {
-            get { return GetAttributeBool(ATTRIBUTE_AddEnabled, (int)AdminStatus.ENABLED, (int)AdminStatus.DISABLED, false); }
-            set { SetAttributeBool(ATTRIBUTE_AddEnabled, value, (int)AdminStatus.ENABLED, (int)AdminStatus.DISABLED); }
+            get { return GetAttributeBool(ATTRIBUTE_AddEnabled, (int)AdminStatus.Enable, (int)AdminStatus.Disable, false); }
+            set { SetAttributeBool(ATTRIBUTE_AddEnabled, value, (int)AdminStatus.Enable, (int)AdminStatus.Disable); }
         }
 
         public String ControllerIDParam
