@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Xml;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
+using ICSharpCode.SharpZipLib.Zip;
+using Program.Tests.Parser;
+
+namespace Program.Tests.ParserHosts
+{
+    /// <summary>
+    /// Turns a sample folder under ParserHosts/data into a collection zip as the collectors write
+    /// it. A subfolder named "x.tar.gz" or "x.zip" becomes that archive, inner ones first. The
+    /// files the collectors write in UTF-16 (winmsd.txt, SCVMM reports) are re-encoded so. The zip
+    /// of an EMC Windows host (emcreports… or EMCRPT…) is encrypted with the password Unzipper
+    /// opens it with.
+    /// </summary>
+    internal static class HostSamples
+    {
+        const string EmcHostPassword = "renrilio";
+
+        /// <summary>The sample folder as copied to the test output.</summary>
+        public static string Data(string sample)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserHosts", "data", sample);
+        }
+
+        /// <summary>Copies a sample into a new temp folder, packs it and returns the collection zip.</summary>
+        public static string Collection(string sample)
+        {
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), sample);
+            CopyFolder(Data(sample), folder);
+            return Pack(folder);
+        }
+
+        public static void CopyFolder(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (string dir in Directory.GetDirectories(from))
+                CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+
+        /// <summary>Packs the archives inside a prepared folder, then zips the folder beside it.</summary>
+        public static string Pack(string folder)
+        {
+            PackInner(folder);
+            string zip = folder + ".zip";
+            ParserTestHelper.ZipFolder(folder, zip);
+            return zip;
+        }
+
+        /// <summary>
+        /// Runs ParserMagellan with a number as its third argument, the thread flag; the XML then
+        /// goes beside the collection, and the parser's temp folder beside it too.
+        /// </summary>
+        public static XmlDocument ParseWithThreadFlag(string collection, string threadFlag)
+        {
+            string temp = Path.Combine(Path.GetDirectoryName(collection), "tmp");
+            Directory.CreateDirectory(temp);
+            var run = ProgramRunner.Run(ParserTestHelper.Exe, string.Format("\"{0}\" 0 {1}", collection, threadFlag),
+                null, new Dictionary<string, string> { { "TMPDIR", temp } });
+            string xmlPath = Path.ChangeExtension(collection, ".xml");
+            if (!File.Exists(xmlPath))
+                throw new InvalidOperationException("No SAN XML written: " + run.Output);
+            var xml = new XmlDocument();
+            xml.Load(xmlPath);
+            return xml;
+        }
+
+        static void PackInner(string folder)
+        {
+            foreach (string file in Directory.GetFiles(folder))
+            {
+                string name = Path.GetFileName(file);
+                if (name.Equals("winmsd.txt", StringComparison.OrdinalIgnoreCase) || name.Contains("SCVMM"))
+                    File.WriteAllText(file, File.ReadAllText(file), Encoding.Unicode);
+            }
+            foreach (string dir in Directory.GetDirectories(folder))
+            {
+                PackInner(dir);
+                string name = Path.GetFileName(dir);
+                if (name.EndsWith(".zip"))
+                {
+                    bool emcHost = name.StartsWith("emcreports", StringComparison.OrdinalIgnoreCase) || name.StartsWith("EMCRPT", StringComparison.OrdinalIgnoreCase);
+                    WriteZip(dir, dir + ".tmp", emcHost ? EmcHostPassword : null);
+                }
+                else if (name.EndsWith(".tar.gz"))
+                {
+                    WriteTarGz(dir, dir + ".tmp");
+                }
+                else
+                {
+                    continue;
+                }
+                Directory.Delete(dir, true);
+                File.Move(dir + ".tmp", dir);
+            }
+        }
+
+        static void WriteZip(string folder, string zipPath, string password)
+        {
+            using (var zip = new ZipOutputStream(File.Create(zipPath)))
+            {
+                zip.Password = password;
+                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                {
+                    zip.PutNextEntry(new ZipEntry(EntryName(folder, file)) { AESKeySize = 0 });
+                    byte[] data = File.ReadAllBytes(file);
+                    zip.Write(data, 0, data.Length);
+                    zip.CloseEntry();
+                }
+            }
+        }
+
+        static void WriteTarGz(string folder, string tarGzPath)
+        {
+            using (var tar = new TarOutputStream(new GZipOutputStream(File.Create(tarGzPath)), Encoding.ASCII))
+            {
+                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                {
+                    byte[] data = File.ReadAllBytes(file);
+                    TarEntry entry = TarEntry.CreateTarEntry(EntryName(folder, file));
+                    entry.Size = data.Length;
+                    tar.PutNextEntry(entry);
+                    tar.Write(data, 0, data.Length);
+                    tar.CloseEntry();
+                }
+            }
+        }
+
+        static string EntryName(string folder, string file)
+        {
+            return file.Substring(folder.Length + 1).Replace('\\', '/');
+        }
+    }
+}

@@ -1,0 +1,187 @@
+using System.IO;
+using System.Xml;
+using Program.Tests.Parser;
+using Xunit;
+
+namespace Program.Tests.ParserHosts
+{
+    /// <summary>
+    /// The host and management-software jobs of ParserMagellan: each hand-made collection is run
+    /// through the program and its values are looked up in the SAN XML it writes.
+    /// </summary>
+    public class ParserHostsTests
+    {
+        static string Text(XmlNode node, string xpath)
+        {
+            XmlNode found = node.SelectSingleNode(xpath);
+            Assert.True(found != null, xpath + " is missing");
+            return found.InnerText;
+        }
+
+        static XmlDocument ParseSample(string sample)
+        {
+            var run = ParserTestHelper.Parse(HostSamples.Collection(sample));
+            Assert.True(run.Xml != null, run.Output);
+            return run.Xml;
+        }
+
+        [Fact]
+        public void HitKitConfigurationAndVersionFilesOfOneApplianceBecomeOneEntry()
+        {
+            XmlDocument xml = ParseSample("hitkit");
+
+            XmlNodeList kits = xml.SelectNodes("/SAN/ManagementAndMonitoringSoftware/VMWareHITKitCollection/VMHITKit");
+            Assert.Equal(1, kits.Count);
+            XmlNode kit = kits[0];
+            Assert.Equal("3.5.1", Text(kit, "ApplianceVersion"));
+            Assert.Equal("2.1.0", Text(kit, "StudioVersion"));
+            Assert.Equal("4321", Text(kit, "StudioBuildNumber"));
+            Assert.Equal("America/Chicago", Text(kit, "ConfigSummary/Timezone"));
+            // The same label in two blocks: each block's value goes to its own section.
+            Assert.Equal("10.20.1.15", Text(kit, "ConfigSummary/NetworkConfig/IPAddress"));
+            Assert.Equal("10.30.1.15", Text(kit, "ConfigSummary/StorageNetworkConfig/IPAddress"));
+            Assert.Equal("10.20.1.3", Text(kit, "ConfigSummary/NetworkConfig/DNSServer2"));
+            Assert.Equal("vc01.lab.local", Text(kit, "ConfigSummary/VCenterConfig/VCenterServer"));
+            Assert.Equal("psgroup7", Text(kit, "ConfigSummary/PSGroupConfig/Name"));
+            Assert.Equal("LAB", Text(kit, "ConfigSummary/ViewConfig/ViewDomain"));
+            Assert.Equal("vasauser", Text(kit, "ConfigSummary/VASAConfig/UserName"));
+        }
+
+        [Fact]
+        public void VCenterExportIsCopiedIntoItsHostsClustersLicencesAndVirtualMachines()
+        {
+            XmlDocument xml = ParseSample("vcenter");
+
+            XmlNode vc = xml.SelectSingleNode("/SAN/ManagementAndMonitoringSoftware/vCenterCollection/vCenter");
+            Assert.NotNull(vc);
+            Assert.Equal("vc01.lab.local", Text(vc, "vCenterInfo/HostName"));
+            Assert.Equal("6.7.0", Text(vc, "vCenterInfo/vCenterVersion"));
+            Assert.Equal(2, vc.SelectNodes("DVSInfo/DVS").Count);
+            Assert.Equal("esx02.lab.local", Text(vc, "LicenseInfo/License/AssignedHosts/AssignedHost[2]/HostName"));
+            Assert.Equal("ProdCluster", Text(vc, "Clusters/Cluster/Name"));
+            Assert.Equal(2, vc.SelectNodes("Clusters/Cluster/Hosts/Host").Count);
+            XmlNode host = vc.SelectSingleNode("Hosts/Host");
+            Assert.Equal("PowerEdge R640", Text(host, "Model"));
+            Assert.Equal("00:50:56:aa:00:02", Text(host, "NetworkInfo/PhysicalNICInfo[2]/MACAddress"));
+            Assert.Equal("db01", Text(host, "VMs/VM[2]/Name"));
+            Assert.Equal("16384", Text(host, "VMs/VM[2]/MemoryInMB"));
+            Assert.Equal("ds-gold", Text(host, "VMs/VM[1]/Datastores/Datastore"));
+            Assert.Equal(2, host.SelectNodes("Datastores/Datastore/VMs/VM").Count);
+            // The collection's collect.ini fills the client profile.
+            Assert.Equal("Lab Site", Text(xml, "/SAN/ClientProfile/Name"));
+        }
+
+        [Fact]
+        public void ScvmmReportGivesServerHostsWithTheirVmsDisksAndAdapters()
+        {
+            XmlDocument xml = ParseSample("scvmm");
+
+            XmlNode scvmm = xml.SelectSingleNode("/SAN/ManagementAndMonitoringSoftware/SCVMMCollection/SCVMM");
+            Assert.NotNull(scvmm);
+            Assert.Equal("sql01.lab.local", Text(scvmm, "Server/DatabaseServerName"));
+            // The product version is named from the version table.
+            Assert.Equal("SCVMM 2012 R2", Text(scvmm, "Server/ProductAliasName"));
+            Assert.Equal("All Hosts", Text(scvmm, "VMMGroup/Name"));
+            Assert.Equal(2, scvmm.SelectNodes("OperatingSystems/OperatingSystem").Count);
+
+            XmlNodeList hosts = scvmm.SelectNodes("VMHosts/VMHost");
+            Assert.Equal(2, hosts.Count);
+            // hv01 is the cluster's available storage node; hv02 is only one of its nodes.
+            Assert.Equal("Active", Text(hosts[0], "State"));
+            Assert.Equal("Passive", Text(hosts[1], "State"));
+            Assert.Equal("2 Ghz", Text(hosts[0], "ProcessorSpeed"));
+            Assert.Equal("64 GB", Text(hosts[0], "TotalMemory"));
+            Assert.Equal("500 GB", Text(hosts[0], "PhysicalDisksInfo/Disk/Capacity"));
+            Assert.Equal("1024 GB", Text(hosts[1], "PhysicalDisksInfo/Disk/Capacity"));
+            Assert.Equal("1", Text(hosts[1], "NoOfVMs"));
+            Assert.Equal("web02", Text(hosts[1], "VirtualMachines/VirtualMachine/VMName"));
+            Assert.Equal("4096 Mb", Text(hosts[0], "VirtualMachines/VirtualMachine/MemoryAssignedMB"));
+            Assert.Equal("00:1D:D8:B7:1C:10", Text(hosts[0], "VirtualMachines/VirtualMachine/VirtualNetworks/VirtualNetwork/MACAddress"));
+            Assert.Equal("1 Gbps", Text(hosts[1], "HostAdapters/HostAdapter/MaxBandwidth"));
+            // Both guests' MAC addresses are gathered under the virtual network they share.
+            Assert.Equal("00:1D:D8:B7:1C:10, 00:1D:D8:B7:1C:11", Text(hosts[0], "VMAdapters/VMAdapter/GuestMACAddresses"));
+        }
+
+        [Fact]
+        public void StandAloneLinuxHostGivesServerFibreChannelAndSasAdapters()
+        {
+            XmlDocument xml = ParseSample("linux");
+
+            XmlNodeList hosts = xml.SelectNodes("/SAN/HostCollection/LinuxHosts/LinuxHost");
+            Assert.Equal(1, hosts.Count);
+            XmlNode host = hosts[0];
+            Assert.Equal("linux01.lab.local", Text(host, "Server/HostName"));
+            Assert.Equal("7XK2Q12", Text(host, "Server/ServiceTag"));
+            Assert.Equal("7.6", Text(host, "Server/OperatingSystemVersion"));
+            Assert.Equal("Maipo", Text(host, "Server/Release"));
+
+            XmlNode qlogic = host.SelectSingleNode("FCHBA/QLogicAdapters");
+            Assert.Equal("1.1.3", Text(qlogic, "CLISoftwareVersion"));
+            Assert.Equal("2", Text(qlogic, "NumberOfFcHBAConnectedToHost"));
+            XmlNodeList ports = qlogic.SelectNodes("Ports/Port");
+            Assert.Equal(2, ports.Count);
+            Assert.Equal("21-00-00-24-FF-31-AA-02", Text(ports[1], "GeneralInformation/PortName"));
+            Assert.Equal("4 Gbps", Text(ports[1], "GeneralInformation/ActualDataRate"));
+            // The manufacturer comes from the PCI listing of the port's dmesg line.
+            Assert.Equal("QLogic Corp.", Text(ports[0], "GeneralInformation/Manufacturer"));
+            // Media blocks are matched to the ports by WWPN.
+            Assert.Equal("AVAGO", Text(ports[0], "MediaInformation/Vendor"));
+            Assert.Equal("FN0202", Text(ports[1], "MediaInformation/SerialNumber"));
+
+            XmlNode card = host.SelectSingleNode("SASHBA/HBACards/HBACard");
+            Assert.Equal("PERC H800", Text(card, "Model"));
+            Assert.Equal("12.10.6-0001", Text(card, "FirmwareVersion"));
+            // Both ports name the card's PCI bus as their parent.
+            Assert.Equal(2, card.SelectNodes("Ports/Port").Count);
+            Assert.Equal("Degraded", Text(card, "Ports/Port[2]/Status"));
+        }
+
+        [Fact]
+        public void VMwareHostIsParsedBesideALinuxHostOnTwoThreads()
+        {
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "vmware");
+            HostSamples.CopyFolder(HostSamples.Data("vmware"), folder);
+            HostSamples.CopyFolder(HostSamples.Data("linux"), folder);
+            // A numeric third argument is the thread flag; 0 parses the hosts on two threads.
+            XmlDocument xml = HostSamples.ParseWithThreadFlag(HostSamples.Pack(folder), "0");
+
+            XmlNodeList hosts = xml.SelectNodes("/SAN/HostCollection/VMwareHosts/VMwareHost");
+            Assert.Equal(1, hosts.Count);
+            XmlNode host = hosts[0];
+            Assert.Equal("esx01.lab.local", Text(host, "Server/HostName"));
+            Assert.Equal("8YH3R12", Text(host, "Server/ServiceTag"));
+            Assert.Equal("VMware ESXi 6.0.0 build-3620759", Text(host, "Server/OSVersion"));
+            // The last update listed is the one installed.
+            Assert.Equal("2", Text(host, "Server/UpdateVersion"));
+            Assert.Equal("VMware vSphere 6 Enterprise Plus", Text(host, "Server/License"));
+            XmlNodeList ports = host.SelectNodes("FCHBA/QLogicAdapters/Ports/Port");
+            Assert.Equal(2, ports.Count);
+            Assert.Equal("20-00-00-24-FF-31-BB-02", Text(ports[1], "GeneralInformation/NodeName"));
+            // The adapter list of the storage file is matched to the ports by WWPN and WWNN.
+            Assert.Equal("QLogic Corp", Text(ports[1], "GeneralInformation/Manufacturer"));
+            Assert.Equal("FB0202", Text(ports[1], "MediaInformation/SerialNumber"));
+
+            Assert.Equal("linux01.lab.local", Text(xml, "/SAN/HostCollection/LinuxHosts/LinuxHost/Server/HostName"));
+        }
+
+        [Fact]
+        public void LinuxHostsGoToTheListOfTheStorageTheyWereCollectedFor()
+        {
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "routing");
+            string host = Path.Combine(HostSamples.Data("linux"), "lab_Linux_dallerix_linux01.tar.gz");
+            HostSamples.CopyFolder(host, Path.Combine(folder, "lab_EqualLogic_Linux_dallerix_eql01.tar.gz"));
+            HostSamples.CopyFolder(host, Path.Combine(folder, "lab_MD Series_Oracle VM Server_dallerix_ovs01.tar.gz"));
+            HostSamples.CopyFolder(host, Path.Combine(folder, "lab_Oracle VM Server_dallerix_ovs02.tar.gz"));
+            var run = ParserTestHelper.Parse(HostSamples.Pack(folder));
+            Assert.True(run.Xml != null, run.Output);
+
+            Assert.Equal(1, run.Xml.SelectNodes("/SAN/EQLHosts/LinuxHosts/LinuxHost").Count);
+            Assert.Equal(1, run.Xml.SelectNodes("/SAN/MDSeriesHosts/OracleVMServerHosts/*").Count);
+            Assert.Equal(1, run.Xml.SelectNodes("/SAN/HostCollection/OracleVMServerHosts/*").Count);
+            Assert.Equal(0, run.Xml.SelectNodes("/SAN/HostCollection/LinuxHosts/*").Count);
+            // Only stand-alone and MD Series hosts read the SAS and FC adapter files.
+            Assert.Equal("PERC H800", Text(run.Xml, "/SAN/HostCollection/OracleVMServerHosts/*/SASHBA/HBACards/HBACard/Model"));
+            Assert.Equal("linux01.lab.local", Text(run.Xml, "/SAN/EQLHosts/LinuxHosts/LinuxHost/Server/HostName"));
+        }
+    }
+}
