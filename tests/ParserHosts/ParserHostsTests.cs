@@ -165,6 +165,17 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
+        public void WindowsHostZipAsDalleRixWritesItGivesAWindowsHost()
+        {
+            XmlDocument xml = ParseSample("windows");
+
+            XmlNodeList hosts = xml.SelectNodes("/SAN/HostCollection/WindowsHosts/WindowsHost");
+            Assert.Equal(1, hosts.Count);
+            // The name of the Win32_ComputerSystem instance in Server_Data.txt.
+            Assert.Equal("WIN01", Text(hosts[0], "Server/HostName"));
+        }
+
+        [Fact]
         public void LinuxHostsGoToTheListOfTheStorageTheyWereCollectedFor()
         {
             string folder = Path.Combine(ProgramRunner.NewTempFolder(), "routing");
