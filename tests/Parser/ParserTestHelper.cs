@@ -20,7 +20,7 @@ namespace Program.Tests.Parser
     /// </summary>
     public static class ParserTestHelper
     {
-        public static string Exe { get { return ProgramRunner.Exe("005_ParserMagellan", "ParserMagellan"); } }
+        internal static string Exe { get { return ProgramRunner.Exe("005_ParserMagellan", "ParserMagellan"); } }
 
         /// <summary>Zips the files under folder (entry names relative, '/'-separated) into zipPath.</summary>
         public static string ZipFolder(string folder, string zipPath)
