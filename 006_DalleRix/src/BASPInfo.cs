@@ -69,7 +69,8 @@ namespace DalleRix
         /// </summary>
         public void Collect(Object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // A timeout of -1 means wait forever, and true makes it fire once. Because Collect
             // itself sets baspEvent in finally, the cleanup callback also runs after a normal
             // finish, not only when someone else signals the event.

@@ -92,7 +92,8 @@ namespace DalleRix
         /// </summary>
         public void Collect(object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // The wait has no timeout (-1) and fires once, so the cleanup callback runs when the
             // event is signalled, either externally or by the Set in the finally block below.
             ThreadPool.RegisterWaitForSingleObject(bcuInfoEvent, new WaitOrTimerCallback(bcuEventAbort), Thread.CurrentThread, -1, true);

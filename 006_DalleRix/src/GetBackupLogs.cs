@@ -45,7 +45,8 @@ namespace DalleRix
         /// <param name="threadContext">The thread context.</param>
         public void Collect(object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // The abort callback also cleans up the three per-log threads, so it can be reached
             // while those threads are still running.
             ThreadPool.RegisterWaitForSingleObject(backupLogEvent, backUpLogsEventAbort, Thread.CurrentThread, -1, true);

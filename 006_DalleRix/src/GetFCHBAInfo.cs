@@ -36,7 +36,8 @@ namespace DalleRix
         /// </summary>
         public void Collect(object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // The wait is one-shot with no timeout, so the cleanup callback runs once when the
             // event is signalled.
             ThreadPool.RegisterWaitForSingleObject(fcHBAEvent, new WaitOrTimerCallback(fcHBAEventAbort), Thread.CurrentThread, -1, true);

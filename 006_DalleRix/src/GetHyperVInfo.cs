@@ -36,7 +36,8 @@ namespace DalleRix
         /// <param name="threadContext">The thread context.</param>
         public void Collect(object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // Runs the abort callback once, when the event is set. That happens either in this
             // method's finally block or when doCollect times out. The registered wait handle is
             // not kept.

@@ -50,9 +50,9 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            // As in the HBA collector, naming the thread happens outside the try. If it throws,
-            // the event is never set.
-            System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
+            // As in the HBA collector, a pool thread named by an earlier collector keeps its name.
+            if (System.Threading.Thread.CurrentThread.Name == null)
+                System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
             // register wait for event for thread
             ThreadPool.RegisterWaitForSingleObject(iscsiInfoEvent, iscsiEventAbort, Thread.CurrentThread, Timeout.Infinite, true);
 
@@ -310,10 +310,10 @@ namespace DalleRix
                                 if (interfaceKey != null)
                                 {
                                     subnet = string.Empty;
-                                    // IPAddress and SubnetMask are REG_MULTI_SZ values, so
-                                    // Convert.ToString returns the array's type name, not the
-                                    // addresses. The DHCP values are plain strings.
-                                    string ipAddress = Convert.ToString(interfaceKey.GetValue("IPAddress", string.Empty));
+                                    // IPAddress and SubnetMask are REG_MULTI_SZ values, joined
+                                    // here; the DHCP values are plain strings.
+                                    object value = interfaceKey.GetValue("IPAddress", string.Empty);
+                                    string ipAddress = value is string[] ? String.Join(",", (string[])value) : Convert.ToString(value);
                                     // An empty static address means the interface uses DHCP, so
                                     // the DHCP address and mask are read instead.
                                     if (ipAddress.Equals(string.Empty))
@@ -323,7 +323,8 @@ namespace DalleRix
                                     }
                                     else
                                     {
-                                        subnet = Convert.ToString(interfaceKey.GetValue("SubnetMask", string.Empty));
+                                        value = interfaceKey.GetValue("SubnetMask", string.Empty);
+                                        subnet = value is string[] ? String.Join(",", (string[])value) : Convert.ToString(value);
                                     }
                                     if (!ipAddress.Equals(string.Empty) && !subnet.Equals(string.Empty) && !(ipAddress.Equals("0.0.0.0")))
                                     {

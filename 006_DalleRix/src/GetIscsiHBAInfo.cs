@@ -60,9 +60,10 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            // Naming the thread only succeeds once per thread, so a thread that already has a name
-            // makes this throw outside the try below, and the event is then never set.
-            System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
+            // A name can be set only once per thread, so a pool thread named by an earlier collector
+            // keeps its name.
+            if (System.Threading.Thread.CurrentThread.Name == null)
+                System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
             // register wait for event for thread
             ThreadPool.RegisterWaitForSingleObject(iscsiHBAEvent, iscsiHBAEventAbort, Thread.CurrentThread, Timeout.Infinite, true);
 
@@ -136,6 +137,7 @@ namespace DalleRix
             if (!SANSurfer)
             {
                 debugLog.WriteToLog("QLogic SANSurferCLI is not found on this machine.");
+                createNoSANSurferFile();
                 debugLog.WriteToLog("Gathering minimum information for the QLogic HBA using Registry...");
                 // The boolean result is ignored; whether a matching class key was found only shows
                 // in the output file.

@@ -45,7 +45,8 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // One-shot wait with no timeout (-1). When the event is signalled, msInfo32EventAbort
             // runs with this thread as state. The finally block signals the same event, so the
             // callback also runs after a normal finish.

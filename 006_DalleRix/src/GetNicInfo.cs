@@ -39,7 +39,8 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // One-shot wait with no timeout. nicEventAbort runs once the event is set, which also
             // happens in the finally block below after a normal finish.
             ThreadPool.RegisterWaitForSingleObject(nicEvent, new WaitOrTimerCallback(nicEventAbort), Thread.CurrentThread, -1, true);

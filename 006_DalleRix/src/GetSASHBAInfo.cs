@@ -31,7 +31,8 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // Same one-shot wait as the other collectors. The finally block below sets the event
             // after both success and failure.
             ThreadPool.RegisterWaitForSingleObject(sasHBAEvent, new WaitOrTimerCallback(sasHBAEventAbort), Thread.CurrentThread, -1, true);

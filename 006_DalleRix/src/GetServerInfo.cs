@@ -49,7 +49,8 @@ namespace DalleRix
         {
             // The thread name is set before the wait registration so that the thread passed as
             // state carries the same name.
-            Thread.CurrentThread.Name = threadContext.ToString();
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = threadContext.ToString();
             // The -1 timeout means the callback fires only when serverEvent is signalled, and true
             // makes it fire at most once.
             ThreadPool.RegisterWaitForSingleObject(serverEvent, serverEventAbort, Thread.CurrentThread, -1,
