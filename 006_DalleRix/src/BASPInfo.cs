@@ -69,8 +69,14 @@ namespace DalleRix
         /// </summary>
         public void Collect(Object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // A timeout of -1 means wait forever, and true makes it fire once. Because Collect
             // itself sets baspEvent in finally, the cleanup callback also runs after a normal
             // finish, not only when someone else signals the event.

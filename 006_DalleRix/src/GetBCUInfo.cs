@@ -92,8 +92,14 @@ namespace DalleRix
         /// </summary>
         public void Collect(object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // The wait has no timeout (-1) and fires once, so the cleanup callback runs when the
             // event is signalled, either externally or by the Set in the finally block below.
             ThreadPool.RegisterWaitForSingleObject(bcuInfoEvent, new WaitOrTimerCallback(bcuEventAbort), Thread.CurrentThread, -1, true);

@@ -45,8 +45,14 @@ namespace DalleRix
         /// <param name="threadContext">The thread context.</param>
         public void Collect(object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // The abort callback also cleans up the three per-log threads, so it can be reached
             // while those threads are still running.
             ThreadPool.RegisterWaitForSingleObject(backupLogEvent, backUpLogsEventAbort, Thread.CurrentThread, -1, true);

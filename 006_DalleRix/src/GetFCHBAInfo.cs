@@ -36,8 +36,14 @@ namespace DalleRix
         /// </summary>
         public void Collect(object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // The wait is one-shot with no timeout, so the cleanup callback runs once when the
             // event is signalled.
             ThreadPool.RegisterWaitForSingleObject(fcHBAEvent, new WaitOrTimerCallback(fcHBAEventAbort), Thread.CurrentThread, -1, true);

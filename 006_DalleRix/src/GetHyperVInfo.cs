@@ -36,8 +36,14 @@ namespace DalleRix
         /// <param name="threadContext">The thread context.</param>
         public void Collect(object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // Runs the abort callback once, when the event is set. That happens either in this
             // method's finally block or when doCollect times out. The registered wait handle is
             // not kept.

@@ -50,9 +50,14 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            // As in the HBA collector, a pool thread named by an earlier collector keeps its name.
-            if (System.Threading.Thread.CurrentThread.Name == null)
+            try
+            {
                 System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // register wait for event for thread
             ThreadPool.RegisterWaitForSingleObject(iscsiInfoEvent, iscsiEventAbort, Thread.CurrentThread, Timeout.Infinite, true);
 

@@ -60,10 +60,14 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            // A name can be set only once per thread, so a pool thread named by an earlier collector
-            // keeps its name.
-            if (System.Threading.Thread.CurrentThread.Name == null)
+            try
+            {
                 System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // register wait for event for thread
             ThreadPool.RegisterWaitForSingleObject(iscsiHBAEvent, iscsiHBAEventAbort, Thread.CurrentThread, Timeout.Infinite, true);
 

@@ -45,8 +45,14 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // One-shot wait with no timeout (-1). When the event is signalled, msInfo32EventAbort
             // runs with this thread as state. The finally block signals the same event, so the
             // callback also runs after a normal finish.

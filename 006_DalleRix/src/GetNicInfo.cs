@@ -39,8 +39,14 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // One-shot wait with no timeout. nicEventAbort runs once the event is set, which also
             // happens in the finally block below after a normal finish.
             ThreadPool.RegisterWaitForSingleObject(nicEvent, new WaitOrTimerCallback(nicEventAbort), Thread.CurrentThread, -1, true);

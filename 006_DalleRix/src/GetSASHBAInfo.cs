@@ -31,8 +31,14 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // Same one-shot wait as the other collectors. The finally block below sets the event
             // after both success and failure.
             ThreadPool.RegisterWaitForSingleObject(sasHBAEvent, new WaitOrTimerCallback(sasHBAEventAbort), Thread.CurrentThread, -1, true);

@@ -49,8 +49,14 @@ namespace DalleRix
         {
             // The thread name is set before the wait registration so that the thread passed as
             // state carries the same name.
-            if (Thread.CurrentThread.Name == null)
+            try
+            {
                 Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // The -1 timeout means the callback fires only when serverEvent is signalled, and true
             // makes it fire at most once.
             ThreadPool.RegisterWaitForSingleObject(serverEvent, serverEventAbort, Thread.CurrentThread, -1,

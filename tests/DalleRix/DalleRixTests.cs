@@ -164,5 +164,32 @@ namespace Program.Tests.DalleRix
                     Assert.Contains("NonRENRILIO_Attached_Windows_Hosts/BCU_Data.txt", zip.Entries.Select(e => e.FullName));
             }
         }
+
+        [Fact]
+        public void FindsTheFcToolsThroughTheirOtherInstallPlaces()
+        {
+            using (var host = new WindowsHost())
+            {
+                // QLogic: no SANsurfer FC CLI key, a QConvergeConsoleCLI folder in PATH (split at ';').
+                host.DeleteKey(@"SOFTWARE\QLogic Corporation");
+                string qcc = Path.Combine(host.Tools, "QConvergeConsoleCLI");
+                host.PlaceTool(qcc, "scli.bat");
+                host.Environment["PATH"] = System.Environment.GetEnvironmentVariable("PATH") + ";" + qcc;
+                // Emulex: an HBAnyware folder not under Util is passed over for OCManager's Util folder.
+                host.WriteRegistry("[SOFTWARE\\Emulex\\HBAnyware]\n\"HBAnywareDir\"=\"" + host.Tools + "/Emulex\\\"\n" +
+                    "[SOFTWARE\\Emulex\\OCManager]\n\"OCManagerDir\"=\"" + host.Tools + "/Util\\\"\n");
+                host.PlaceTool(Path.Combine(host.Tools, "Util", "OCManager"), "hbacmd.exe");
+                host.RemoveTool(Path.Combine(host.Tools, "Util", "HBAnyware"), "hbacmd.exe");
+
+                var run = host.RunDalleRix();
+
+                Assert.True(run.ExitCode == 0, run.Output);
+                string fc = host.Result("FC_HBA_Data.txt");
+                Assert.Contains("Executing Command :: " + Path.Combine(qcc, "scli.bat") + "\nwith argument/s :: -z all", fc);
+                Assert.Contains("HBA Instance 0: QLE2562 WWPN 21-00-00-1B-32-9A-0C-01", fc);
+                Assert.Contains("Executing Command :: " + host.Tools + "/Util\\OCManager\\hbacmd.exe\nwith argument/s :: listhba", fc);
+                Assert.Contains("PciData for 10:00:00:00:c9:12:34:57:", fc);
+            }
+        }
     }
 }
