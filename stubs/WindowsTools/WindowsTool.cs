@@ -485,15 +485,11 @@ namespace WindowsTools
                 int number = 1;
                 foreach (string[] device in Items("BacsDevice").Where(d => lists[line] == "" || d[0].Equals(lists[line], StringComparison.OrdinalIgnoreCase)))
                 {
-                    string rest;
+                    string rest = device[3];
                     if (device[0] == "iSCSI")
                         rest = "-[" + device[2] + "] " + device[3];
                     else if (device[0] == "ndis" || device[0] == "VBD")
                         rest = "[" + device[2] + "] " + device[3];
-                    else if (device[0] == "iscsitargets")
-                        rest = device[3];
-                    else
-                        rest = device[3];
                     string type = device[0] == "iscsitargets" ? device[2] : device[0];
                     Console.WriteLine("{0,-4} {1,-16} {2,-12} {3}", number++, device[1], type, rest);
                 }

@@ -8,9 +8,11 @@ namespace Program.Tests.DalleRix
 {
     /// <summary>
     /// DalleRix.exe run in a working folder on the Windows host of data/ (registry.txt, wmi/,
-    /// host.txt), its tools answered by the stand-in. The tests share the root of the file system,
-    /// where the system tools are placed, so they run one after another.
+    /// host.txt), its tools answered by the stand-in. Tests that use a WindowsHost share the root of
+    /// the file system, where the system tools are placed, so they run one after another in the
+    /// "WindowsHost" collection.
     /// </summary>
+    [Collection("WindowsHost")]
     public class DalleRixTests
     {
         static readonly string[] Wwns = { "10:00:00:00:c9:12:34:56", "10:00:00:00:c9:12:34:57" };
