@@ -163,7 +163,11 @@ namespace Program.Tests.DalleRix
                 Assert.Contains("Service Tag: 7XK2Q1S", host.Result("Server_Data.txt"));
                 Assert.False(File.Exists(Path.Combine(host.Work, "DalleRix.zip")));
                 using (var zip = ZipFile.OpenRead(Path.Combine(host.Work, "DalleRix_No_SANSurfer.zip")))
-                    Assert.Contains("NonRENRILIO_Attached_Windows_Hosts/BCU_Data.txt", zip.Entries.Select(e => e.FullName));
+                {
+                    var names = zip.Entries.Select(e => e.FullName).ToList();
+                    Assert.Contains("NonRENRILIO_Attached_Windows_Hosts/BCU_Data.txt", names);
+                    Assert.Single(names, n => n.StartsWith("NonRENRILIO_Attached_Windows_Hosts/DalleRix_DebugLog_"));
+                }
             }
         }
 

@@ -7,12 +7,13 @@ namespace zipper
 	public class zipperClass
 	{
         public static DalleRix.DebugLogger debugLog = DalleRix.DebugLogger.DebugLogIntanceCreation;		
+        /// <summary>Name of the zip that createZip makes and AddFileToZip adds the debug log to.</summary>
+        string fileName = null;
 		public void createZip(String curDir)
 		{
             FileStream fs = null;
 			ZipOutputStream zipOut = null;
 			String parentName = null;
-			string fileName = null;
 			try
 			{
                 
@@ -159,12 +160,12 @@ namespace zipper
 
         /// <summary>
         /// The debug log is added last, so its contents reflect the run up to this point; this
-        /// expects "DalleRix.zip" in curDir and logs a failure when it is not there.
+        /// expects the zip that createZip made in curDir and logs a failure when it is not there.
         /// </summary>
         public void AddFileToZip(string curDir)
         {
             ZipFile zipFile = null;
-            string zipFileName = curDir + "\\DalleRix.zip";
+            string zipFileName = curDir + "\\" + fileName;
 
             try
             {
