@@ -1,8 +1,8 @@
 // Stand-in for WMI (the framework's System.Management), which Mono does not implement.
 // It answers "select * from <Class>" in a namespace (root\cimv2, root\wmi) from the instance file
 // <WMI_INSTANCE_PATH>/<namespace>/<Class>.mof, a list of MOF "instance of <Class> { ... };" blocks.
-// A class with no instance file is an invalid class, as WMI reports it. Only the members that the
-// collectors call are here.
+// A class with no instance file is an invalid class, as WMI reports it. Only the members that
+// HyperVRecognize and DalleRix call are here.
 using System;
 using System.Collections;
 using System.Collections.Generic;
