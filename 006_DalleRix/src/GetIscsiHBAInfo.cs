@@ -60,9 +60,14 @@ namespace DalleRix
         /// <param name="threadContext"></param>
         public void Collect(object threadContext)
         {
-            // Naming the thread only succeeds once per thread, so a thread that already has a name
-            // makes this throw outside the try below, and the event is then never set.
-            System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
+            try
+            {
+                System.Threading.Thread.CurrentThread.Name = threadContext.ToString();
+            }
+            catch (InvalidOperationException)
+            {
+                // A pool thread named by an earlier collector keeps that name.
+            }
             // register wait for event for thread
             ThreadPool.RegisterWaitForSingleObject(iscsiHBAEvent, iscsiHBAEventAbort, Thread.CurrentThread, Timeout.Infinite, true);
 
@@ -136,6 +141,7 @@ namespace DalleRix
             if (!SANSurfer)
             {
                 debugLog.WriteToLog("QLogic SANSurferCLI is not found on this machine.");
+                createNoSANSurferFile();
                 debugLog.WriteToLog("Gathering minimum information for the QLogic HBA using Registry...");
                 // The boolean result is ignored; whether a matching class key was found only shows
                 // in the output file.
