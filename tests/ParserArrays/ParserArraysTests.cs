@@ -227,6 +227,10 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
                 Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
                 Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+                Assert.Equal(new[] { "10.2.2.30", "10.2.3.30" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node0']/NetworkInterfaces/*/IPAddress"));
+                Assert.Equal(new[] { "9000", "1500" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfaces/*/MTUSize"));
+                Assert.Equal(new[] { "global", "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
+                Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[3]/Path"));
             }
             finally
             {
