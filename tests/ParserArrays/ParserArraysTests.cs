@@ -110,6 +110,8 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
                 Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
                 Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
+                Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
+                Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
             }
             finally
             {
