@@ -110,6 +110,9 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
                 Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
                 Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
+                // Enclosure names lose their ";"-suffix; condition flags read Yes/No.
+                Assert.Equal(new[] { "Enclosure - 1", "Enclosure - 2" }, Values(xml, g + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
                 Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
                 Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
             }
