@@ -571,6 +571,10 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "Windows", "Linux" }, Values(xml, md + "/Hosts/*/HostType"));
             Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/VirtualDisks/*/Name"));
             Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/Controller/*"));
+            Assert.Equal("1", Text(xml, md + "/V2HotSpareGeneralInfo/TotalHotSparePhysicalDisks"));
+            Assert.Equal(new[] { "2", "3" }, Values(xml, md + "/V2HotSpareGeneralInfo/ListVirtualDiskGroupsNotProtected/*"));
+            Assert.Equal(new[] { "Data_1-1", "Logs_2-1" }, Values(xml, md + "/SnapShotVirtualDisks/*/SnapShotVirtualDiskName"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/SnapShotVirtualDisks/*/AssociatedSourceVirtualDisk"));
         }
 
         private static string[] Values(XmlDocument xml, string xpath)
