@@ -571,6 +571,10 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "Windows", "Linux" }, Values(xml, md + "/Hosts/*/HostType"));
             Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/VirtualDisks/*/Name"));
             Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/Controller/*"));
+            // Temperature sensors and error counts go to the enclosure or controller they name.
+            Assert.Equal("Front", Text(xml, md + "/V2Enclosure0/TemperatureSensors/*/Location"));
+            Assert.Equal(new[] { "Optimal", "Nominal temperature exceeded" }, Values(xml, controllers + "/TemperatureSensors/*/Status"));
+            Assert.Equal(new[] { "0", "3" }, Values(xml, controllers + "/CumulativeErrorDetails/*/TimeoutErrors"));
             Assert.Equal("1", Text(xml, md + "/V2HotSpareGeneralInfo/TotalHotSparePhysicalDisks"));
             Assert.Equal(new[] { "2", "3" }, Values(xml, md + "/V2HotSpareGeneralInfo/ListVirtualDiskGroupsNotProtected/*"));
             Assert.Equal(new[] { "Data_1-1", "Logs_2-1" }, Values(xml, md + "/SnapShotVirtualDisks/*/SnapShotVirtualDiskName"));
