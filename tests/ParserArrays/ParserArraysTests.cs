@@ -27,10 +27,20 @@ namespace Program.Tests.ParserArrays
         }
 
         /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
-        private static XmlDocument Parse(string collection, string stripIps = "0")
+        private static XmlDocument Parse(string collection, string stripIps = "0", Action<string> inspectTemp = null)
         {
             ParserRun run = ParserTestHelper.Parse(collection, stripIps);
-            Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
+            string root = Path.GetDirectoryName(run.OutputFolder);
+            try
+            {
+                // The parser's own temp folder (TMPDIR) lies beside the output folder.
+                if (inspectTemp != null)
+                    inspectTemp(Path.Combine(root, "tmp"));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
             return run.Xml;
         }
 
@@ -338,13 +348,21 @@ namespace Program.Tests.ParserArrays
             {
                 string top = Path.Combine(temp, "top");
                 SPZips("clariion", "APM00071234567", temp, top);
-                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")));
+                string spaLog = null, spbLog = null;
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")), "0", tmp =>
+                {
+                    // Each SP's getlog is kept as a raw file named after the SP's address.
+                    spaLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.10.txt"));
+                    spbLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.11.txt"));
+                });
 
                 Assert.NotNull(xml);
                 string a = "/SAN/ARRAYS/ARRAY";
                 Assert.Equal(1, xml.SelectNodes(a).Count);
                 Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
                 Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+                Assert.Contains("SP A: Fan B faulted", spaLog);
+                Assert.Contains("SP B: Port 1 link down", spbLog);
                 // Both SPs land on one array, paired by their signatures.
                 Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
                 Assert.Equal("B", Text(xml, a + "/SPB/SPID"));
