@@ -246,6 +246,9 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "9000", "1500" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfaces/*/MTUSize"));
                 Assert.Equal(new[] { "global", "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
                 Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[3]/Path"));
+                Assert.Equal("FLUIDNAS01", Text(xml, nas + "/ActiveDirctory/NetBiosName"));
+                Assert.Equal("Joined", Text(xml, nas + "/ActiveDirctory/ErrorDescription"));
+                Assert.Equal("12.50 TB", Text(xml, nas + "/SystemOverallSpace/SystemAllocated"));
             }
             finally
             {
