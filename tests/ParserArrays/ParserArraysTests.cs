@@ -207,6 +207,10 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
                 Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
                 Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
+                // The inter-array ping test: results read upper case.
+                Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
+                Assert.Equal(new[] { "SUCCESS", "FAILED" }, Values(xml, g + "/PingTest/PingTestResults/*/PingResult"));
+                Assert.Equal(new[] { "10.1.1.13", "10.1.1.12" }, Values(xml, g + "/PingTest/PingTestResults/*/DestinationInterfaceIPAddress"));
             }
             finally
             {
