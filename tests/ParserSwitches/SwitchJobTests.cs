@@ -97,6 +97,12 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("No_Light", Text(sw, "FC/SwitchPorts/FCSwitchPortDTO[PortID='9']/State"));
             Assert.Equal("10:00:00:05:1e:aa:bb:01", Text(sw, "FC/Cfgs/FCSwitchCfgDTO[ZoneName='Z_host1']/Zones/FCZoneDTO[AliasName='host1_hba']/WWN"));
             Assert.Equal("1,3", Text(sw, "FC/Cfgs/FCSwitchCfgDTO/Zones/FCZoneDTO[AliasName='array_spa']/PortID"));
+            Assert.Equal(2, sw.SelectNodes("PortChannels/PortChannel[PortChannel='Po 1']/Interfaces/Interface").Count);
+            Assert.Equal("Receive/Transmit", Text(sw, "GlobalLldpInfo/Mode"));
+            Assert.Equal("Strict", Text(sw, "DCBInterfaces/DCBInterface[Name='TengigabitEthernet 0/2']/QueueStratergy"));
+            Assert.Equal("802.3x", Text(sw, "InterfaceQosItems/InterfaceQoSItem[Name='TengigabitEthernet 0/2']/FlowControlMode"));
+            Assert.Equal("60", Text(sw, "CEEMaps/CeeMap[MapName='default']/CEEMapPGIDS/CEEMapPGID[PGID='2']/Weight"));
+            Assert.Equal("3    SFP", Text(sw, "InterfaceMediaList/InterfaceMedia[SerialNo='FNS5678']/Identifier"));
 
             XmlNode beth = xml.SelectSingleNode("/SAN/GALVEVIKFCOESWITCHES/GALVEVIKFCOESWITCH");
             Assert.Equal("BRCB8000X1", Text(beth, "SerialNumber"));
