@@ -225,6 +225,21 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("20:00:54:7f:ee:00:00:01", Text(sw, "FC/VSans/VSan[VSanID='100']/Interfaces/Interface/WWN"));
             Assert.Equal("down", Text(sw, "FC/VSans/VSan[VSanID='1']/OperState"));
             Assert.Equal(2, sw.SelectNodes("FC/Zones/Zone[ZoneName='Z_esx1']/Pwwns/Pwwn").Count);
+            Assert.Equal("N55-M16UP", Text(sw, "Modules/Module[ModuleNumber='2']/Model"));
+            XmlNode channel = sw.SelectSingleNode("PortChannels/PortChannel[PortChannelName='Po10']");
+            Assert.Equal("trunk", Text(channel, "PortMode"));
+            Assert.Equal("untagged 2", Text(channel, "CoSValue"));
+            Assert.Equal("0025.b500.0003", Text(channel, "MACAddresses/MACAddress"));
+            XmlNode member = channel.SelectSingleNode("Interfaces/Interface[Port='Eth1/1']");
+            Assert.Equal("CISCO-TYCO", Text(member, "Transceiver/Name"));
+            Assert.Equal("on", Text(member, "FlowControl/ReceiveFlowControl/Admin"));
+            Assert.Equal("On", Text(member, "PriorityFlowCOntrol/Oper"));
+            Assert.Equal("untagged 3", Text(member, "CoSValue"));
+            Assert.Equal("enabled", Text(channel, "Interfaces/Interface[Port='Eth1/2']/UnknownUnicastBlocked"));
+            Assert.Equal("fcoe-default-in-policy", Text(sw, "PolicyMapUsed/ServicePolicy"));
+            Assert.Equal("core-2", Text(sw, "LLDP/LLDPNeighbors/LLDPNeighbor[LocalPortID='Eth1/2']/SystemName"));
+            Assert.Equal(2, sw.SelectNodes("LLDP/TLVs/TLV").Count);
+            Assert.Equal("1,100", Text(sw, "VirtualPortChannels/VirtualPortChannel/ActiveVlans"));
         }
             [Fact]
         public void PowerConnectEthernetStackMapsPortsToVlansPerUnit()
