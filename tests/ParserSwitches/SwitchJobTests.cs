@@ -240,6 +240,15 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("core-2", Text(sw, "LLDP/LLDPNeighbors/LLDPNeighbor[LocalPortID='Eth1/2']/SystemName"));
             Assert.Equal(2, sw.SelectNodes("LLDP/TLVs/TLV").Count);
             Assert.Equal("1,100", Text(sw, "VirtualPortChannels/VirtualPortChannel/ActiveVlans"));
+            Assert.Equal("0005.73f1.0009", Text(sw, "SpanningTreeSessions/Session[Protocol='rstp']/BridgeID/Address"));
+            // The MST session takes its VLANs from the MST instance whose root it shares.
+            Assert.Equal("100-200", Text(sw, "SpanningTreeSessions/Session[Protocol='mstp']/VlansIncluded"));
+            Assert.Equal("Edge", Text(sw, "SpanningTreeSessions/Session[Protocol='mstp']/Interfaces/Interface/Type"));
+            Assert.Equal("Eth1/1", Text(sw, "FabricExtenders/FabricExtender[FexNumber='100']/FabricPort"));
+            Assert.Equal("SSI1234ABCD", Text(sw, "FabricExtenders/FabricExtender/FexSerialNumber"));
+            Assert.Equal("1", Text(sw, "PolicyMap/QosPolicyMaps/QosPolicyMap/ClassTypes/ClassType[Type='class-fcoe']/SetQos"));
+            Assert.Equal("50", Text(sw, "PolicyMap/QueuingPolicyMaps/QueuingPolicyMap/ClassTypes/ClassType[Type='class-default']/Bandwidth"));
+            Assert.Equal("1500", Text(sw, "PolicyMap/NetworkPolicyMaps/NetworkPolicyMap/ClassTypes/ClassType[Type='class-default']/MTU"));
         }
             [Fact]
         public void PowerConnectEthernetStackMapsPortsToVlansPerUnit()
