@@ -89,6 +89,10 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("10.40.0.7", Text(sw, "IPAddress"));
             Assert.Equal("Enabled", Text(sw, "SpanningTree"));
             Assert.Equal("ROOT", Text(sw, "RootPort/Role"));
+            Assert.Equal("8", Text(sw, "FCPorts"));
+            Assert.Equal("00:05:1e:aa:00:01", Text(sw, "BurnedInMAC"));
+            Assert.Equal("ENCL123S1", Text(sw, "SupplierSerialNumber"));
+            Assert.Equal("ENCL123", Text(sw, "ServiceTag"));
             XmlNode fcoeVlan = sw.SelectSingleNode("VLANs/VLAN[VlanID='1002']");
             Assert.Equal(2, fcoeVlan.SelectNodes("Interfaces/Interface").Count);
             Assert.Equal("9208", Text(fcoeVlan, "Interfaces/Interface[Name='TengigabitEthernet 0/2']/MTU"));
