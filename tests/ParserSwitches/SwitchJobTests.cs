@@ -141,6 +141,10 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal(2, channel.SelectNodes("Ports/Port").Count);
             Assert.Equal("0022.5566.0003", Text(channel, "MACAddresses/MACAddress"));
             Assert.Empty(member.SelectNodes("EtherChannels/EtherChannel"));
+            // Gi1/0/48 is listed for two VLANs but gives one root-port entry.
+            Assert.Equal(2, master.SelectNodes("RootPorts/RootPort").Count);
+            Assert.Equal("BLK", Text(master, "RootPorts/RootPort[Interface='Gi2/0/48']/Sts"));
+            Assert.Empty(member.SelectNodes("RootPorts/RootPort"));
         }
 
         [Fact]
