@@ -103,5 +103,29 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("Not Available", SwitchJobTests.Text(controllers[0], "ControllerProperties/Temperature"));
             Assert.Empty(controllers[0].SelectNodes("GlobalFirewallPolicies/FirewallPolicy"));
         }
+            [Fact]
+        public void GalvevikPortsCanComeFromThePortTableWithNpivAndDeviceDetails()
+        {
+            string galvevik = Sample("galvevik");
+            int ports = galvevik.IndexOf("Index Port Address");
+            string text = galvevik.Substring(0, ports) + galvevik.Substring(galvevik.IndexOf("fabricshow"));
+            text = text.Replace("fabricshow", "portshow\r\n"
+                + "Index Port Media Speed State     Proto\r\n"
+                + "  0   0   id    N8   Online      FC  F-Port  10:00:00:05:1e:aa:bb:01\r\n"
+                + "  3   3   id    N4   Online      FC  F-Port  1 N Port + 2 NPIV public\r\n"
+                + "portflagsshow\r\n"
+                + "Port 3: Device: NPIV\r\n"
+                + "fabricshow");
+
+            ParserRun run = ParseFiles("Switch_galvevik_10.60.0.4.txt", text);
+
+            XmlNode sw = run.Xml.SelectSingleNode("/SAN/FABRICS/FABRIC/SWITCHES/SWITCH[Name='fcsw-a']");
+            Assert.Equal(2, sw.SelectNodes("SwitchPorts/SwitchPort").Count);
+            Assert.Equal("FC F-Port", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='0']/Type"));
+            Assert.Equal("N8", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='0']/OpSpeed"));
+            Assert.Equal("10:00:00:05:1e:aa:bb:01", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='0']/Wwn"));
+            Assert.Equal("1 N Port + 2 NPIV public", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='3']/Wwn"));
+            Assert.Equal("NPIV", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='3']/Device"));
+        }
     }
 }
