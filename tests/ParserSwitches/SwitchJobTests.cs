@@ -283,6 +283,12 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("2", Text(member, "UnitNo"));
             Assert.Equal("Active", Text(member, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='2/g1']/FlowControl"));
             Assert.Equal("2/g2", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface/PortName"));
+            XmlNode channel = master.SelectSingleNode("PortChannels/PortChannel[ChannelGroup='ch1']");
+            Assert.Equal("7", Text(channel, "HashAlgoType"));
+            Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
+            Assert.Equal("0050.5600.0009", Text(channel, "MACAddresses/MACAddress"));
+            Assert.Equal("0050.5600.0001", Text(master, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='1/g1']/MACAddresses/MACAddress"));
+            Assert.Equal("0050.5600.0002", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='2/g2']/MACAddresses/MACAddress"));
         }
 
         [Fact]
