@@ -283,6 +283,12 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("2", Text(member, "UnitNo"));
             Assert.Equal("Active", Text(member, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='2/g1']/FlowControl"));
             Assert.Equal("2/g2", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface/PortName"));
+            Assert.Equal("10", Text(master, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='1/g2']/McastLevel"));
+            Assert.Equal("Enable", Text(port.SelectSingleNode("../Interface[PortName='1/g1']"), "BcastMode"));
+            Assert.Equal("Not Available", Text(master, "VLANs/VLAN[VLANID='30']/VLANName"));
+            Assert.Equal("38", Text(master, "TemperatureSensors/TemperatureSensor/Celsius"));
+            Assert.Equal("Failure", Text(member, "PowerSupplies/PowerSupply/State"));
+            Assert.Equal("NoPower", Text(member, "Fans/Fan/State"));
             XmlNode channel = master.SelectSingleNode("PortChannels/PortChannel[ChannelGroup='ch1']");
             Assert.Equal("7", Text(channel, "HashAlgoType"));
             Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
