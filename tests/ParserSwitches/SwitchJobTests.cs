@@ -322,6 +322,13 @@ namespace Program.Tests.ParserSwitches
             // Te 1/0 lies on unit 1 and is listed in that unit's copy of both VLANs.
             Assert.Equal("Tagged", Text(unit1, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 1/0']/Type"));
             Assert.Equal(2, unit1.SelectNodes("VLANs/VLAN").Count);
+            Assert.Equal("45", Text(unit0, "TemperatureSensors/TemperatureSensor/Celsius"));
+            Assert.Equal("down", Text(unit1, "PowerSupplies/PowerSupply/State"));
+            Assert.Equal("down", Text(unit1, "Fans/Fan[Name='Fan1']/State"));
+            XmlNode channel = unit0.SelectSingleNode("PortChannels/PortChannel[ChannelName='128']");
+            Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
+            Assert.Equal("00:01:e8:8b:00:bb", Text(channel, "MACAddresses/MACAddress"));
+            Assert.Equal("00:01:e8:8b:00:aa", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MACAddresses/MACAddress"));
         }
 
         [Fact]
