@@ -323,6 +323,12 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("Tagged", Text(unit1, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 1/0']/Type"));
             Assert.Equal(2, unit1.SelectNodes("VLANs/VLAN").Count);
             Assert.Equal("45", Text(unit0, "TemperatureSensors/TemperatureSensor/Celsius"));
+            Assert.Equal("normal-reload", Text(unit0, "ReloadType"));
+            Assert.Equal("9216", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MTU"));
+            Assert.Equal("on", Text(unit1, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 1/0']/Tx"));
+            Assert.Equal("core-2", Text(unit0, "LLDPNeighbors/LLDPNeighbor[LocalPortID='Te 1/0']/RemoteHostName"));
+            Assert.Equal("Ring", Text(stack, "Force10StackPortInfo/Topology"));
+            Assert.Equal("down", Text(stack, "Force10StackPortInfo/Force10StackPortInterfaces/Interface[Interface='1/56']/LinkStatus"));
             Assert.Equal("down", Text(unit1, "PowerSupplies/PowerSupply/State"));
             Assert.Equal("down", Text(unit1, "Fans/Fan[Name='Fan1']/State"));
             XmlNode channel = unit0.SelectSingleNode("PortChannels/PortChannel[ChannelName='128']");
