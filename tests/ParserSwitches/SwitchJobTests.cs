@@ -289,6 +289,13 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("38", Text(master, "TemperatureSensors/TemperatureSensor/Celsius"));
             Assert.Equal("Failure", Text(member, "PowerSupplies/PowerSupply/State"));
             Assert.Equal("NoPower", Text(member, "Fans/Fan/State"));
+            Assert.Equal("Yes", Text(member, "StandByStatus"));
+            Assert.Equal("Enabled", Text(member, "FlowControl"));
+            Assert.Equal("46", Text(master, "iSCSI/DSCP"));
+            Assert.Equal("core-sw", Text(master, "LldpRemotePorts/LldpRemotePort[LocalInterfaceName='1/g1']/SystemName"));
+            XmlNode stackPort = master.SelectSingleNode("../../StackPorts/StackPort[InterfaceName='2/xg1']");
+            Assert.Equal("Link Down", Text(stackPort, "LinkStatus"));
+            Assert.Equal("10", Text(stackPort, "LinkSpeed"));
             XmlNode channel = master.SelectSingleNode("PortChannels/PortChannel[ChannelGroup='ch1']");
             Assert.Equal("7", Text(channel, "HashAlgoType"));
             Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
