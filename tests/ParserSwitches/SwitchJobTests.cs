@@ -331,6 +331,11 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal(2, unit1.SelectNodes("VLANs/VLAN").Count);
             Assert.Equal("45", Text(unit0, "TemperatureSensors/TemperatureSensor/Celsius"));
             Assert.Equal("normal-reload", Text(unit0, "ReloadType"));
+            Assert.Equal("192.168.10.1", Text(unit0, "VLANs/VLAN[VLANID='10']/IPAddress"));
+            // Only the management port with an address is kept.
+            Assert.Equal("10.110.0.4", Text(unit0, "OOBInterfaces/Interface/IPAddress"));
+            Assert.Single(unit0.SelectNodes("OOBInterfaces/Interface"));
+            Assert.Equal("10.110.0.1", Text(unit0, "ConfigManagement/Route/DefaultGateway"));
             Assert.Equal("9216", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MTU"));
             Assert.Equal("on", Text(unit1, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 1/0']/Tx"));
             Assert.Equal("core-2", Text(unit0, "LLDPNeighbors/LLDPNeighbor[LocalPortID='Te 1/0']/RemoteHostName"));
