@@ -336,6 +336,10 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("10.110.0.4", Text(unit0, "OOBInterfaces/Interface/IPAddress"));
             Assert.Single(unit0.SelectNodes("OOBInterfaces/Interface"));
             Assert.Equal("10.110.0.1", Text(unit0, "ConfigManagement/Route/DefaultGateway"));
+            Assert.Equal("NTP", Text(unit0, "NtpInfo/ClockSynchronization"));
+            Assert.Equal("12:01:33 UTC Sun Dec 13 2026", Text(unit0, "NtpInfo/Time"));
+            Assert.Equal("177", Text(unit0, "NtpAssociations/NtpAssociation[Remote='10.110.0.51']/Reach"));
+            Assert.Equal("events debugging is on", Text(unit0, "DebugInfos/DebugInfo[Protocol='LACP']/Status"));
             Assert.Equal("9216", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MTU"));
             Assert.Equal("on", Text(unit1, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 1/0']/Tx"));
             Assert.Equal("core-2", Text(unit0, "LLDPNeighbors/LLDPNeighbor[LocalPortID='Te 1/0']/RemoteHostName"));
