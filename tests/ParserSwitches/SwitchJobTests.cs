@@ -340,6 +340,12 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("12:01:33 UTC Sun Dec 13 2026", Text(unit0, "NtpInfo/Time"));
             Assert.Equal("177", Text(unit0, "NtpAssociations/NtpAssociation[Remote='10.110.0.51']/Reach"));
             Assert.Equal("events debugging is on", Text(unit0, "DebugInfos/DebugInfo[Protocol='LACP']/Status"));
+            Assert.Equal("2 days", Text(unit0, "MinorAlarms/MinorAlarm/Duration"));
+            Assert.Equal("Unit 1 fan tray 0 failed", Text(unit0, "MajorAlarms/MajorAlarm/AlarmType"));
+            Assert.Equal("7590009602", Text(unit0, "Inventories/Inventory[Unit='1']/PartNumber"));
+            // Only media that are not qualified are listed.
+            Assert.Equal(2, unit0.SelectNodes("InventoryMediaInfo/Media").Count);
+            Assert.Equal("QS0000000003", Text(unit0, "InventoryMediaInfo/Media[MediaType='QSFP']/SerialNumber"));
             Assert.Equal("9216", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MTU"));
             Assert.Equal("on", Text(unit1, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 1/0']/Tx"));
             Assert.Equal("core-2", Text(unit0, "LLDPNeighbors/LLDPNeighbor[LocalPortID='Te 1/0']/RemoteHostName"));
