@@ -346,6 +346,14 @@ namespace Program.Tests.ParserSwitches
             // Only media that are not qualified are listed.
             Assert.Equal(2, unit0.SelectNodes("InventoryMediaInfo/Media").Count);
             Assert.Equal("QS0000000003", Text(unit0, "InventoryMediaInfo/Media[MediaType='QSFP']/SerialNumber"));
+            XmlNode rstp = unit0.SelectSingleNode("SpanningTreeNode/RSTP");
+            Assert.Equal("0001.e88b.0002", Text(rstp, "BasicAttributes/BridgeIdAddress"));
+            Assert.Equal("Shared", Text(rstp, "Interfaces/Interface[Name='Te 0/1']/LinkType"));
+            Assert.Equal("DIS", Text(rstp, "Interfaces/Interface[Name='Te 0/1']/Status"));
+            XmlNode lacp = unit0.SelectSingleNode("LACP/LACPInfo[PortChannelNo='128']");
+            Assert.Equal("130", Text(lacp, "PartnerOperKey"));
+            Assert.Equal("disabled", Text(lacp, "LACPPorts/LACPPortInfo[PortNumber='Te 1/0']/PortState"));
+            Assert.Equal("4", Text(lacp, "LACPCounters/Counter[PortNumber='Te 1/0']/IllegalPktsRx"));
             Assert.Equal("9216", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MTU"));
             Assert.Equal("on", Text(unit1, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 1/0']/Tx"));
             Assert.Equal("core-2", Text(unit0, "LLDPNeighbors/LLDPNeighbor[LocalPortID='Te 1/0']/RemoteHostName"));
