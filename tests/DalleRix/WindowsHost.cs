@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -28,6 +29,14 @@ namespace Program.Tests.DalleRix
         public readonly Dictionary<string, string> Environment = new Dictionary<string, string>();
         readonly List<string> outside = new List<string>();
 
+        /// <summary>
+        /// One file per WindowsHost in use on this machine, named by its process: the tools at the
+        /// root of the file system are shared with the test runs of other checkouts, and the last
+        /// WindowsHost to end removes them.
+        /// </summary>
+        static readonly string Users = Path.Combine(Path.GetTempPath(), "WindowsHost_users");
+        readonly string user;
+
         static string Data(string name)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DalleRix", "data", name);
@@ -52,11 +61,23 @@ namespace Program.Tests.DalleRix
 
             // "\ipconfig.exe": Mono looks for the name as written in the working folder, then starts
             // it with the backslash read as "/", from the root of the file system.
+            user = Path.Combine(Users, Process.GetCurrentProcess().Id + "_" + Path.GetFileName(Work));
+            for (int attempt = 0; !File.Exists(user); attempt++)
+            {
+                try
+                {
+                    Directory.CreateDirectory(Users);
+                    File.WriteAllText(user, "");
+                }
+                catch (DirectoryNotFoundException) when (attempt < 5)
+                {
+                    // The last user of another run removed the folder in between.
+                }
+            }
             foreach (string tool in SystemTools)
             {
                 PlaceTool(Work, "\\" + tool);
                 PlaceTool("/", tool);
-                outside.Add("/" + tool);
             }
             foreach (string tool in new[] { "ServiceTag.exe", "PediagsDriver.exe", "BackupEventLog.exe" })
                 PlaceTool(Work, tool);
@@ -174,10 +195,36 @@ namespace Program.Tests.DalleRix
                 CopyFolder(folder, Path.Combine(to, Path.GetFileName(folder)));
         }
 
+        /// <summary>Whether a WindowsHost of a live process other than this one is in use.</summary>
+        static bool OtherUsers()
+        {
+            foreach (string file in Directory.GetFiles(Users))
+            {
+                if (Directory.Exists("/proc/" + Path.GetFileName(file).Split('_')[0]))
+                    return true;
+                File.Delete(file);
+            }
+            return false;
+        }
+
         public void Dispose()
         {
             foreach (string file in outside)
                 unlink(file);
+            File.Delete(user);
+            if (!OtherUsers())
+            {
+                foreach (string tool in SystemTools)
+                    unlink("/" + tool);
+                try
+                {
+                    Directory.Delete(Users);
+                }
+                catch (IOException)
+                {
+                    // Another run has just begun to use the tools.
+                }
+            }
             foreach (string tool in SystemTools)
                 RemoveTool(Work, "\\" + tool);
             Directory.Delete(Work, true);
