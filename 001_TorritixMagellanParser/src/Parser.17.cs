@@ -514,9 +514,7 @@ namespace Torritix.Magellan.Parser
                 string strOS = "Unknown";
                 string strOSVersion = "Unknown";
 
-                // With "ESX Server", group 2 is " Server" and the version is group 3. Without it,
-                // group 2 is empty, so the stored version is empty rather than the text that
-                // follows.
+                // The version is the text after the OS name, group 3, with or without "Server".
                 rChunk = new Regex(@"(VMware\sESX(\sServer)?)\s(.*)");
                 mChunk = rChunk.Match(bldrLocal.ToString());
                 if (mChunk.Success)
@@ -528,7 +526,7 @@ namespace Torritix.Magellan.Parser
                     }
                     else
                     {
-                        strOSVersion = mChunk.Groups[2].Value;
+                        strOSVersion = mChunk.Groups[3].Value;
                     }
                 }
 

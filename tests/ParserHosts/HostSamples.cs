@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml;
+using Xunit;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib.Zip;
@@ -12,7 +13,7 @@ namespace Program.Tests.ParserHosts
 {
     /// <summary>
     /// Turns a sample folder under ParserHosts/data into a collection zip as the collectors write
-    /// it. A subfolder named "x.tar.gz" or "x.zip" becomes that archive, inner ones first. The
+    /// it. A subfolder named "x.tar.gz", "x.tgz" or "x.zip" becomes that archive, inner ones first. The
     /// files the collectors write in UTF-16 (winmsd.txt, SCVMM reports) are re-encoded so. The zip
     /// of an EMC Windows host (emcreports… or EMCRPT…) is encrypted with the password Unzipper
     /// opens it with.
@@ -25,6 +26,14 @@ namespace Program.Tests.ParserHosts
         public static string Data(string sample)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserHosts", "data", sample);
+        }
+
+        /// <summary>The text of the node at xpath under node; fails the test when there is none.</summary>
+        public static string Text(XmlNode node, string xpath)
+        {
+            XmlNode found = node.SelectSingleNode(xpath);
+            Assert.True(found != null, xpath + " is missing");
+            return found.InnerText;
         }
 
         /// <summary>Copies a sample into a new temp folder, packs it and returns the collection zip.</summary>
@@ -88,7 +97,7 @@ namespace Program.Tests.ParserHosts
                     bool emcHost = name.StartsWith("emcreports", StringComparison.OrdinalIgnoreCase) || name.StartsWith("EMCRPT", StringComparison.OrdinalIgnoreCase);
                     WriteZip(dir, dir + ".tmp", emcHost ? EmcHostPassword : null);
                 }
-                else if (name.EndsWith(".tar.gz"))
+                else if (name.EndsWith(".tar.gz") || name.EndsWith(".tgz"))
                 {
                     WriteTarGz(dir, dir + ".tmp");
                 }

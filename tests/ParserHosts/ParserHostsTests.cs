@@ -2,6 +2,7 @@ using System.IO;
 using System.Xml;
 using Program.Tests.Parser;
 using Xunit;
+using static Program.Tests.ParserHosts.HostSamples;
 
 namespace Program.Tests.ParserHosts
 {
@@ -11,13 +12,6 @@ namespace Program.Tests.ParserHosts
     /// </summary>
     public class ParserHostsTests
     {
-        static string Text(XmlNode node, string xpath)
-        {
-            XmlNode found = node.SelectSingleNode(xpath);
-            Assert.True(found != null, xpath + " is missing");
-            return found.InnerText;
-        }
-
         static XmlDocument ParseSample(string sample)
         {
             var run = ParserTestHelper.Parse(HostSamples.Collection(sample));
