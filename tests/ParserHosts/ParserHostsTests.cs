@@ -165,8 +165,52 @@ namespace Program.Tests.ParserHosts
 
             XmlNodeList hosts = xml.SelectNodes("/SAN/HostCollection/WindowsHosts/WindowsHost");
             Assert.Equal(1, hosts.Count);
+            XmlNode host = hosts[0];
             // The name of the Win32_ComputerSystem instance in Server_Data.txt.
-            Assert.Equal("WIN01", Text(hosts[0], "Server/HostName"));
+            Assert.Equal("WIN01", Text(host, "Server/HostName"));
+
+            // FC_HBA_Data.txt, with each port's PCI IDs from the DeviceID.txt entry at its bus and device.
+            XmlNodeList fcPorts = host.SelectNodes("FCHBA/QLogicAdapters/Ports/Port");
+            Assert.Equal(2, fcPorts.Count);
+            Assert.Equal("21-00-00-24-FF-31-CC-02", Text(fcPorts[1], "GeneralInformation/PortName"));
+            Assert.Equal("015C", Text(fcPorts[0], "GeneralInformation/SubDeviceID"));
+            Assert.Equal("015D", Text(fcPorts[1], "GeneralInformation/SubDeviceID"));
+            Assert.Equal("FINISAR", Text(fcPorts[1], "MediaInformation/Vendor"));
+
+            // BCU_Data.txt: the adapter query, then each port's fabric statistics and port query
+            // joined to the adapter's port of the same number, with its DCB query by hwpath.
+            XmlNode galvevik = host.SelectSingleNode("ConvergedNwkAdapters/GalvevikAdapters/Adapter");
+            Assert.Equal("1", Text(galvevik, "ADNumber"));
+            Assert.Equal("Galvevik-1020", Text(galvevik, "Model"));
+            Assert.Equal("CNA", Text(galvevik, "Type"));
+            Assert.Equal("3.2.3.0", Text(galvevik, "FirmwareVersion"));
+            XmlNodeList cnaPorts = galvevik.SelectNodes("Ports/Port");
+            Assert.Equal(2, cnaPorts.Count);
+            Assert.Equal("10:00:00:05:1e:aa:00:11", Text(cnaPorts[1], "PortWWN"));
+            Assert.Equal("1G", Text(cnaPorts[1], "Speed"));
+            Assert.Equal("1001", Text(cnaPorts[1], "FCoEAndEthernetInfo/VLan"));
+            Assert.Equal("Down", Text(cnaPorts[1], "FCoEAndEthernetInfo/EthState"));
+            Assert.Equal("0016", Text(cnaPorts[1], "FCoEAndEthernetInfo/ETHSubSystemID"));
+            Assert.Equal("Linkdown", Text(cnaPorts[1], "DCBInfo/DCBStatus"));
+            Assert.Equal("5", Text(cnaPorts[1], "DCBInfo/ISCSIPriorityTable"));
+            // The class of service is the priority-table position of the group.
+            Assert.Equal("3", Text(cnaPorts[0], "DCBInfo/OperationalDCBMappings/OperationalDCBMapping[PGID='1']/CoS"));
+
+            // BASP_Data.txt: the Broadcom adapter, its ports' functions, PCI IDs and DCBX settings.
+            XmlNode broadcom = host.SelectSingleNode("ConvergedNwkAdapters/BroadcomAdapters/Adapter");
+            Assert.Equal("Broadcom BCM57810 NetXtreme II 10 GigE", Text(broadcom, "AdapterName"));
+            Assert.Equal("7.8.19", Text(broadcom, "FamilyFirmwareVersion"));
+            XmlNodeList bcmPorts = broadcom.SelectNodes("Ports/Port");
+            Assert.Equal(2, bcmPorts.Count);
+            Assert.Equal("0000:03:00.1", Text(bcmPorts[1], "BDF"));
+            Assert.Equal("1007", Text(bcmPorts[1], "CardManufacturer/SubDeviceID"));
+            Assert.Equal("1000", Text(bcmPorts[1], "DCBXInfo/LinkSpeedMbps"));
+            Assert.Equal("Enabled", Text(bcmPorts[1], "Functions/Function[FunctionNo='3']/FCoE"));
+            // Functions whose number is a PFC-enabled priority are marked so.
+            Assert.Equal("Enabled", Text(bcmPorts[0], "Functions/Function[FunctionNo='2']/PFCStatus"));
+            Assert.Equal("Disabled", Text(bcmPorts[0], "Functions/Function[FunctionNo='0']/PFCStatus"));
+            Assert.Equal("60", Text(bcmPorts[0], "DCBXInfo/PriorityGroupsMapping/PriorityGroupMapping[PriorityGroupID='1']/BandwidthPerc"));
+            Assert.Equal("3,4,5,6,7", Text(bcmPorts[0], "DCBXInfo/PriorityGroupsMapping/PriorityGroupMapping[PriorityGroupID='1']/PriorityGroup"));
         }
 
         [Fact]
