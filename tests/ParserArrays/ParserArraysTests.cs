@@ -27,9 +27,9 @@ namespace Program.Tests.ParserArrays
         }
 
         /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
-        private static XmlDocument Parse(string collection)
+        private static XmlDocument Parse(string collection, string stripIps = "0")
         {
-            ParserRun run = ParserTestHelper.Parse(collection);
+            ParserRun run = ParserTestHelper.Parse(collection, stripIps);
             Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
             return run.Xml;
         }
@@ -189,6 +189,7 @@ namespace Program.Tests.ParserArrays
                 string folder = Path.Combine(temp, "nas");
                 Directory.CreateDirectory(folder);
                 Tar(Data("nas"), Path.Combine(folder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
+
                 string zip = Path.Combine(temp, "nas_collection.zip");
                 ParserTestHelper.ZipFolder(folder, zip);
 
@@ -206,6 +207,52 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
                 Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
                 Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void NASDeviceKindIsTakenFromTheEntryName()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                string folder = Path.Combine(temp, "nas");
+                Directory.CreateDirectory(folder);
+                Tar(Data("nas"), Path.Combine(folder, "NAS_EQL FluidFS NAS_10.2.2.21.tar.gz"));
+                Tar(Data("nas"), Path.Combine(folder, "NAS_Galnoren FluidFS NAS_10.2.2.22.tar.gz"));
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nas_kinds.zip")));
+
+                Assert.NotNull(xml);
+                Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/PowerVaultNAS/*").Count);
+                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/EqualLogicNAS/EQLDSFSNAS/ClusterName"));
+                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/GalnorenNAS/GALNORENDSFSNAS/ClusterName"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void StrippingIPsHidesTheSPAddresses()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                string getall = Path.Combine(temp, "spa_getall.txt");
+                File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
+
+                XmlDocument xml = Parse(getall, "1");
+
+                Assert.NotNull(xml);
+                string sp = "/SAN/ARRAYS/ARRAY/SPA";
+                Assert.Equal("**Restricted**", Text(xml, sp + "/IpAddress"));
+                Assert.Equal("**Restricted**", Text(xml, sp + "/SubnetMask"));
+                Assert.Equal("spa-lab", Text(xml, sp + "/NetName"));
             }
             finally
             {
@@ -294,6 +341,42 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
                 Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
                 Assert.Equal(new[] { "SG_host01", "SG_host01" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
+                // Enclosures with their fans and power supplies; the PROM info gives each its
+                // serial number and service tag; the drives' sizes are summed per enclosure.
+                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "SPE3 (Storage Processor Enclosure)", "DAE3P (Disk Array Enclosure)" }, Values(xml, a + "/Enclosures/Enclosure/EnclosureType"));
+                Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/Fans/*/State"));
+                Assert.Equal(new[] { "A", "B" }, Values(xml, a + "/Enclosures/Enclosure[2]/PowerSupplies/*/Name"));
+                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
+                Assert.Equal("1x292;1x997;", Text(xml, a + "/Enclosures/Enclosure[1]/SizeOfDrives"));
+                // Meta LUNs and their component LUNs from the metalun info.
+                Assert.Equal("2", Text(xml, a + "/MetaLuns/NumMetaLuns"));
+                Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*[1]/Components/*/*/Name"));
+                // Pools, thin pools and disk pools from the array configuration.
+                Assert.Equal(new[] { "Pool 0", "Pool 1" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Name"));
+                Assert.Equal(new[] { "OK", "Faulted" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Status"));
+                Assert.Equal("240", Text(xml, a + "/PoolProvisioning/*/Pools/*[1]/RAIDGroups/*/ID"));
+                Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
+                Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
+                Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
+                // Replication: MirrorView (sync) with its images, SAN Copy sessions, SnapView
+                // sessions and snapshots, clone groups.
+                string mv = a + "/MirrorViewsList/*";
+                Assert.Equal("Sync", Text(xml, mv + "/ConfigType"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsPrimaryMirrored/*/Name"));
+                Assert.Equal(new[] { "MV_SQL", "MV_LOG" }, Values(xml, mv + "/MirrorViewList/*/Name"));
+                Assert.Equal(new[] { "1", "2" }, Values(xml, mv + "/MirrorViewList/*[1]/MirrorImages/*/IsPrimary"));
+                Assert.Equal(new[] { "N/A", "Synchronized", "N/A" }, Values(xml, mv + "/MirrorViewList/*/MirrorImages/*/ImageState"));
+                Assert.Equal("8", Text(xml, a + "/SanCopies/*/MaxCurrentSessions"));
+                Assert.Equal(new[] { "SC_DB_nightly", "SC_LOG_hourly" }, Values(xml, a + "/SanCopies/*/Sessions/*/Name"));
+                Assert.Equal(new[] { "100", "42" }, Values(xml, a + "/SanCopies/*/Sessions/*/PCTComplete"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/SnapableLuns/*"));
+                Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
+                Assert.Equal(new[] { "Active", "Inactive" }, Values(xml, a + "/Snap/Snapshots/*/State"));
+                Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
+                Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
+                Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
             }
             finally
             {
