@@ -13,7 +13,7 @@ namespace Program.Tests.ParserHosts
 {
     /// <summary>
     /// Turns a sample folder under ParserHosts/data into a collection zip as the collectors write
-    /// it. A subfolder named "x.tar.gz", "x.tgz" or "x.zip" becomes that archive, inner ones first. The
+    /// it. A subfolder named "x.tar.gz", "x.tgz", "x.tar" or "x.zip" becomes that archive, inner ones first. The
     /// files the collectors write in UTF-16 (winmsd.txt, SCVMM reports) are re-encoded so. The zip
     /// of an EMC Windows host (emcreports… or EMCRPT…) is encrypted with the password Unzipper
     /// opens it with.
@@ -97,9 +97,9 @@ namespace Program.Tests.ParserHosts
                     bool emcHost = name.StartsWith("emcreports", StringComparison.OrdinalIgnoreCase) || name.StartsWith("EMCRPT", StringComparison.OrdinalIgnoreCase);
                     WriteZip(dir, dir + ".tmp", emcHost ? EmcHostPassword : null);
                 }
-                else if (name.EndsWith(".tar.gz") || name.EndsWith(".tgz"))
+                else if (name.EndsWith(".tar.gz") || name.EndsWith(".tgz") || name.EndsWith(".tar"))
                 {
-                    WriteTarGz(dir, dir + ".tmp");
+                    WriteTar(dir, dir + ".tmp", !name.EndsWith(".tar"));
                 }
                 else
                 {
@@ -115,7 +115,7 @@ namespace Program.Tests.ParserHosts
             using (var zip = new ZipOutputStream(File.Create(zipPath)))
             {
                 zip.Password = password;
-                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                foreach (string file in Files(folder))
                 {
                     zip.PutNextEntry(new ZipEntry(EntryName(folder, file)) { AESKeySize = 0 });
                     byte[] data = File.ReadAllBytes(file);
@@ -125,11 +125,12 @@ namespace Program.Tests.ParserHosts
             }
         }
 
-        static void WriteTarGz(string folder, string tarGzPath)
+        static void WriteTar(string folder, string tarPath, bool gzip)
         {
-            using (var tar = new TarOutputStream(new GZipOutputStream(File.Create(tarGzPath)), Encoding.ASCII))
+            Stream output = File.Create(tarPath);
+            using (var tar = new TarOutputStream(gzip ? new GZipOutputStream(output) : output, Encoding.ASCII))
             {
-                foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                foreach (string file in Files(folder))
                 {
                     byte[] data = File.ReadAllBytes(file);
                     TarEntry entry = TarEntry.CreateTarEntry(EntryName(folder, file));
@@ -139,6 +140,14 @@ namespace Program.Tests.ParserHosts
                     tar.CloseEntry();
                 }
             }
+        }
+
+        /// <summary>The files under folder in ordinal order, so an archive's entries come in a fixed order.</summary>
+        static string[] Files(string folder)
+        {
+            string[] files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories);
+            Array.Sort(files, StringComparer.Ordinal);
+            return files;
         }
 
         static string EntryName(string folder, string file)
