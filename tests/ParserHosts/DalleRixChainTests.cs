@@ -1,0 +1,46 @@
+using System.IO;
+using System.Xml;
+using Program.Tests.Parser;
+using Xunit;
+using static Program.Tests.ParserHosts.HostSamples;
+
+namespace Program.Tests.ParserHosts
+{
+    /// <summary>
+    /// The Windows host job from end to end: DalleRix (006) collects the Windows host of
+    /// tests/DalleRix/data through its stand-ins, and ParserMagellan parses the zip it wrote. It
+    /// shares the file system root with the other WindowsHost tests, so it runs in their collection.
+    /// </summary>
+    [Collection("WindowsHost")]
+    public class DalleRixChainTests
+    {
+        [Fact]
+        public void TheZipDalleRixWritesIsParsedIntoAWindowsHost()
+        {
+            using (var windows = new Program.Tests.DalleRix.WindowsHost())
+            {
+                var collect = windows.RunDalleRix();
+                Assert.True(collect.ExitCode == 0, collect.Output);
+                string folder = Path.Combine(ProgramRunner.NewTempFolder(), "site");
+                Directory.CreateDirectory(folder);
+                File.Copy(Path.Combine(windows.Work, "DalleRix.zip"), Path.Combine(folder, "Site_Windows_WINHOST01_dallerix.zip"));
+
+                var run = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, folder + ".zip"));
+
+                Assert.True(run.Xml != null, run.Output);
+                XmlNodeList hosts = run.Xml.SelectNodes("/SAN/HostCollection/WindowsHosts/WindowsHost");
+                Assert.Equal(1, hosts.Count);
+                XmlNode host = hosts[0];
+                // The host's Win32_ComputerSystem and Win32_OperatingSystem instances, and the
+                // ServiceTag tool's answer.
+                Assert.Equal("WINHOST01", Text(host, "Server/HostName"));
+                Assert.Equal("Microsoft Windows Server 2012 R2 Standard", Text(host, "Server/OperatingSystem"));
+                Assert.Equal("7XK2Q1S", Text(host, "Server/ServiceTag"));
+                // One Galvevik adapter per "adapter --query" of BCU_Data.txt, one Broadcom adapter
+                // per adapter that BACScli lists in BASP_Data.txt.
+                Assert.Equal(2, host.SelectNodes("ConvergedNwkAdapters/GalvevikAdapters/Adapter").Count);
+                Assert.Equal("Broadcom BCM5709C NetXtreme II GigE", Text(host, "ConvergedNwkAdapters/BroadcomAdapters/Adapter[2]/AdapterName"));
+            }
+        }
+    }
+}
