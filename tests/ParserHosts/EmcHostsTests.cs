@@ -14,12 +14,12 @@ namespace Program.Tests.ParserHosts
     public class EmcHostsTests
     {
         /// <summary>EMC host collections are read only beside an array: the sample's hosts come with the SP A collection of emcarray.</summary>
-        static XmlDocument ParseWithArray(string sample)
+        static XmlDocument ParseWithArray(string sample, string stripIps = "0")
         {
             string folder = Path.Combine(ProgramRunner.NewTempFolder(), sample);
             HostSamples.CopyFolder(HostSamples.Data("emcarray"), folder);
             HostSamples.CopyFolder(HostSamples.Data(sample), folder);
-            var run = ParserTestHelper.Parse(HostSamples.Pack(folder));
+            var run = ParserTestHelper.Parse(HostSamples.Pack(folder), stripIps);
             Assert.True(run.Xml != null, run.Output);
             return run.Xml;
         }
@@ -170,6 +170,25 @@ namespace Program.Tests.ParserHosts
             Assert.Equal("2.10", Text(hba, "BIOS"));
             Assert.Equal("8.02.01-vmw", Text(hba, "DriverVersion"));
             Assert.Equal("QLE2462", Text(hba, "ModelDescription"));
+        }
+
+        [Fact]
+        public void StrippingIpAddressesRestrictsTheHostAddressesButKeepsTheHost()
+        {
+            XmlDocument xml = ParseWithArray("emcwindows", "1");
+
+            // The host is still found by its IP while parsing; only the saved values are restricted.
+            XmlNode host = Host(xml, "WIN01");
+            Assert.Equal("**Restricted**", Text(host, "ServerIPAddress"));
+            Assert.Equal(2, host.SelectNodes("NetworkCards/NetworkCard").Count);
+            foreach (XmlNode card in host.SelectNodes("NetworkCards/NetworkCard"))
+            {
+                Assert.Equal("**Restricted**", Text(card, "IPAddress"));
+                Assert.Equal("**Restricted**", Text(card, "Subnet"));
+                Assert.Equal("**Restricted**", Text(card, "Gateway"));
+            }
+            Assert.Equal("Broadcom BCM5709C NetXtreme II GigE #2", Text(host, "NetworkCards/NetworkCard[2]/Description"));
+            Assert.Equal("9ZQ4W12", Text(host, "ServiceTag"));
         }
     }
 }
