@@ -310,7 +310,7 @@ namespace Torritix.Magellan.Parser
             }
             else
             {
-                objML6000.IPAddress = ExtractValue(ref m_bldrEntireFile, "(?:Internet address:\\s)(\\d+[.]+.\\d+[.]\\d+[.]\\d+(?=\\s))");
+                objML6000.IPAddress = ExtractValue(ref m_bldrEntireFile, "(?:Internet address:\\s)(\\d+[.]\\d+[.]\\d+[.]\\d+(?=\\s))");
             }
 
             PropertyInfo pInfo = null;

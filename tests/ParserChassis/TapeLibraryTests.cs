@@ -68,7 +68,7 @@ namespace Program.Tests.ParserChassis
             Assert.Equal(2, xml.Count("/SAN/ML6000Collection/ML6000"));
 
             // Ml6000_collection.log carries its address in the text, the -snc entry in its name.
-            XmlNode fromLog = xml.SelectSingleNode("/SAN/ML6000Collection/ML6000[IPAddress='10.20.0.6']");
+            XmlNode fromLog = xml.SelectSingleNode("/SAN/ML6000Collection/ML6000[IPAddress='10.0.0.6']");
             XmlNode fromSnc = xml.SelectSingleNode("/SAN/ML6000Collection/ML6000[IPAddress='10.0.0.7']");
             Assert.NotNull(fromLog);
             Assert.NotNull(fromSnc);
