@@ -27,9 +27,9 @@ namespace Program.Tests.ParserArrays
         }
 
         /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
-        private static XmlDocument Parse(string collection)
+        private static XmlDocument Parse(string collection, string stripIps = "0")
         {
-            ParserRun run = ParserTestHelper.Parse(collection);
+            ParserRun run = ParserTestHelper.Parse(collection, stripIps);
             Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
             return run.Xml;
         }
@@ -100,6 +100,13 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "6.3.10", "6.3.10" }, Values(xml, g + "/Controllers/Controller/Version"));
                 Assert.Equal(new[] { "True", "False" }, Values(xml, g + "/Controllers/Controller/Leader"));
                 Assert.Equal(new[] { "Up", "Down" }, Values(xml, g + "/Controllers/Controller/Status"));
+                // Present fans and power supplies join their controller; a fan inside its normal
+                // range reads Normal.
+                Assert.Equal(new[] { "Fan A1", "Fan A2" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Name"));
+                Assert.Equal(new[] { "Normal", "" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Status"));
+                Assert.Equal(new[] { "Fan B1" }, Values(xml, g + "/Controllers/Controller[2]/Fans/Fan/Name"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, g + "/Controllers/Controller[1]/PowerSupplies/PowerSupply/Failure"));
+                Assert.Equal(new[] { "PSU B1" }, Values(xml, g + "/Controllers/Controller[2]/PowerSupplies/PowerSupply/Name"));
                 Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
                 Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
                 Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
@@ -172,6 +179,19 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "vol-sql", "vol-exch" }, Values(xml, volumes + "/VolumeName"));
                 Assert.Equal(new[] { "500GB", "1TB" }, Values(xml, volumes + "/Size"));
                 Assert.Equal(new[] { "3", "0" }, Values(xml, volumes + "/NumberOfSnapshots"));
+                // Network ports and controllers join their member by name; ACLs and connections
+                // their volume; storage containers their pool.
+                Assert.Equal(new[] { "10.1.1.11", "10.1.1.12" }, Values(xml, members + "[1]/NetworkInfo/*/IPAddress"));
+                Assert.Equal(new[] { "up" }, Values(xml, members + "[2]/NetworkInfo/*/Status"));
+                Assert.Equal(new[] { "CM0001A", "CM0001B" }, Values(xml, members + "[1]/Enclosures/*/ControllerSerialNumber"));
+                Assert.Equal(new[] { "CM0002A" }, Values(xml, members + "[2]/Enclosures/*/ControllerSerialNumber"));
+                Assert.Equal(new[] { "read-write", "read-only" }, Values(xml, volumes + "/ACL"));
+                Assert.Equal("iqn.1991-05.com.example:dbhost01", Text(xml, volumes + "[1]/InitiatorNames"));
+                Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
+                Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
+                Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
+                Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
+                Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
             }
             finally
             {
@@ -189,6 +209,7 @@ namespace Program.Tests.ParserArrays
                 string folder = Path.Combine(temp, "nas");
                 Directory.CreateDirectory(folder);
                 Tar(Data("nas"), Path.Combine(folder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
+
                 string zip = Path.Combine(temp, "nas_collection.zip");
                 ParserTestHelper.ZipFolder(folder, zip);
 
@@ -206,6 +227,52 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
                 Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
                 Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void NASDeviceKindIsTakenFromTheEntryName()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                string folder = Path.Combine(temp, "nas");
+                Directory.CreateDirectory(folder);
+                Tar(Data("nas"), Path.Combine(folder, "NAS_EQL FluidFS NAS_10.2.2.21.tar.gz"));
+                Tar(Data("nas"), Path.Combine(folder, "NAS_Galnoren FluidFS NAS_10.2.2.22.tar.gz"));
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nas_kinds.zip")));
+
+                Assert.NotNull(xml);
+                Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/PowerVaultNAS/*").Count);
+                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/EqualLogicNAS/EQLDSFSNAS/ClusterName"));
+                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/GalnorenNAS/GALNORENDSFSNAS/ClusterName"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void StrippingIPsHidesTheSPAddresses()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                string getall = Path.Combine(temp, "spa_getall.txt");
+                File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
+
+                XmlDocument xml = Parse(getall, "1");
+
+                Assert.NotNull(xml);
+                string sp = "/SAN/ARRAYS/ARRAY/SPA";
+                Assert.Equal("**Restricted**", Text(xml, sp + "/IpAddress"));
+                Assert.Equal("**Restricted**", Text(xml, sp + "/SubnetMask"));
+                Assert.Equal("spa-lab", Text(xml, sp + "/NetName"));
             }
             finally
             {
@@ -232,7 +299,7 @@ namespace Program.Tests.ParserArrays
         /// Writes the SP zips of data/&lt;job&gt;/&lt;sp&gt;/&lt;inner&gt;/ into folder: each inner folder becomes
         /// the SP zip's "&lt;serial&gt;_&lt;sp&gt;_&lt;inner&gt;.zip" and each SP folder "&lt;serial&gt;_&lt;sp&gt;_&lt;date&gt;.zip".
         /// </summary>
-        private static void SPZips(string job, string serial, string temp, string folder)
+        private static void SPZips(string job, string serial, string temp, string folder, string leaveOut = null)
         {
             Directory.CreateDirectory(folder);
             foreach (string sp in Directory.GetDirectories(Data(job)))
@@ -241,7 +308,15 @@ namespace Program.Tests.ParserArrays
                 string stage = Path.Combine(temp, "stage_" + spName);
                 Directory.CreateDirectory(stage);
                 foreach (string inner in Directory.GetDirectories(sp))
-                    ParserTestHelper.ZipFolder(inner, Path.Combine(stage, serial + "_" + spName + "_" + Path.GetFileName(inner) + ".zip"));
+                {
+                    // A copy of the inner folder without the file left out, if any.
+                    string copy = Path.Combine(temp, "copy_" + spName + "_" + Path.GetFileName(inner));
+                    Directory.CreateDirectory(copy);
+                    foreach (string file in Directory.GetFiles(inner))
+                        if (leaveOut == null || !Path.GetFileName(file).Equals(leaveOut))
+                            File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
+                    ParserTestHelper.ZipFolder(copy, Path.Combine(stage, serial + "_" + spName + "_" + Path.GetFileName(inner) + ".zip"));
+                }
                 ParserTestHelper.ZipFolder(stage, Path.Combine(folder, serial + "_" + spName + "_20140303.zip"));
             }
         }
@@ -294,6 +369,101 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
                 Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
                 Assert.Equal(new[] { "SG_host01", "SG_host01" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
+                // Enclosures with their fans and power supplies; the PROM info gives each its
+                // serial number and service tag; the drives' sizes are summed per enclosure.
+                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "SPE3 (Storage Processor Enclosure)", "DAE3P (Disk Array Enclosure)" }, Values(xml, a + "/Enclosures/Enclosure/EnclosureType"));
+                Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/Fans/*/State"));
+                Assert.Equal(new[] { "A", "B" }, Values(xml, a + "/Enclosures/Enclosure[2]/PowerSupplies/*/Name"));
+                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
+                Assert.Equal("1x292;1x997;", Text(xml, a + "/Enclosures/Enclosure[1]/SizeOfDrives"));
+                // Meta LUNs and their component LUNs from the metalun info.
+                Assert.Equal("2", Text(xml, a + "/MetaLuns/NumMetaLuns"));
+                Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*[1]/Components/*/*/Name"));
+                // Pools, thin pools and disk pools from the array configuration.
+                Assert.Equal(new[] { "Pool 0", "Pool 1" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Name"));
+                Assert.Equal(new[] { "OK", "Faulted" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Status"));
+                Assert.Equal("240", Text(xml, a + "/PoolProvisioning/*/Pools/*[1]/RAIDGroups/*/ID"));
+                Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
+                Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
+                Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
+                // Hosts from the HBA section: joined to the storage group by HBA UID and given its
+                // LUNs; a SAN Copy initiator goes to the array initiators; SP ports per SP.
+                Assert.Equal(new[] { "dbhost01" }, Values(xml, "/SAN/HOSTS/HOST/ServerName"));
+                Assert.Equal("10.7.7.21", Text(xml, "/SAN/HOSTS/HOST/ServerIPAddress"));
+                Assert.Equal("LPe11002", Text(xml, "/SAN/HOSTS/HOST/HBAs/HBA/ModelDescription"));
+                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, "/SAN/HOSTS/HOST/HBAs/HBA/Ports/*/SP"));
+                Assert.Equal(new[] { "YES", "NO" }, Values(xml, "/SAN/HOSTS/HOST/HBAs/HBA/Ports/*/LoggedIn"));
+                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:10;CX3-Lab", "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, "/SAN/HOSTS/HOST/ArrayLuns/*"));
+                Assert.Equal("dbhost01", Text(xml, a + "/StorageGroups/StorageGroup/Hosts/Host/ServerName"));
+                Assert.Equal("CX3-Remote", Text(xml, "/SAN/ArrayInitiators/Host/ServerName"));
+                Assert.Equal("1Gbps, 2Gbps, 4Gbps", Text(xml, a + "/SPA/SPPorts/SPPort/AvailableSpeeds"));
+                Assert.Equal("Down", Text(xml, a + "/SPB/SPPorts/SPPort/LinkStatus"));
+                // Each SP's reserved LUN pool, its LUN lists joined to the array's LUNs; the
+                // getall's resume information names the enclosures' assemblies.
+                Assert.Equal("10.000", Text(xml, a + "/ReservedLUNPoolA/UnallocatedGB"));
+                Assert.Equal("2", Text(xml, a + "/ReservedLUNPoolB/TotalLUNCount"));
+                Assert.Equal(new[] { "LUN 0" }, Values(xml, a + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/ReservedLUNPoolB/UnallocatedLUNs/*/Name"));
+                Assert.Equal(0, xml.SelectNodes(a + "/ReservedLUNPoolB/AllocatedLUNs/*").Count);
+                Assert.Equal(new[] { "CX3-20c DPE Chassis", "DAE3P Chassis" }, Values(xml, a + "/Enclosures/Enclosure/AssemblyName"));
+                // Replication: MirrorView (sync) with its images, SAN Copy sessions, SnapView
+                // sessions and snapshots, clone groups.
+                string mv = a + "/MirrorViewsList/*";
+                Assert.Equal("Sync", Text(xml, mv + "/ConfigType"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsPrimaryMirrored/*/Name"));
+                Assert.Equal(new[] { "MV_SQL", "MV_LOG" }, Values(xml, mv + "/MirrorViewList/*/Name"));
+                Assert.Equal(new[] { "1", "2" }, Values(xml, mv + "/MirrorViewList/*[1]/MirrorImages/*/IsPrimary"));
+                Assert.Equal(new[] { "N/A", "Synchronized", "N/A" }, Values(xml, mv + "/MirrorViewList/*/MirrorImages/*/ImageState"));
+                Assert.Equal("8", Text(xml, a + "/SanCopies/*/MaxCurrentSessions"));
+                Assert.Equal(new[] { "SC_DB_nightly", "SC_LOG_hourly" }, Values(xml, a + "/SanCopies/*/Sessions/*/Name"));
+                Assert.Equal(new[] { "100", "42" }, Values(xml, a + "/SanCopies/*/Sessions/*/PCTComplete"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/SnapableLuns/*"));
+                Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
+                Assert.Equal(new[] { "Active", "Inactive" }, Values(xml, a + "/Snap/Snapshots/*/State"));
+                Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
+                Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
+                Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
+            }
+        }
+
+        [Fact]
+        public void SPCfgInfoStandsInForAMissingGetAll()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            try
+            {
+                // SP A's getall is missing: SP A is read from its cfg info, SP B from its getall.
+                string top = Path.Combine(temp, "top");
+                SPZips("clariion", "APM00071234567", temp, top, "APM00071234567_spa_navi_getall.txt");
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "cfg_collection.zip")));
+
+                Assert.NotNull(xml);
+                string a = "/SAN/ARRAYS/ARRAY";
+                Assert.Equal(1, xml.SelectNodes(a).Count);
+                Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
+                Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+                Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
+                Assert.Equal("1234567", Text(xml, a + "/SPA/SPSignature"));
+                Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+                Assert.Equal("spa-lab", Text(xml, a + "/SPA/NetName"));
+                Assert.Equal("8", Text(xml, a + "/SPA/CachePagingSize"));
+                Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
+                Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
+                Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
+                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
+                Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
+                Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
+                Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
+                Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/StorageGroups/StorageGroup/HLUALUs/HLUALU/HLU"));
             }
             finally
             {
@@ -383,6 +553,15 @@ namespace Program.Tests.ParserArrays
             Assert.Equal("20.000 GB", Text(xml, controllers + "[2]/VirtualDisks/*/Capacity"));
             Assert.Equal(new[] { "S0M1A2B3", "S0M1A2B4" }, Values(xml, md + "/V2Enclosure0/Disks/*/SerialNumber"));
             Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/V2Enclosure0/Disks/*/Slot"));
+            // The disk group gives each of its virtual disks the group's physical disks; the
+            // mappings give each host its virtual disk and controller.
+            Assert.Equal("5", Text(xml, md + "/DiskGroups/*/RAIDLevel"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/DiskGroups/*/AssociatedVirtualDisk/*/VirtualDisk"));
+            Assert.Equal(new[] { "S0M1A2B3", "S0M1A2B4" }, Values(xml, controllers + "[2]/VirtualDisks/*/Disks/*/SerialNumber"));
+            Assert.Equal(new[] { "dbhost01", "dbhost02" }, Values(xml, md + "/Hosts/*/HostName"));
+            Assert.Equal(new[] { "Windows", "Linux" }, Values(xml, md + "/Hosts/*/HostType"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/VirtualDisks/*/Name"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/Controller/*"));
         }
 
         private static string[] Values(XmlDocument xml, string xpath)
