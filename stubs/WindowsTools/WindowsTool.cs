@@ -332,26 +332,41 @@ namespace WindowsTools
             File.WriteAllText("SASDevDiag.xml", xml.ToString());
         }
 
-        /// <summary>IscliHba = model | IQN | IP address | driver version</summary>
+        /// <summary>
+        /// IscliHba = model | firmware version | driver version, one per HBA instance in order;
+        /// IscliPort = HBA instance | IQN | IP address | subnet mask | ARP redirect | large frames.
+        /// -c shows each port under a "Displaying Port inst" heading, then "HBA: n Port: m" (m counts
+        /// the ports of the HBA) and its settings; -dv and -model give one line per HBA instance.
+        /// </summary>
         static void Iscli()
         {
             Console.WriteLine("using config file: " + Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "iscli.cfg"));
-            int instance = 0;
-            foreach (string[] hba in Items("IscliHba"))
+            List<string[]> hbas = Items("IscliHba");
+            List<string[]> ports = Items("IscliPort");
+            if (Is("-c"))
             {
-                if (Is("-c"))
-                    Console.WriteLine("HBA Instance " + instance + ": " + hba[0] + " Port 0 IQN: " + hba[1] + " IP: " + hba[2]);
-                else if (Is("-dv"))
-                    Console.WriteLine("HBA Instance " + instance + ": Driver Version " + hba[3]);
-                else if (Is("-model"))
-                    Console.WriteLine("HBA Instance " + instance + ": Model " + hba[0]);
-                else
+                Console.WriteLine("SANsurfer iSCSI HBA CLI");
+                for (int instance = 0; instance < ports.Count; instance++)
                 {
-                    Fail("Invalid option " + line);
-                    return;
+                    string[] port = ports[instance];
+                    string[] hba = hbas[int.Parse(port[0])];
+                    Console.WriteLine("*** Displaying Port inst=" + instance + " ***");
+                    Console.WriteLine("HBA: " + port[0] + " Port: " + ports.Take(instance).Count(p => p[0] == port[0]) + " HBA Model: " + hba[0]);
+                    Console.WriteLine(" Firmware Version   : " + hba[1]);
+                    Console.WriteLine(" IP_Address         : " + port[2]);
+                    Console.WriteLine(" IP_Subnet_Mask     : " + port[3]);
+                    Console.WriteLine(" iSCSI_Name         : " + port[1]);
+                    Console.WriteLine(" IP_ARP_Redirect    : " + port[4]);
+                    Console.WriteLine(" Large_Frames       : " + port[5]);
                 }
-                instance++;
             }
+            else if (Is("-dv") || Is("-model"))
+            {
+                for (int instance = 0; instance < hbas.Count; instance++)
+                    Console.WriteLine("HBA Instance " + instance + (Is("-dv") ? ": Driver Version " + hbas[instance][2] : ": Model " + hbas[instance][0]));
+            }
+            else
+                Fail("Invalid option " + line);
         }
 
         /// <summary>ScliHba = model | WWPN | firmware</summary>

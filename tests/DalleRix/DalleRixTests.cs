@@ -69,7 +69,8 @@ namespace Program.Tests.DalleRix
 
                 string iscsiHba = host.Result("iSCSI_HBA_Data.txt");
                 Assert.Contains("SANsurfer CLI found.", iscsiHba);
-                Assert.Contains("HBA Instance 0: QLE4062C Port 0 IQN: iqn.2000-04.com.qlogic:qle4062c.lfc0815.0 IP: 10.10.1.31", iscsiHba);
+                Assert.Contains("*** Displaying Port inst=1 ***\nHBA: 0 Port: 1 HBA Model: QLE4062C", iscsiHba);
+                Assert.Contains("iSCSI_Name         : iqn.2000-04.com.qlogic:qle4062c.lfc0815.1", iscsiHba);
                 Assert.Contains("HBA Instance 0: Driver Version 5.01.03.04", iscsiHba);
                 Assert.DoesNotContain("using config", iscsiHba);
 

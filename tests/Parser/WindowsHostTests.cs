@@ -95,6 +95,28 @@ namespace Program.Tests.Parser
             Assert.Equal("iqn.2001-05.com.equallogic:0-8a0906-bb2-vol2", Text(targets[1], "TargetIQNName"));
             Assert.Equal("Disconnected", Text(targets[1], "Status"));
             Assert.Equal("0", Text(guest, "iSCSI/NumOfHBAConnectedToISCSI"));
+
+            // iSCSI_HBA_Data.txt: the ports of "iscli -c" grouped by their HBA, with its model and
+            // driver from "iscli -model" and "-dv", its maker and PCI ids from the adapter's registry key.
+            XmlNodeList cards = node.SelectNodes("iSCSIHBA/HBACards/HBACard");
+            Assert.Equal(2, cards.Count);
+            Assert.Equal("QLogic", Text(cards[0], "Manufacturer"));
+            Assert.Equal("QLE4062C", Text(cards[0], "HBAModel"));
+            Assert.Equal("3.00.01.57", Text(cards[0], "FirmwareVersion"));
+            Assert.Equal("5.01.03.04", Text(cards[0], "DriverVersion"));
+            Assert.Equal("4032", Text(cards[0], "CardManufacturer/DeviceID"));
+            Assert.Equal(new[] { "0", "1" }, cards[0].SelectNodes("Ports/Port/PortID").Cast<XmlNode>().Select(n => n.InnerText).ToArray());
+            XmlNode hbaPort = cards[0].SelectSingleNode("Ports/Port[PortID='1']");
+            Assert.Equal("10.10.6.31", Text(hbaPort, "IPAddress"));
+            Assert.Equal("iqn.2000-04.com.qlogic:qle4062c.lfc0815.1", Text(hbaPort, "ISCSIName"));
+            Assert.Equal("on", Text(hbaPort, "LargeFrames"));
+            Assert.Equal("QLE4060C", Text(cards[1], "HBAModel"));
+            Assert.Equal("3.00.01.24", Text(cards[1], "FirmwareVersion"));
+            hbaPort = cards[1].SelectSingleNode("Ports/Port");
+            Assert.Equal(1, cards[1].SelectNodes("Ports/Port").Count);
+            Assert.Equal("255.255.254.0", Text(hbaPort, "IPSubnetMask"));
+            Assert.Equal("off", Text(hbaPort, "IPARPRedirect"));
+            Assert.Equal(0, guest.SelectNodes("iSCSIHBA/HBACards/HBACard").Count);
             Assert.Equal("false", Text(guest, "iSCSI/HitKitInstalled"));
         }
     }

@@ -13,8 +13,8 @@ namespace Torritix.Magellan.Parser.Host
 {
     /// <summary>
     /// Parses the Windows host collection (the zip the Windows host collector writes: Server_Data.txt,
-    /// NIC_Data.txt, iSCSI_Data.txt, FC_HBA_Data.txt, SASHBA_Data.txt, BCU_Data.txt, BASP_Data.txt,
-    /// HyperV_Data.txt, DeviceID.txt) into a WindowsHostDTO and adds it to the host list of the
+    /// NIC_Data.txt, iSCSI_Data.txt, iSCSI_HBA_Data.txt, FC_HBA_Data.txt, SASHBA_Data.txt, BCU_Data.txt,
+    /// BASP_Data.txt, HyperV_Data.txt, DeviceID.txt) into a WindowsHostDTO and adds it to the host list of the
     /// storage kind it was collected for.
     /// </summary>
     public class WindowsHost
@@ -38,6 +38,14 @@ namespace Torritix.Magellan.Parser.Host
         private static readonly Regex m_regInitiatorPortal = new Regex(@"Initiator Portal\s*:\s*([\d.]+)/(\d+)", RegexOptions.IgnoreCase);
 
         private static readonly Regex m_regSessionTarget = new Regex(@"Target Name\s*:\s*(\S+)", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// One port of a QLogic iSCSI HBA in the "iscli -c" output, from its "Displaying Port inst"
+        /// heading to the next one or the end of the command's output: group 1 the HBA instance,
+        /// group 2 the port of that HBA, group 3 the port's "Name : value" settings.
+        /// </summary>
+        private static readonly Regex m_regIscliPort = new Regex(@"Displaying Port inst[^\r\n]*\r?\n\s*HBA:\s*(\d+)\s+Port:\s*(\d+)[^\r\n]*(.*?)(?=^\W*Displaying Port inst|^-{10,}|\z)",
+            RegexOptions.Singleline | RegexOptions.Multiline);
 
         #endregion
 
@@ -172,6 +180,7 @@ namespace Torritix.Magellan.Parser.Host
             ParseServerInfo(GetFile(files, "Server_Data.txt"), GetFile(files, "HyperV_Data.txt"), windowsHostDTO.Server);
             ParseNetworkInfo(nicInfo, deviceIdInfo, windowsHostDTO.Network);
             ParseISCSIInfo(GetFile(files, "iSCSI_Data.txt"), nicInfo, windowsHostDTO.iSCSI);
+            ParseISCSIHBAInfo(GetFile(files, "iSCSI_HBA_Data.txt"), deviceIdInfo, windowsHostDTO.iSCSIHBA);
 
             string fcHBAInfo = GetFile(files, "FC_HBA_Data.txt");
             if (fcHBAInfo.Length > 0)
@@ -440,7 +449,7 @@ namespace Torritix.Magellan.Parser.Host
         {
             // Windows numbers a second card of the same model, e.g. "Adapter #2".
             string model = Regex.Replace(description, @"\s+#\d+$", "");
-            Match device = Regex.Match(deviceIdInfo, @"Device Description:" + Regex.Escape(model) + @"\s*\r?\n(?:.*\r?\n)*?Vendor ID:\s*(\S*)\s*\r?\nDevice ID:\s*(\S*)\s*\r?\nSub System ID:\s*(\S*)\s*\r?\nSub Vendor ID:\s*(\S*)");
+            Match device = Regex.Match(deviceIdInfo, @"Device Description:" + Regex.Escape(model) + @"\s*\r?\n(?:.*\r?\n)*?Vendor ID:[ \t]*(\S*)\s*\r?\nDevice ID:[ \t]*(\S*)\s*\r?\nSub System ID:[ \t]*(\S*)\s*\r?\nSub Vendor ID:[ \t]*(\S*)");
             if (device.Success)
             {
                 cardDTO.VendorID = device.Groups[1].Value;
@@ -532,6 +541,63 @@ namespace Torritix.Magellan.Parser.Host
 
         #endregion
 
+        #region iSCSI HBA
+
+        /// <summary>
+        /// Fills the QLogic iSCSI HBAs from iSCSI_HBA_Data.txt: the registry values of the adapter
+        /// found (its description and maker), then the output of "iscli -c" (one section per port,
+        /// headed "HBA: n Port: m"), "iscli -dv" and "iscli -model" (one "HBA Instance n:" line per
+        /// HBA). Without a QLogic adapter or its CLI the file holds no port section, and no card.
+        /// </summary>
+        private void ParseISCSIHBAInfo(string hbaInfo, string deviceIdInfo, WinHostHBADTO hbaDTO)
+        {
+            try
+            {
+                Dictionary<string, WinHostiSCSIHBADTO> cards = new Dictionary<string, WinHostiSCSIHBADTO>();
+                string manufacturer = RegistryValue(hbaInfo, "Mfg");
+                string description = RegistryValue(hbaInfo, "DeviceDesc");
+                foreach (Match port in m_regIscliPort.Matches(hbaInfo))
+                {
+                    string instance = port.Groups[1].Value;
+                    string settings = port.Groups[3].Value;
+                    WinHostiSCSIHBADTO cardDTO;
+                    if (!cards.TryGetValue(instance, out cardDTO))
+                    {
+                        cardDTO = new WinHostiSCSIHBADTO();
+                        // A driver's maker reads as "@oem12.inf,%qlogic%;QLogic": the name follows the last ';'.
+                        if (manufacturer != null)
+                            cardDTO.Manufacturer = manufacturer.Substring(manufacturer.LastIndexOf(';') + 1);
+                        Match model = Regex.Match(hbaInfo, @"^HBA Instance " + instance + @": Model\s+(.*?)\s*$", RegexOptions.Multiline);
+                        if (model.Success)
+                            cardDTO.HBAModel = model.Groups[1].Value;
+                        Match driver = Regex.Match(hbaInfo, @"^HBA Instance " + instance + @": Driver Version\s+(.*?)\s*$", RegexOptions.Multiline);
+                        if (driver.Success)
+                            cardDTO.DriverVersion = driver.Groups[1].Value;
+                        cardDTO.FirmwareVersion = IscliValue(settings, "Firmware Version") ?? cardDTO.FirmwareVersion;
+                        if (description != null)
+                            SetCardManufacturer(deviceIdInfo, description, cardDTO.CardManufacturer);
+                        cards.Add(instance, cardDTO);
+                        hbaDTO.HBACards.Add(cardDTO);
+                    }
+
+                    WinHostHBAPortsDTO portDTO = new WinHostHBAPortsDTO();
+                    portDTO.PortID = port.Groups[2].Value;
+                    portDTO.IPAddress = IscliValue(settings, "IP_Address") ?? portDTO.IPAddress;
+                    portDTO.IPSubnetMask = IscliValue(settings, "IP_Subnet_Mask") ?? portDTO.IPSubnetMask;
+                    portDTO.ISCSIName = IscliValue(settings, "iSCSI_Name") ?? portDTO.ISCSIName;
+                    portDTO.IPARPRedirect = IscliValue(settings, "IP_ARP_Redirect") ?? portDTO.IPARPRedirect;
+                    portDTO.LargeFrames = IscliValue(settings, "Large_Frames") ?? portDTO.LargeFrames;
+                    cardDTO.HBAPorts.Add(portDTO);
+                }
+            }
+            catch (Exception ex)
+            {
+                DebugLogger.WriteToLog("Error occurred while parsing iSCSI HBA section for Windows Host. " + ex.Message);
+            }
+        }
+
+        #endregion
+
         #region Collector text
 
         /// <summary>
@@ -611,6 +677,15 @@ namespace Torritix.Magellan.Parser.Host
                 keys[key.Groups[1].Value] = key.Groups[2].Value;
             }
             return keys;
+        }
+
+        /// <summary>
+        /// The value of a "Name : value" line of iscli output, or null.
+        /// </summary>
+        private static string IscliValue(string content, string name)
+        {
+            Match value = Regex.Match(content, @"^\s*" + Regex.Escape(name) + @"\s*:\s*(.*?)\s*$", RegexOptions.Multiline);
+            return value.Success ? value.Groups[1].Value : null;
         }
 
         /// <summary>
