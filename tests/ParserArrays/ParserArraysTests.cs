@@ -27,10 +27,20 @@ namespace Program.Tests.ParserArrays
         }
 
         /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
-        private static XmlDocument Parse(string collection, string stripIps = "0")
+        private static XmlDocument Parse(string collection, string stripIps = "0", Action<string> inspectTemp = null)
         {
             ParserRun run = ParserTestHelper.Parse(collection, stripIps);
-            Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
+            string root = Path.GetDirectoryName(run.OutputFolder);
+            try
+            {
+                // The parser's own temp folder (TMPDIR) lies beside the output folder.
+                if (inspectTemp != null)
+                    inspectTemp(Path.Combine(root, "tmp"));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
             return run.Xml;
         }
 
@@ -110,6 +120,11 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
                 Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
                 Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
+                // Enclosure names lose their ";"-suffix; condition flags read Yes/No.
+                Assert.Equal(new[] { "Enclosure - 1", "Enclosure - 2" }, Values(xml, g + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
+                Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
+                Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
             }
             finally
             {
@@ -227,6 +242,10 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
                 Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
                 Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+                Assert.Equal(new[] { "10.2.2.30", "10.2.3.30" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node0']/NetworkInterfaces/*/IPAddress"));
+                Assert.Equal(new[] { "9000", "1500" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfaces/*/MTUSize"));
+                Assert.Equal(new[] { "global", "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
+                Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[3]/Path"));
             }
             finally
             {
@@ -329,13 +348,21 @@ namespace Program.Tests.ParserArrays
             {
                 string top = Path.Combine(temp, "top");
                 SPZips("clariion", "APM00071234567", temp, top);
-                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")));
+                string spaLog = null, spbLog = null;
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")), "0", tmp =>
+                {
+                    // Each SP's getlog is kept as a raw file named after the SP's address.
+                    spaLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.10.txt"));
+                    spbLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.11.txt"));
+                });
 
                 Assert.NotNull(xml);
                 string a = "/SAN/ARRAYS/ARRAY";
                 Assert.Equal(1, xml.SelectNodes(a).Count);
                 Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
                 Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+                Assert.Contains("SP A: Fan B faulted", spaLog);
+                Assert.Contains("SP B: Port 1 link down", spbLog);
                 // Both SPs land on one array, paired by their signatures.
                 Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
                 Assert.Equal("B", Text(xml, a + "/SPB/SPID"));
@@ -562,6 +589,14 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "Windows", "Linux" }, Values(xml, md + "/Hosts/*/HostType"));
             Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/VirtualDisks/*/Name"));
             Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/Controller/*"));
+            // Temperature sensors and error counts go to the enclosure or controller they name.
+            Assert.Equal("Front", Text(xml, md + "/V2Enclosure0/TemperatureSensors/*/Location"));
+            Assert.Equal(new[] { "Optimal", "Nominal temperature exceeded" }, Values(xml, controllers + "/TemperatureSensors/*/Status"));
+            Assert.Equal(new[] { "0", "3" }, Values(xml, controllers + "/CumulativeErrorDetails/*/TimeoutErrors"));
+            Assert.Equal("1", Text(xml, md + "/V2HotSpareGeneralInfo/TotalHotSparePhysicalDisks"));
+            Assert.Equal(new[] { "2", "3" }, Values(xml, md + "/V2HotSpareGeneralInfo/ListVirtualDiskGroupsNotProtected/*"));
+            Assert.Equal(new[] { "Data_1-1", "Logs_2-1" }, Values(xml, md + "/SnapShotVirtualDisks/*/SnapShotVirtualDiskName"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/SnapShotVirtualDisks/*/AssociatedSourceVirtualDisk"));
         }
 
         private static string[] Values(XmlDocument xml, string xpath)
