@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
+using Program.Tests.ParserHosts;
 using Xunit;
 
 namespace Program.Tests.ParserChassis
@@ -12,29 +13,39 @@ namespace Program.Tests.ParserChassis
     public class IpStripTests
     {
         [Fact]
-        public void StripArgumentRemovesSwitchAddressesAndKeepsTheRest()
+        public void StripArgumentRemovesSwitchArrayAndHostAddressesAndKeepsTheRest()
         {
-            // The Galvevik switch sample of the switch jobs, with the SNC tape library beside it.
-            string folder = ProgramRunner.NewTempFolder();
-            string switches = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "galvevik");
-            foreach (string file in Directory.GetFiles(switches))
-                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
-            File.Copy(Path.Combine(ChassisSample.Data("tapelibrary"), "10.0.0.8-snc.txt"), Path.Combine(folder, "10.0.0.8-snc.txt"));
-            string zip = ChassisSample.Zip(folder);
+            // The EMC array and Windows host samples of the host jobs, the Galvevik switch sample of
+            // the switch jobs and the SNC tape library, in one collection.
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "strip");
+            HostSamples.CopyFolder(HostSamples.Data("emcarray"), folder);
+            HostSamples.CopyFolder(HostSamples.Data("emcwindows"), folder);
+            HostSamples.CopyFolder(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "galvevik"), folder);
+            HostSamples.CopyFolder(ChassisSample.Data("tapelibrary"), folder);
+            string zip = HostSamples.Pack(folder);
             Directory.Delete(folder, true);
 
             XmlDocument xml = ChassisSample.Parse(zip, "1");
+            // The switch's and the SPs' addresses are gone everywhere; a host loses its own address
+            // and its network cards' (the cluster interfaces it lists are not among the stripped parts).
+            foreach (string address in new[] { "10.60.0.4", "10.5.5.10" })
+                Assert.DoesNotContain(address, xml.OuterXml);
             XmlNode sw = xml.SelectSingleNode("/SAN/FABRICS/FABRIC/SWITCHES/SWITCH[Name='fcsw-a']");
             Assert.Equal("**Restricted**", sw.Text("Ip"));
             Assert.Equal("**Restricted**", sw.Text("SubnetMask"));
-            Assert.Equal("**Restricted**", sw.Text("Gateway"));
-            Assert.DoesNotContain("10.60.0.4", xml.OuterXml);
+            XmlNode array = xml.SelectSingleNode("/SAN/ARRAYS/ARRAY");
+            Assert.Equal("**Restricted**", array.Text("SPA/IpAddress"));
+            Assert.Equal("**Restricted**", array.Text("SPA/Gateway"));
+            XmlNode host = xml.SelectSingleNode("/SAN/HOSTS/*[ServerName='WIN01']");
+            Assert.Equal("**Restricted**", host.Text("ServerIPAddress"));
+            Assert.Equal("**Restricted**", host.Text("NetworkCards/NetworkCard[1]/IPAddress"));
+            Assert.Equal("**Restricted**", host.Text("NetworkCards/NetworkCard[2]/Subnet"));
 
+            // The rest stays, tape libraries among it: they are not among the stripped parts.
             Assert.Equal("ALJ0612F00Y", sw.Text("SerialNumber"));
-            Assert.Equal(3, sw.Count("SwitchPorts/SwitchPort"));
-            // Tape libraries are not among the stripped parts.
+            Assert.Equal("CX4-Hosts", array.Text("Name"));
+            Assert.Equal("Microsoft Windows Server 2008 R2 Enterprise", host.Text("OS"));
             Assert.Equal("10.0.0.8", xml.Text("/SAN/TAPELIBRARIES/TAPELIBRARY/IPAddress"));
-            Assert.Equal("Scalar SNC 5100", xml.Text("/SAN/TAPELIBRARIES/TAPELIBRARY/DeviceType"));
         }
     }
 }

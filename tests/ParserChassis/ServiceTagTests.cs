@@ -13,6 +13,28 @@ namespace Program.Tests.ParserChassis
     /// </summary>
     public class ServiceTagTests
     {
+        /// <summary>
+        /// A service tag file named for an address that is not the host's own is attached through
+        /// the network card holding that address.
+        /// </summary>
+        [Fact]
+        public void ServiceTagReachesItsHostThroughANetworkCardAddress()
+        {
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "servicetags");
+            HostSamples.CopyFolder(HostSamples.Data("emcarray"), folder);
+            HostSamples.CopyFolder(HostSamples.Data("emcwindows"), folder);
+            foreach (string file in Directory.GetFiles(folder, "*.svctag.txt"))
+                File.Delete(file);
+            HostSamples.CopyFolder(ChassisSample.Data("servicetags"), folder);
+            string zip = HostSamples.Pack(folder);
+            Directory.Delete(folder, true);
+
+            XmlNode host = ChassisSample.Parse(zip).SelectSingleNode("/SAN/HOSTS/*[ServerName='WIN01']");
+            Assert.NotEqual("10.20.5.21", host.Text("ServerIPAddress"));
+            Assert.Equal("10.20.5.21", host.Text("NetworkCards/NetworkCard[2]/IPAddress"));
+            Assert.Equal("6NIC5T2", host.Text("ServiceTag"));
+        }
+
         [Fact]
         public void ResumeFillsTheEnclosuresOfTheArrayWithItsSpAAddress()
         {
