@@ -11,6 +11,7 @@ namespace Program.Tests.ParserHosts
     /// host collection is run beside the SP A collection of emcarray, whose HBA list names the
     /// hosts, and the host's values are looked up under the array's HOSTS.
     /// </summary>
+    [Collection("ParserHosts")]
     public class EmcHostsTests
     {
         /// <summary>EMC host collections are read only beside an array: the sample's hosts come with the SP A collection of emcarray.</summary>

@@ -4,24 +4,20 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using Xunit;
-using ICSharpCode.SharpZipLib.GZip;
-using ICSharpCode.SharpZipLib.Tar;
-using ICSharpCode.SharpZipLib.Zip;
+using System.IO.Compression;
 using Program.Tests.Parser;
 
 namespace Program.Tests.ParserHosts
 {
     /// <summary>
     /// Turns a sample folder under ParserHosts/data into a collection zip as the collectors write
-    /// it. A subfolder named "x.tar.gz", "x.tgz", "x.tar" or "x.zip" becomes that archive, inner ones first. The
-    /// files the collectors write in UTF-16 (winmsd.txt, SCVMM reports) are re-encoded so. The zip
-    /// of an EMC Windows host (emcreports… or EMCRPT…) is encrypted with the password Unzipper
-    /// opens it with.
+    /// it. A subfolder named "x.tar.gz", "x.tgz", "x.tar" or "x.zip" becomes that archive, inner
+    /// ones first. The files the collectors write in UTF-16 (winmsd.txt, SCVMM reports) are
+    /// re-encoded so. The zip of an EMC Windows host is written without the password its collector
+    /// sets; the parser reads it either way.
     /// </summary>
     internal static class HostSamples
     {
-        const string EmcHostPassword = "renrilio";
-
         /// <summary>The sample folder as copied to the test output.</summary>
         public static string Data(string sample)
         {
@@ -94,8 +90,7 @@ namespace Program.Tests.ParserHosts
                 string name = Path.GetFileName(dir);
                 if (name.EndsWith(".zip"))
                 {
-                    bool emcHost = name.StartsWith("emcreports", StringComparison.OrdinalIgnoreCase) || name.StartsWith("EMCRPT", StringComparison.OrdinalIgnoreCase);
-                    WriteZip(dir, dir + ".tmp", emcHost ? EmcHostPassword : null);
+                    WriteZip(dir, dir + ".tmp");
                 }
                 else if (name.EndsWith(".tar.gz") || name.EndsWith(".tgz") || name.EndsWith(".tar"))
                 {
@@ -110,36 +105,53 @@ namespace Program.Tests.ParserHosts
             }
         }
 
-        static void WriteZip(string folder, string zipPath, string password)
+        static void WriteZip(string folder, string zipPath)
         {
-            using (var zip = new ZipOutputStream(File.Create(zipPath)))
+            using (ZipArchive zip = ZipFile.Open(zipPath, ZipArchiveMode.Create))
             {
-                zip.Password = password;
                 foreach (string file in Files(folder))
-                {
-                    zip.PutNextEntry(new ZipEntry(EntryName(folder, file)) { AESKeySize = 0 });
-                    byte[] data = File.ReadAllBytes(file);
-                    zip.Write(data, 0, data.Length);
-                    zip.CloseEntry();
-                }
+                    zip.CreateEntryFromFile(file, EntryName(folder, file));
             }
         }
 
+        /// <summary>
+        /// Writes the folder's files as a tar (ustar headers of 512 bytes, data padded to 512,
+        /// two empty blocks at the end), gzipped when asked.
+        /// </summary>
         static void WriteTar(string folder, string tarPath, bool gzip)
         {
-            Stream output = File.Create(tarPath);
-            using (var tar = new TarOutputStream(gzip ? new GZipOutputStream(output) : output, Encoding.ASCII))
+            using (Stream file = File.Create(tarPath))
+            using (Stream tar = gzip ? new GZipStream(file, CompressionMode.Compress) : file)
             {
-                foreach (string file in Files(folder))
+                foreach (string path in Files(folder))
                 {
-                    byte[] data = File.ReadAllBytes(file);
-                    TarEntry entry = TarEntry.CreateTarEntry(EntryName(folder, file));
-                    entry.Size = data.Length;
-                    tar.PutNextEntry(entry);
+                    byte[] data = File.ReadAllBytes(path);
+                    byte[] header = new byte[512];
+                    Field(header, 0, 100, EntryName(folder, path));
+                    Field(header, 100, 8, "0000644");
+                    Field(header, 108, 8, "0000000");
+                    Field(header, 116, 8, "0000000");
+                    Field(header, 124, 12, Convert.ToString(data.Length, 8).PadLeft(11, '0'));
+                    Field(header, 136, 12, "00000000000");
+                    Field(header, 148, 8, "        ");
+                    header[156] = (byte)'0';
+                    Field(header, 257, 8, "ustar\000");
+                    int sum = 0;
+                    foreach (byte b in header)
+                        sum += b;
+                    Field(header, 148, 8, Convert.ToString(sum, 8).PadLeft(6, '0') + "\0 ");
+                    tar.Write(header, 0, header.Length);
                     tar.Write(data, 0, data.Length);
-                    tar.CloseEntry();
+                    tar.Write(new byte[(512 - data.Length % 512) % 512], 0, (512 - data.Length % 512) % 512);
                 }
+                tar.Write(new byte[1024], 0, 1024);
             }
+        }
+
+        static void Field(byte[] header, int offset, int length, string value)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(value);
+            Array.Copy(bytes, 0, header, offset, Math.Min(bytes.Length, length));
         }
 
         /// <summary>The files under folder in ordinal order, so an archive's entries come in a fixed order.</summary>

@@ -8,8 +8,10 @@ namespace Program.Tests.ParserHosts
 {
     /// <summary>
     /// The host and management-software jobs of ParserMagellan: each hand-made collection is run
-    /// through the program and its values are looked up in the SAN XML it writes.
+    /// through the program and its values are looked up in the SAN XML it writes. The host tests
+    /// run one after another in the "ParserHosts" collection.
     /// </summary>
+    [Collection("ParserHosts")]
     public class ParserHostsTests
     {
         static XmlDocument ParseSample(string sample)
