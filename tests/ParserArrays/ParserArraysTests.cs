@@ -27,10 +27,20 @@ namespace Program.Tests.ParserArrays
         }
 
         /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
-        private static XmlDocument Parse(string collection, string stripIps = "0")
+        private static XmlDocument Parse(string collection, string stripIps = "0", Action<string> inspectTemp = null)
         {
             ParserRun run = ParserTestHelper.Parse(collection, stripIps);
-            Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
+            string root = Path.GetDirectoryName(run.OutputFolder);
+            try
+            {
+                // The parser's own temp folder (TMPDIR) lies beside the output folder.
+                if (inspectTemp != null)
+                    inspectTemp(Path.Combine(root, "tmp"));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
             return run.Xml;
         }
 
@@ -100,9 +110,21 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "6.3.10", "6.3.10" }, Values(xml, g + "/Controllers/Controller/Version"));
                 Assert.Equal(new[] { "True", "False" }, Values(xml, g + "/Controllers/Controller/Leader"));
                 Assert.Equal(new[] { "Up", "Down" }, Values(xml, g + "/Controllers/Controller/Status"));
+                // Present fans and power supplies join their controller; a fan inside its normal
+                // range reads Normal.
+                Assert.Equal(new[] { "Fan A1", "Fan A2" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Name"));
+                Assert.Equal(new[] { "Normal", "" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Status"));
+                Assert.Equal(new[] { "Fan B1" }, Values(xml, g + "/Controllers/Controller[2]/Fans/Fan/Name"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, g + "/Controllers/Controller[1]/PowerSupplies/PowerSupply/Failure"));
+                Assert.Equal(new[] { "PSU B1" }, Values(xml, g + "/Controllers/Controller[2]/PowerSupplies/PowerSupply/Name"));
                 Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
                 Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
                 Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
+                // Enclosure names lose their ";"-suffix; condition flags read Yes/No.
+                Assert.Equal(new[] { "Enclosure - 1", "Enclosure - 2" }, Values(xml, g + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
+                Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
+                Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
             }
             finally
             {
@@ -172,6 +194,23 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "vol-sql", "vol-exch" }, Values(xml, volumes + "/VolumeName"));
                 Assert.Equal(new[] { "500GB", "1TB" }, Values(xml, volumes + "/Size"));
                 Assert.Equal(new[] { "3", "0" }, Values(xml, volumes + "/NumberOfSnapshots"));
+                // Network ports and controllers join their member by name; ACLs and connections
+                // their volume; storage containers their pool.
+                Assert.Equal(new[] { "10.1.1.11", "10.1.1.12" }, Values(xml, members + "[1]/NetworkInfo/*/IPAddress"));
+                Assert.Equal(new[] { "up" }, Values(xml, members + "[2]/NetworkInfo/*/Status"));
+                Assert.Equal(new[] { "CM0001A", "CM0001B" }, Values(xml, members + "[1]/Enclosures/*/ControllerSerialNumber"));
+                Assert.Equal(new[] { "CM0002A" }, Values(xml, members + "[2]/Enclosures/*/ControllerSerialNumber"));
+                Assert.Equal(new[] { "read-write", "read-only" }, Values(xml, volumes + "/ACL"));
+                Assert.Equal("iqn.1991-05.com.example:dbhost01", Text(xml, volumes + "[1]/InitiatorNames"));
+                Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
+                Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
+                Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
+                Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
+                Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
+                // The inter-array ping test: results read upper case.
+                Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
+                Assert.Equal(new[] { "SUCCESS", "FAILED" }, Values(xml, g + "/PingTest/PingTestResults/*/PingResult"));
+                Assert.Equal(new[] { "10.1.1.13", "10.1.1.12" }, Values(xml, g + "/PingTest/PingTestResults/*/DestinationInterfaceIPAddress"));
             }
             finally
             {
@@ -207,6 +246,13 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
                 Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
                 Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+                Assert.Equal(new[] { "10.2.2.30", "10.2.3.30" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node0']/NetworkInterfaces/*/IPAddress"));
+                Assert.Equal(new[] { "9000", "1500" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfaces/*/MTUSize"));
+                Assert.Equal(new[] { "global", "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
+                Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[3]/Path"));
+                Assert.Equal("FLUIDNAS01", Text(xml, nas + "/ActiveDirctory/NetBiosName"));
+                Assert.Equal("Joined", Text(xml, nas + "/ActiveDirctory/ErrorDescription"));
+                Assert.Equal("12.50 TB", Text(xml, nas + "/SystemOverallSpace/SystemAllocated"));
             }
             finally
             {
@@ -309,13 +355,21 @@ namespace Program.Tests.ParserArrays
             {
                 string top = Path.Combine(temp, "top");
                 SPZips("clariion", "APM00071234567", temp, top);
-                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")));
+                string spaLog = null, spbLog = null;
+                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")), "0", tmp =>
+                {
+                    // Each SP's getlog is kept as a raw file named after the SP's address.
+                    spaLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.10.txt"));
+                    spbLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.11.txt"));
+                });
 
                 Assert.NotNull(xml);
                 string a = "/SAN/ARRAYS/ARRAY";
                 Assert.Equal(1, xml.SelectNodes(a).Count);
                 Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
                 Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+                Assert.Contains("SP A: Fan B faulted", spaLog);
+                Assert.Contains("SP B: Port 1 link down", spbLog);
                 // Both SPs land on one array, paired by their signatures.
                 Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
                 Assert.Equal("B", Text(xml, a + "/SPB/SPID"));
@@ -533,6 +587,23 @@ namespace Program.Tests.ParserArrays
             Assert.Equal("20.000 GB", Text(xml, controllers + "[2]/VirtualDisks/*/Capacity"));
             Assert.Equal(new[] { "S0M1A2B3", "S0M1A2B4" }, Values(xml, md + "/V2Enclosure0/Disks/*/SerialNumber"));
             Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/V2Enclosure0/Disks/*/Slot"));
+            // The disk group gives each of its virtual disks the group's physical disks; the
+            // mappings give each host its virtual disk and controller.
+            Assert.Equal("5", Text(xml, md + "/DiskGroups/*/RAIDLevel"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/DiskGroups/*/AssociatedVirtualDisk/*/VirtualDisk"));
+            Assert.Equal(new[] { "S0M1A2B3", "S0M1A2B4" }, Values(xml, controllers + "[2]/VirtualDisks/*/Disks/*/SerialNumber"));
+            Assert.Equal(new[] { "dbhost01", "dbhost02" }, Values(xml, md + "/Hosts/*/HostName"));
+            Assert.Equal(new[] { "Windows", "Linux" }, Values(xml, md + "/Hosts/*/HostType"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/VirtualDisks/*/Name"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/Controller/*"));
+            // Temperature sensors and error counts go to the enclosure or controller they name.
+            Assert.Equal("Front", Text(xml, md + "/V2Enclosure0/TemperatureSensors/*/Location"));
+            Assert.Equal(new[] { "Optimal", "Nominal temperature exceeded" }, Values(xml, controllers + "/TemperatureSensors/*/Status"));
+            Assert.Equal(new[] { "0", "3" }, Values(xml, controllers + "/CumulativeErrorDetails/*/TimeoutErrors"));
+            Assert.Equal("1", Text(xml, md + "/V2HotSpareGeneralInfo/TotalHotSparePhysicalDisks"));
+            Assert.Equal(new[] { "2", "3" }, Values(xml, md + "/V2HotSpareGeneralInfo/ListVirtualDiskGroupsNotProtected/*"));
+            Assert.Equal(new[] { "Data_1-1", "Logs_2-1" }, Values(xml, md + "/SnapShotVirtualDisks/*/SnapShotVirtualDiskName"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/SnapShotVirtualDisks/*/AssociatedSourceVirtualDisk"));
         }
 
         private static string[] Values(XmlDocument xml, string xpath)

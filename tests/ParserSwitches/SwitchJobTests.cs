@@ -89,6 +89,10 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("10.40.0.7", Text(sw, "IPAddress"));
             Assert.Equal("Enabled", Text(sw, "SpanningTree"));
             Assert.Equal("ROOT", Text(sw, "RootPort/Role"));
+            Assert.Equal("8", Text(sw, "FCPorts"));
+            Assert.Equal("00:05:1e:aa:00:01", Text(sw, "BurnedInMAC"));
+            Assert.Equal("ENCL123S1", Text(sw, "SupplierSerialNumber"));
+            Assert.Equal("ENCL123", Text(sw, "ServiceTag"));
             XmlNode fcoeVlan = sw.SelectSingleNode("VLANs/VLAN[VlanID='1002']");
             Assert.Equal(2, fcoeVlan.SelectNodes("Interfaces/Interface").Count);
             Assert.Equal("9208", Text(fcoeVlan, "Interfaces/Interface[Name='TengigabitEthernet 0/2']/MTU"));
@@ -97,6 +101,12 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("No_Light", Text(sw, "FC/SwitchPorts/FCSwitchPortDTO[PortID='9']/State"));
             Assert.Equal("10:00:00:05:1e:aa:bb:01", Text(sw, "FC/Cfgs/FCSwitchCfgDTO[ZoneName='Z_host1']/Zones/FCZoneDTO[AliasName='host1_hba']/WWN"));
             Assert.Equal("1,3", Text(sw, "FC/Cfgs/FCSwitchCfgDTO/Zones/FCZoneDTO[AliasName='array_spa']/PortID"));
+            Assert.Equal(2, sw.SelectNodes("PortChannels/PortChannel[PortChannel='Po 1']/Interfaces/Interface").Count);
+            Assert.Equal("Receive/Transmit", Text(sw, "GlobalLldpInfo/Mode"));
+            Assert.Equal("Strict", Text(sw, "DCBInterfaces/DCBInterface[Name='TengigabitEthernet 0/2']/QueueStratergy"));
+            Assert.Equal("802.3x", Text(sw, "InterfaceQosItems/InterfaceQoSItem[Name='TengigabitEthernet 0/2']/FlowControlMode"));
+            Assert.Equal("60", Text(sw, "CEEMaps/CeeMap[MapName='default']/CEEMapPGIDS/CEEMapPGID[PGID='2']/Weight"));
+            Assert.Equal("3    SFP", Text(sw, "InterfaceMediaList/InterfaceMedia[SerialNo='FNS5678']/Identifier"));
 
             XmlNode beth = xml.SelectSingleNode("/SAN/GALVEVIKFCOESWITCHES/GALVEVIKFCOESWITCH");
             Assert.Equal("BRCB8000X1", Text(beth, "SerialNumber"));
@@ -131,6 +141,10 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal(2, channel.SelectNodes("Ports/Port").Count);
             Assert.Equal("0022.5566.0003", Text(channel, "MACAddresses/MACAddress"));
             Assert.Empty(member.SelectNodes("EtherChannels/EtherChannel"));
+            // Gi1/0/48 is listed for two VLANs but gives one root-port entry.
+            Assert.Equal(2, master.SelectNodes("RootPorts/RootPort").Count);
+            Assert.Equal("BLK", Text(master, "RootPorts/RootPort[Interface='Gi2/0/48']/Sts"));
+            Assert.Empty(member.SelectNodes("RootPorts/RootPort"));
         }
 
         [Fact]
@@ -219,6 +233,30 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("20:00:54:7f:ee:00:00:01", Text(sw, "FC/VSans/VSan[VSanID='100']/Interfaces/Interface/WWN"));
             Assert.Equal("down", Text(sw, "FC/VSans/VSan[VSanID='1']/OperState"));
             Assert.Equal(2, sw.SelectNodes("FC/Zones/Zone[ZoneName='Z_esx1']/Pwwns/Pwwn").Count);
+            Assert.Equal("N55-M16UP", Text(sw, "Modules/Module[ModuleNumber='2']/Model"));
+            XmlNode channel = sw.SelectSingleNode("PortChannels/PortChannel[PortChannelName='Po10']");
+            Assert.Equal("trunk", Text(channel, "PortMode"));
+            Assert.Equal("untagged 2", Text(channel, "CoSValue"));
+            Assert.Equal("0025.b500.0003", Text(channel, "MACAddresses/MACAddress"));
+            XmlNode member = channel.SelectSingleNode("Interfaces/Interface[Port='Eth1/1']");
+            Assert.Equal("CISCO-TYCO", Text(member, "Transceiver/Name"));
+            Assert.Equal("on", Text(member, "FlowControl/ReceiveFlowControl/Admin"));
+            Assert.Equal("On", Text(member, "PriorityFlowCOntrol/Oper"));
+            Assert.Equal("untagged 3", Text(member, "CoSValue"));
+            Assert.Equal("enabled", Text(channel, "Interfaces/Interface[Port='Eth1/2']/UnknownUnicastBlocked"));
+            Assert.Equal("fcoe-default-in-policy", Text(sw, "PolicyMapUsed/ServicePolicy"));
+            Assert.Equal("core-2", Text(sw, "LLDP/LLDPNeighbors/LLDPNeighbor[LocalPortID='Eth1/2']/SystemName"));
+            Assert.Equal(2, sw.SelectNodes("LLDP/TLVs/TLV").Count);
+            Assert.Equal("1,100", Text(sw, "VirtualPortChannels/VirtualPortChannel/ActiveVlans"));
+            Assert.Equal("0005.73f1.0009", Text(sw, "SpanningTreeSessions/Session[Protocol='rstp']/BridgeID/Address"));
+            // The MST session takes its VLANs from the MST instance whose root it shares.
+            Assert.Equal("100-200", Text(sw, "SpanningTreeSessions/Session[Protocol='mstp']/VlansIncluded"));
+            Assert.Equal("Edge", Text(sw, "SpanningTreeSessions/Session[Protocol='mstp']/Interfaces/Interface/Type"));
+            Assert.Equal("Eth1/1", Text(sw, "FabricExtenders/FabricExtender[FexNumber='100']/FabricPort"));
+            Assert.Equal("SSI1234ABCD", Text(sw, "FabricExtenders/FabricExtender/FexSerialNumber"));
+            Assert.Equal("1", Text(sw, "PolicyMap/QosPolicyMaps/QosPolicyMap/ClassTypes/ClassType[Type='class-fcoe']/SetQos"));
+            Assert.Equal("50", Text(sw, "PolicyMap/QueuingPolicyMaps/QueuingPolicyMap/ClassTypes/ClassType[Type='class-default']/Bandwidth"));
+            Assert.Equal("1500", Text(sw, "PolicyMap/NetworkPolicyMaps/NetworkPolicyMap/ClassTypes/ClassType[Type='class-default']/MTU"));
         }
             [Fact]
         public void PowerConnectEthernetStackMapsPortsToVlansPerUnit()
@@ -245,6 +283,25 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("2", Text(member, "UnitNo"));
             Assert.Equal("Active", Text(member, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='2/g1']/FlowControl"));
             Assert.Equal("2/g2", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface/PortName"));
+            Assert.Equal("10", Text(master, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='1/g2']/McastLevel"));
+            Assert.Equal("Enable", Text(port.SelectSingleNode("../Interface[PortName='1/g1']"), "BcastMode"));
+            Assert.Equal("Not Available", Text(master, "VLANs/VLAN[VLANID='30']/VLANName"));
+            Assert.Equal("38", Text(master, "TemperatureSensors/TemperatureSensor/Celsius"));
+            Assert.Equal("Failure", Text(member, "PowerSupplies/PowerSupply/State"));
+            Assert.Equal("NoPower", Text(member, "Fans/Fan/State"));
+            Assert.Equal("Yes", Text(member, "StandByStatus"));
+            Assert.Equal("Enabled", Text(member, "FlowControl"));
+            Assert.Equal("46", Text(master, "iSCSI/DSCP"));
+            Assert.Equal("core-sw", Text(master, "LldpRemotePorts/LldpRemotePort[LocalInterfaceName='1/g1']/SystemName"));
+            XmlNode stackPort = master.SelectSingleNode("../../StackPorts/StackPort[InterfaceName='2/xg1']");
+            Assert.Equal("Link Down", Text(stackPort, "LinkStatus"));
+            Assert.Equal("10", Text(stackPort, "LinkSpeed"));
+            XmlNode channel = master.SelectSingleNode("PortChannels/PortChannel[ChannelGroup='ch1']");
+            Assert.Equal("7", Text(channel, "HashAlgoType"));
+            Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
+            Assert.Equal("0050.5600.0009", Text(channel, "MACAddresses/MACAddress"));
+            Assert.Equal("0050.5600.0001", Text(master, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='1/g1']/MACAddresses/MACAddress"));
+            Assert.Equal("0050.5600.0002", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='2/g2']/MACAddresses/MACAddress"));
         }
 
         [Fact]
@@ -272,6 +329,42 @@ namespace Program.Tests.ParserSwitches
             // Te 1/0 lies on unit 1 and is listed in that unit's copy of both VLANs.
             Assert.Equal("Tagged", Text(unit1, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 1/0']/Type"));
             Assert.Equal(2, unit1.SelectNodes("VLANs/VLAN").Count);
+            Assert.Equal("45", Text(unit0, "TemperatureSensors/TemperatureSensor/Celsius"));
+            Assert.Equal("normal-reload", Text(unit0, "ReloadType"));
+            Assert.Equal("192.168.10.1", Text(unit0, "VLANs/VLAN[VLANID='10']/IPAddress"));
+            // Only the management port with an address is kept.
+            Assert.Equal("10.110.0.4", Text(unit0, "OOBInterfaces/Interface/IPAddress"));
+            Assert.Single(unit0.SelectNodes("OOBInterfaces/Interface"));
+            Assert.Equal("10.110.0.1", Text(unit0, "ConfigManagement/Route/DefaultGateway"));
+            Assert.Equal("NTP", Text(unit0, "NtpInfo/ClockSynchronization"));
+            Assert.Equal("12:01:33 UTC Sun Dec 13 2026", Text(unit0, "NtpInfo/Time"));
+            Assert.Equal("177", Text(unit0, "NtpAssociations/NtpAssociation[Remote='10.110.0.51']/Reach"));
+            Assert.Equal("events debugging is on", Text(unit0, "DebugInfos/DebugInfo[Protocol='LACP']/Status"));
+            Assert.Equal("2 days", Text(unit0, "MinorAlarms/MinorAlarm/Duration"));
+            Assert.Equal("Unit 1 fan tray 0 failed", Text(unit0, "MajorAlarms/MajorAlarm/AlarmType"));
+            Assert.Equal("7590009602", Text(unit0, "Inventories/Inventory[Unit='1']/PartNumber"));
+            // Only media that are not qualified are listed.
+            Assert.Equal(2, unit0.SelectNodes("InventoryMediaInfo/Media").Count);
+            Assert.Equal("QS0000000003", Text(unit0, "InventoryMediaInfo/Media[MediaType='QSFP']/SerialNumber"));
+            XmlNode rstp = unit0.SelectSingleNode("SpanningTreeNode/RSTP");
+            Assert.Equal("0001.e88b.0002", Text(rstp, "BasicAttributes/BridgeIdAddress"));
+            Assert.Equal("Shared", Text(rstp, "Interfaces/Interface[Name='Te 0/1']/LinkType"));
+            Assert.Equal("DIS", Text(rstp, "Interfaces/Interface[Name='Te 0/1']/Status"));
+            XmlNode lacp = unit0.SelectSingleNode("LACP/LACPInfo[PortChannelNo='128']");
+            Assert.Equal("130", Text(lacp, "PartnerOperKey"));
+            Assert.Equal("disabled", Text(lacp, "LACPPorts/LACPPortInfo[PortNumber='Te 1/0']/PortState"));
+            Assert.Equal("4", Text(lacp, "LACPCounters/Counter[PortNumber='Te 1/0']/IllegalPktsRx"));
+            Assert.Equal("9216", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MTU"));
+            Assert.Equal("on", Text(unit1, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 1/0']/Tx"));
+            Assert.Equal("core-2", Text(unit0, "LLDPNeighbors/LLDPNeighbor[LocalPortID='Te 1/0']/RemoteHostName"));
+            Assert.Equal("Ring", Text(stack, "Force10StackPortInfo/Topology"));
+            Assert.Equal("down", Text(stack, "Force10StackPortInfo/Force10StackPortInterfaces/Interface[Interface='1/56']/LinkStatus"));
+            Assert.Equal("down", Text(unit1, "PowerSupplies/PowerSupply/State"));
+            Assert.Equal("down", Text(unit1, "Fans/Fan[Name='Fan1']/State"));
+            XmlNode channel = unit0.SelectSingleNode("PortChannels/PortChannel[ChannelName='128']");
+            Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
+            Assert.Equal("00:01:e8:8b:00:bb", Text(channel, "MACAddresses/MACAddress"));
+            Assert.Equal("00:01:e8:8b:00:aa", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MACAddresses/MACAddress"));
         }
 
         [Fact]
