@@ -498,6 +498,23 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
                 Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
                 Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/StorageGroups/StorageGroup/HLUALUs/HLUALU/HLU"));
+                // The cfg info's HBAs and SP ports; each SP port takes its settings block (section
+                // 21) by position, and an iSCSI port (iqn UID) its address from the isc.zip's
+                // iSCSI_info block of the same SP and port ID.
+                string h = "/SAN/HOSTS/HOST[ServerName='apphost02']/HBAs/HBA";
+                Assert.Equal("iqn.1991-05.com.microsoft:apphost02", Text(xml, h + "/HBAUID"));
+                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, h + "/Ports/*/SP"));
+                Assert.Equal(new[] { "YES", "NO" }, Values(xml, h + "/Ports/*/LoggedIn"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/SPA/SPPorts/SPPort/ID"));
+                Assert.Equal(new[] { "4Gbps", "1Gbps" }, Values(xml, a + "/SPA/SPPorts/SPPort/Speed"));
+                Assert.Equal(new[] { "Unknown", "10.9.9.10" }, Values(xml, a + "/SPA/SPPorts/SPPort/IPAddress"));
+                Assert.Equal("1234567.a1", Text(xml, a + "/SPA/SPPorts/SPPort[2]/iSCSIAlias"));
+                string b = a + "/SPB/SPPorts/SPPort";
+                Assert.Equal("Faulted", Text(xml, b + "/SFPState"));
+                Assert.Equal("10.9.9.11", Text(xml, b + "/IPAddress"));
+                Assert.Equal("255.255.254.0", Text(xml, b + "/SubnetMask"));
+                Assert.Equal("10.9.8.1", Text(xml, b + "/GatewayAddress"));
+                Assert.Equal("true", Text(xml, b + "/InitiatorAuthentication"));
             }
             finally
             {
