@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Xml;
+using Xunit;
 
 namespace Program.Tests.Parser
 {
@@ -21,6 +22,14 @@ namespace Program.Tests.Parser
     public static class ParserTestHelper
     {
         internal static string Exe { get { return ProgramRunner.Exe("005_ParserMagellan", "ParserMagellan"); } }
+
+        /// <summary>The text of the node at xpath under node; fails the test when there is none.</summary>
+        public static string Text(XmlNode node, string xpath)
+        {
+            XmlNode found = node.SelectSingleNode(xpath);
+            Assert.True(found != null, xpath + " is missing");
+            return found.InnerText;
+        }
 
         /// <summary>Zips the files under folder (entry names relative, '/'-separated) into zipPath.</summary>
         public static string ZipFolder(string folder, string zipPath)

@@ -3,18 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using Xunit;
+using static Program.Tests.Parser.ParserTestHelper;
 
 namespace Program.Tests.Parser
 {
     public class WindowsHostTests
     {
-        static string Text(XmlNode node, string path)
-        {
-            XmlNode found = node.SelectSingleNode(path);
-            Assert.True(found != null, path + " is missing");
-            return found.InnerText;
-        }
-
         /// <summary>
         /// Two hosts collected by the Windows host collector for EqualLogic storage (data/WindowsHost):
         /// WIN01, a node of cluster HVCLUSTER, and VM01, a Hyper-V guest that runs on it.

@@ -4,6 +4,7 @@ using System.IO.Compression;
 using System.Xml;
 using Program.Tests.Parser;
 using Xunit;
+using static Program.Tests.Parser.ParserTestHelper;
 
 namespace Program.Tests.ParserArrays
 {
@@ -42,13 +43,6 @@ namespace Program.Tests.ParserArrays
                 Directory.Delete(root, true);
             }
             return run.Xml;
-        }
-
-        private static string Text(XmlDocument xml, string xpath)
-        {
-            XmlNode node = xml.SelectSingleNode(xpath);
-            Assert.True(node != null, "missing " + xpath);
-            return node.InnerText;
         }
 
         [Fact]

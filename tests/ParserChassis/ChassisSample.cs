@@ -60,10 +60,7 @@ namespace Program.Tests.ParserChassis
 
         public static string Text(this XmlNode node, string xpath)
         {
-            XmlNode found = node.SelectSingleNode(xpath);
-            if (found == null)
-                throw new InvalidOperationException("missing " + xpath);
-            return found.InnerText;
+            return ParserTestHelper.Text(node, xpath);
         }
 
         public static int Count(this XmlNode node, string xpath)

@@ -2,6 +2,7 @@ using System.IO;
 using System.Xml;
 using Program.Tests.Parser;
 using Xunit;
+using static Program.Tests.Parser.ParserTestHelper;
 using static Program.Tests.ParserHosts.HostSamples;
 
 namespace Program.Tests.ParserHosts

@@ -24,14 +24,6 @@ namespace Program.Tests.ParserHosts
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserHosts", "data", sample);
         }
 
-        /// <summary>The text of the node at xpath under node; fails the test when there is none.</summary>
-        public static string Text(XmlNode node, string xpath)
-        {
-            XmlNode found = node.SelectSingleNode(xpath);
-            Assert.True(found != null, xpath + " is missing");
-            return found.InnerText;
-        }
-
         /// <summary>Copies a sample into a new temp folder, packs it and returns the collection zip.</summary>
         public static string Collection(string sample)
         {

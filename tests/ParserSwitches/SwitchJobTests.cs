@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using Program.Tests.Parser;
 using Xunit;
+using static Program.Tests.Parser.ParserTestHelper;
 
 namespace Program.Tests.ParserSwitches
 {
@@ -27,13 +28,6 @@ namespace Program.Tests.ParserSwitches
             var run = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(dir, job + ".zip")));
             Assert.True(run.Xml != null, run.Output);
             return run;
-        }
-
-        internal static string Text(XmlNode context, string xpath)
-        {
-            XmlNode node = context.SelectSingleNode(xpath);
-            Assert.True(node != null, "no node at " + xpath);
-            return node.InnerText;
         }
 
         [Fact]

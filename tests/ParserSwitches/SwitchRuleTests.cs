@@ -39,7 +39,7 @@ namespace Program.Tests.ParserSwitches
 
             XmlDocument xml = ParserTestHelper.Parse(txt).Xml;
 
-            Assert.Equal("mds-a", SwitchJobTests.Text(xml, "/SAN/CiscoCollection/Cisco/Name"));
+            Assert.Equal("mds-a", ParserTestHelper.Text(xml, "/SAN/CiscoCollection/Cisco/Name"));
             Assert.Equal(2, xml.SelectNodes("/SAN/CiscoCollection/Cisco/VSANS/VSAN").Count);
         }
 
@@ -50,7 +50,7 @@ namespace Program.Tests.ParserSwitches
                 "EthernetSwitch_Force10_10.110.0.4.txt", "Lasso_Device_Type:Ethernet Switch_Juniper\r\n" + Sample("force10"),
                 "Switch_Cisco_10.0.0.99.txt", "nothing a parser knows\r\n");
 
-            Assert.Equal("HADL123456789", SwitchJobTests.Text(run.Xml, "/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']/SerialNumber"));
+            Assert.Equal("HADL123456789", ParserTestHelper.Text(run.Xml, "/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']/SerialNumber"));
             Assert.Empty(run.Xml.SelectNodes("/SAN/CiscoCollection/Cisco"));
             Assert.Contains("Unable to determine the file type", File.ReadAllText(Path.Combine(run.OutputFolder, "Parser.log")));
         }
@@ -67,7 +67,7 @@ namespace Program.Tests.ParserSwitches
                 "Switch_galvevik_10.60.0.40.txt", withoutIp,
                 "Switch_galvevik_10.60.0.41.txt", anonymous);
 
-            Assert.Equal("10.60.0.40", SwitchJobTests.Text(run.Xml, "/SAN/FABRICS/FABRIC/SWITCHES/SWITCH[Name='fcsw-a']/Ip"));
+            Assert.Equal("10.60.0.40", ParserTestHelper.Text(run.Xml, "/SAN/FABRICS/FABRIC/SWITCHES/SWITCH[Name='fcsw-a']/Ip"));
             Assert.Single(run.Xml.SelectNodes("//SWITCH"));
             Assert.Empty(run.Xml.SelectNodes("//SWITCH[FabricOs='v7.1.0']"));
         }
@@ -80,8 +80,8 @@ namespace Program.Tests.ParserSwitches
                 "EthernetSwitch_Force10_10.110.0.4.txt", Sample("force10"));
 
             XmlNode unit0 = run.Xml.SelectSingleNode("/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']");
-            Assert.Equal("HADL123456789", SwitchJobTests.Text(unit0, "SerialNumber"));
-            Assert.Equal("servers", SwitchJobTests.Text(unit0, "VLANs/VLAN[VLANID='10']/VLANName"));
+            Assert.Equal("HADL123456789", ParserTestHelper.Text(unit0, "SerialNumber"));
+            Assert.Equal("servers", ParserTestHelper.Text(unit0, "VLANs/VLAN[VLANID='10']/VLANName"));
         }
 
         [Fact]
@@ -98,9 +98,9 @@ namespace Program.Tests.ParserSwitches
 
             XmlNodeList controllers = run.Xml.SelectNodes("/SAN/WirelessControllerCollection/PowerConnectController");
             Assert.Equal(1, controllers.Count);
-            Assert.Equal("wlc-2", SwitchJobTests.Text(controllers[0], "ControllerProperties/Name"));
+            Assert.Equal("wlc-2", ParserTestHelper.Text(controllers[0], "ControllerProperties/Name"));
             // A temperature with a colon but no Celsius unit is not kept.
-            Assert.Equal("Not Available", SwitchJobTests.Text(controllers[0], "ControllerProperties/Temperature"));
+            Assert.Equal("Not Available", ParserTestHelper.Text(controllers[0], "ControllerProperties/Temperature"));
             Assert.Empty(controllers[0].SelectNodes("GlobalFirewallPolicies/FirewallPolicy"));
         }
             [Fact]
@@ -121,11 +121,11 @@ namespace Program.Tests.ParserSwitches
 
             XmlNode sw = run.Xml.SelectSingleNode("/SAN/FABRICS/FABRIC/SWITCHES/SWITCH[Name='fcsw-a']");
             Assert.Equal(2, sw.SelectNodes("SwitchPorts/SwitchPort").Count);
-            Assert.Equal("FC F-Port", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='0']/Type"));
-            Assert.Equal("N8", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='0']/OpSpeed"));
-            Assert.Equal("10:00:00:05:1e:aa:bb:01", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='0']/Wwn"));
-            Assert.Equal("1 N Port + 2 NPIV public", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='3']/Wwn"));
-            Assert.Equal("NPIV", SwitchJobTests.Text(sw, "SwitchPorts/SwitchPort[ID='3']/Device"));
+            Assert.Equal("FC F-Port", ParserTestHelper.Text(sw, "SwitchPorts/SwitchPort[ID='0']/Type"));
+            Assert.Equal("N8", ParserTestHelper.Text(sw, "SwitchPorts/SwitchPort[ID='0']/OpSpeed"));
+            Assert.Equal("10:00:00:05:1e:aa:bb:01", ParserTestHelper.Text(sw, "SwitchPorts/SwitchPort[ID='0']/Wwn"));
+            Assert.Equal("1 N Port + 2 NPIV public", ParserTestHelper.Text(sw, "SwitchPorts/SwitchPort[ID='3']/Wwn"));
+            Assert.Equal("NPIV", ParserTestHelper.Text(sw, "SwitchPorts/SwitchPort[ID='3']/Device"));
         }
     }
 }
