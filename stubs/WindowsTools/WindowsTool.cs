@@ -369,27 +369,79 @@ namespace WindowsTools
                 Fail("Invalid option " + line);
         }
 
-        /// <summary>ScliHba = model | WWPN | firmware</summary>
+        /// <summary>
+        /// ScliVersion = CLI name | version; ScliHba = model | description | serial | firmware | driver |
+        /// PCI bus | PCI device; ScliPort = HBA (0-based) | WWPN | WWNN | port ID | data rate | media vendor |
+        /// media type | media part number | media speed | media revision | media serial number.
+        /// -v gives the CLI banner and the HBA count; -z all gives each port's general information, then its
+        /// media under an "HBA Instance" heading (the instance counts every port, "Port" the HBA's ports).
+        /// </summary>
         static void Scli()
         {
+            List<string[]> hbas = Items("ScliHba");
+            List<string[]> ports = Items("ScliPort");
             if (Is("-v"))
-                Console.WriteLine("SANsurfer FC CLI, " + Items("ScliHba").Count + " HBA(s)");
+            {
+                Console.WriteLine(Value("ScliVersion", 0));
+                Console.WriteLine("v" + Value("ScliVersion", 1));
+                Console.WriteLine("Copyright (C) 2003-2013 QLogic Corporation");
+                Console.WriteLine("HBA Count : " + hbas.Count);
+            }
             else if (Is("-z all"))
             {
-                int instance = 0;
-                foreach (string[] hba in Items("ScliHba"))
-                    Console.WriteLine("HBA Instance " + instance++ + ": " + hba[0] + " WWPN " + hba[1] + " Firmware " + hba[2]);
+                for (int instance = 0; instance < ports.Count; instance++)
+                {
+                    string[] port = ports[instance];
+                    string[] hba = hbas[int.Parse(port[0])];
+                    int number = ports.Take(instance).Count(p => p[0] == port[0]) + 1;
+                    Attribute("Host Name", Value("HostName", 0));
+                    Attribute("HBA Model", hba[0]);
+                    Attribute("HBA Description", hba[1]);
+                    Attribute("HBA Port", number.ToString());
+                    Attribute("WWPN", port[1]);
+                    Attribute("WWNN", port[2]);
+                    Attribute("Port ID", port[3]);
+                    Attribute("Serial Number", hba[2]);
+                    Attribute("Driver Version", hba[4]);
+                    Attribute("Running Firmware Version", hba[3]);
+                    Attribute("Actual Data Rate", port[4]);
+                    Attribute("PCI Bus Number", hba[5]);
+                    Attribute("PCI Device Number", hba[6]);
+                    Console.WriteLine();
+                    Console.WriteLine("HBA Instance " + instance + ": " + hba[0] + " Port " + number + " WWPN " + port[1] + " PortID " + port[3]);
+                    string[] media = { "Vendor", "Type", "Part Number", "Speed", "Revision", "Serial Number" };
+                    for (int field = 0; field < media.Length; field++)
+                        Attribute("Media " + media[field], port[5 + field]);
+                    Console.WriteLine();
+                }
             }
             else
                 Fail("Invalid option " + line);
         }
 
-        /// <summary>HbaPort = port WWN | node WWN | model | firmware</summary>
+        /// <summary>One "name : value" line of scli or hbacmd, the names padded to one column.</summary>
+        static void Attribute(string name, string value)
+        {
+            Console.WriteLine("{0,-24} : {1}", name, value);
+        }
+
+        /// <summary>A WWN as the hbacmd attribute queries show it, its bytes apart: "10 00 00 00 c9 12 34 56".</summary>
+        static string Bytes(string wwn)
+        {
+            return wwn.Replace(':', ' ');
+        }
+
+        /// <summary>
+        /// HbacmdVersion = CLI name | version; HbaPort = port WWN | node WWN | model | firmware | serial |
+        /// driver | port number | port FCID | speed | PCI bus | PCI device ID | link failures | link timeout.
+        /// listhba lists every port; each of the eight port queries gives its own attributes of the port
+        /// it names, under a heading naming the port.
+        /// </summary>
         static void Hbacmd()
         {
             if (Is("version"))
             {
-                Console.WriteLine("HBACMD for " + Value("HostName", 0));
+                Console.WriteLine(Value("HbacmdVersion", 0) + " Command Line Interface Version " + Value("HbacmdVersion", 1));
                 return;
             }
             if (Is("listhba"))
@@ -401,7 +453,9 @@ namespace WindowsTools
                     Console.WriteLine("Port WWN   : " + port[0]);
                     Console.WriteLine("Node WWN   : " + port[1]);
                     Console.WriteLine("Host Name  : " + Value("HostName", 0));
-                    Console.WriteLine("Model      : " + port[2]);
+                    Console.WriteLine("Mfg        : Emulex Corporation");
+                    Console.WriteLine("Serial No. : " + port[4]);
+                    Console.WriteLine("Port Number: " + port[6]);
                 }
                 return;
             }
@@ -413,9 +467,67 @@ namespace WindowsTools
                 Fail("ERROR: <" + args[0] + ">: HBA Not Found: " + args[1]);
             else
             {
-                Console.WriteLine(args[0] + " for " + hba[0] + ":");
-                Console.WriteLine("Model            : " + hba[2]);
-                Console.WriteLine("Firmware Version : " + hba[3]);
+                switch (args[0].ToLowerInvariant())
+                {
+                    case "hbaattrib":
+                        Console.WriteLine("HBA Attributes for " + hba[0]);
+                        Console.WriteLine();
+                        Attribute("Host Name", Value("HostName", 0));
+                        Attribute("Manufacturer", "Emulex Corporation");
+                        Attribute("Serial Number", hba[4]);
+                        Attribute("Model", hba[2]);
+                        Attribute("Node WWN", Bytes(hba[1]));
+                        Attribute("FW Version", hba[3]);
+                        Attribute("Driver Version", hba[5]);
+                        Attribute("Port Number", hba[6]);
+                        break;
+                    case "portattrib":
+                        Console.WriteLine("Port Attributes for " + hba[0]);
+                        Console.WriteLine();
+                        Attribute("Node WWN", Bytes(hba[1]));
+                        Attribute("Port WWN", Bytes(hba[0]));
+                        Attribute("Port FCID", hba[7]);
+                        Attribute("Port Speed", hba[8]);
+                        break;
+                    case "portstat":
+                        Console.WriteLine("Port Statistics for " + hba[0]);
+                        Console.WriteLine();
+                        Attribute("Link Failures", hba[11]);
+                        break;
+                    case "serverattrib":
+                        Console.WriteLine("Server Attributes for " + hba[0]);
+                        Console.WriteLine();
+                        Attribute("Host Name", Value("HostName", 0));
+                        Attribute(Value("HbacmdVersion", 0) + " Server Version", Value("HbacmdVersion", 1));
+                        Attribute("Host OS Version", Value("OSName", 0));
+                        break;
+                    case "getvpd":
+                        Console.WriteLine("Vital Product Data for " + hba[0]);
+                        Console.WriteLine();
+                        Attribute("Product Name", "Emulex " + hba[2] + " Fibre Channel Adapter");
+                        Attribute("PN (Part Number)", hba[2]);
+                        Attribute("SN (Serial Number)", hba[4]);
+                        break;
+                    case "getdriverparams":
+                        Console.WriteLine("Driver Params for " + hba[0] + ". Values in HEX format.");
+                        Console.WriteLine();
+                        Console.WriteLine("DX   string             Low   High   Def   Cur   Scope    Dynamic");
+                        Console.WriteLine("00:  LinkTimeOut        0     ff     1e    {0,-5} Adapter  Yes", Convert.ToInt32(hba[12]).ToString("x"));
+                        break;
+                    case "loadlist":
+                        Console.WriteLine("Loadlist for " + hba[0]);
+                        Console.WriteLine();
+                        Console.WriteLine("Stop");
+                        Console.WriteLine("     Functional Firmware " + hba[3]);
+                        break;
+                    case "pcidata":
+                        Console.WriteLine("PCI Data for " + hba[0]);
+                        Console.WriteLine();
+                        Console.WriteLine("Vendor ID:      0x10DF    Device ID:      0x" + hba[10]);
+                        Console.WriteLine("Bus Number:     " + hba[9] + "         Port Number:    " + hba[6]);
+                        Console.WriteLine("SubVendor ID:   0x10DF    SubSystem ID:   0x" + hba[10]);
+                        break;
+                }
             }
         }
 

@@ -90,10 +90,10 @@ namespace Program.Tests.DalleRix
 
                 // Every Port WWN that listhba gives is queried eight times.
                 string fc = host.Result("FC_HBA_Data.txt");
-                Assert.Contains("HBA Instance 0: QLE2562 WWPN 21-00-00-1B-32-9A-0C-01 Firmware 5.06.05", fc);
+                Assert.Contains("HBA Instance 2: QLE2460 Port 1 WWPN 21-00-00-E0-8B-1C-2D-3E PortID 02-01-00", fc);
                 foreach (string wwn in Wwns)
                     foreach (string query in HbacmdQueries)
-                        Assert.Contains(query + " for " + wwn + ":\nModel            : LPe12002", fc);
+                        Assert.Contains("with argument/s :: " + query + " " + wwn + "\n", fc);
 
                 // Each adapter's hardware paths get the dcb queries; each listed port gets seven.
                 string bcu = host.Result("BCU_Data.txt");
@@ -160,7 +160,7 @@ namespace Program.Tests.DalleRix
                     File.ReadAllText(Path.Combine(host.Work, "SANSurfer_NotPresent.txt")));
 
                 Assert.Contains("Receive-Side Scaling State          : enabled", host.Result("NIC_Data.txt"));
-                Assert.Contains("PciData for 10:00:00:00:c9:12:34:57:", host.Result("FC_HBA_Data.txt"));
+                Assert.Contains("PCI Data for 10:00:00:00:c9:12:34:57", host.Result("FC_HBA_Data.txt"));
                 Assert.Contains("Service Tag: 7XK2Q1S", host.Result("Server_Data.txt"));
                 Assert.False(File.Exists(Path.Combine(host.Work, "DalleRix.zip")));
                 using (var zip = ZipFile.OpenRead(Path.Combine(host.Work, "DalleRix_No_SANSurfer.zip")))
@@ -193,9 +193,9 @@ namespace Program.Tests.DalleRix
                 Assert.True(run.ExitCode == 0, run.Output);
                 string fc = host.Result("FC_HBA_Data.txt");
                 Assert.Contains("Executing Command :: " + Path.Combine(qcc, "scli.bat") + "\nwith argument/s :: -z all", fc);
-                Assert.Contains("HBA Instance 0: QLE2562 WWPN 21-00-00-1B-32-9A-0C-01", fc);
+                Assert.Contains("HBA Instance 0: QLE2562 Port 1 WWPN 21-00-00-1B-32-9A-0C-01", fc);
                 Assert.Contains("Executing Command :: " + host.Tools + "/Util\\OCManager\\hbacmd.exe\nwith argument/s :: listhba", fc);
-                Assert.Contains("PciData for 10:00:00:00:c9:12:34:57:", fc);
+                Assert.Contains("PCI Data for 10:00:00:00:c9:12:34:57", fc);
             }
         }
     }

@@ -41,6 +41,24 @@ namespace Program.Tests.ParserHosts
                 // per adapter that BACScli lists in BASP_Data.txt.
                 Assert.Equal(2, host.SelectNodes("ConvergedNwkAdapters/GalvevikAdapters/Adapter").Count);
                 Assert.Equal("Broadcom BCM5709C NetXtreme II GigE", Text(host, "ConvergedNwkAdapters/BroadcomAdapters/Adapter[2]/AdapterName"));
+
+                // FC_HBA_Data.txt: "scli -v" and the ports of "scli -z all" with their media, matched
+                // by WWPN; one port per "hbacmd hbaattrib" and the other queries of its WWN.
+                XmlNode qlogic = host.SelectSingleNode("FCHBA/QLogicAdapters");
+                Assert.Equal("1.7.3", Text(qlogic, "CLISoftwareVersion"));
+                XmlNodeList fcPorts = qlogic.SelectNodes("Ports/Port");
+                Assert.Equal(3, fcPorts.Count);
+                Assert.Equal("QLE2460", Text(fcPorts[2], "GeneralInformation/Model"));
+                Assert.Equal("21-01-00-1B-32-BA-0C-01", Text(fcPorts[1], "GeneralInformation/PortName"));
+                Assert.Equal("QLogic Corporation", Text(fcPorts[2], "GeneralInformation/Manufacturer"));
+                Assert.Equal("FN0303", Text(fcPorts[2], "MediaInformation/SerialNumber"));
+                XmlNode emulex = host.SelectSingleNode("FCHBA/EmulexAdapters");
+                Assert.Equal("4.1a35", Text(emulex, "CLISoftwareVersion"));
+                XmlNodeList emulexPorts = emulex.SelectNodes("Ports/Port");
+                Assert.Equal(2, emulexPorts.Count);
+                Assert.Equal("10 00 00 00 c9 12 34 57", Text(emulexPorts[1], "GeneralInformation/PortName"));
+                Assert.Equal("4 GBit/sec", Text(emulexPorts[1], "GeneralInformation/ActualDataRate"));
+                Assert.Equal("F100", Text(emulexPorts[1], "GeneralInformation/DeviceID"));
             }
         }
     }

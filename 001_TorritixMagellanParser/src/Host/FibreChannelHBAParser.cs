@@ -10,8 +10,8 @@ using Torritix.Magellan.SANParserInterface.DataTransferObjects;
 namespace Torritix.Magellan.Parser.Host
 {
     /// <summary>
-    /// Parses FC HBA diagnostic output per host OS. Only the QLogic section is read; the Emulex
-    /// result is always an empty DTO.
+    /// Parses FC HBA diagnostic output per host OS: the QLogic output before the Emulex banner and
+    /// the Emulex output after it.
     /// </summary>
     public class FibreChannelHBAParser
     {
@@ -342,7 +342,67 @@ namespace Torritix.Magellan.Parser.Host
         private FibreChannelHBADTO ParseEmulexAdapters()
         {
             FibreChannelHBADTO oFibreChannelHBADTO = new FibreChannelHBADTO();
+            try
+            {
+                string section = string.Empty;
+                // Everything from the Emulex banner on counts as Emulex output. Without the banner
+                // there is none.
+                if (fileContents.IndexOf("Gathering information for Emulex FC HBA cards...") >= 0)
+                {
+                    section = fileContents.Substring(fileContents.IndexOf("Gathering information for Emulex FC HBA cards..."));
+                }
+                if (section.Length > 0)
+                {
+                    XmlNode EmulexDefs = xmlDefs.SelectSingleNode("/root/vendor[@name='Emulex']");
+                    if (EmulexDefs.HasChildNodes)
+                    {
+                        ParseSoftwareInformation(EmulexDefs, section, ref oFibreChannelHBADTO);
+                        ParseGeneralInformationForEmulexPort(EmulexDefs, section, ref oFibreChannelHBADTO);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                DebugLogger.WriteToLog("Error parsing Emulex FC card(s) configured for host machine.\\n Exception ocurred: " + e.Message);
+            }
             return oFibreChannelHBADTO;
+        }
+
+        /// <summary>
+        /// One port per block of the GeneralInfo loop, which holds all the hbacmd queries of that
+        /// port. hbacmd lists each port as an HBA, so the ports found are the HBAs counted.
+        /// </summary>
+        private void ParseGeneralInformationForEmulexPort(XmlNode EmulexDefs, string fileContent, ref FibreChannelHBADTO oFibreChannelHBADTO)
+        {
+            DebugLogger.WriteToLog("Parsing General Information for Emulex started...");
+            try
+            {
+                XmlNode generalInfoSection = EmulexDefs.SelectSingleNode("section[@name='GeneralInfo']");
+                string generalInfo = Utils.GetContent(fileContent, generalInfoSection);
+                XmlNode loopNode = generalInfoSection.SelectSingleNode("loop");
+                if (loopNode == null)
+                {
+                    return;
+                }
+                string pattern = Utils.GetAttributeValue(loopNode, "pattern");
+                MatchCollection matches = Utils.ExtractMatches(generalInfo, pattern);
+                foreach (Match match in matches)
+                {
+                    FcHBAPortsDTO fcHBAPortsDTO = new FcHBAPortsDTO();
+                    string value = match.Groups[1].Value;
+                    foreach (XmlNode valueNode in loopNode.SelectNodes("value"))
+                    {
+                        Utils.FillDTO(valueNode, value, fcHBAPortsDTO.GeneralInformation);
+                    }
+                    oFibreChannelHBADTO.Ports.Add(fcHBAPortsDTO);
+                }
+                oFibreChannelHBADTO.NumberOfFcHBAConnectedToHost = oFibreChannelHBADTO.Ports.Count;
+                DebugLogger.WriteToLog("General Information for Emulex HBA Ports parsed successfully.");
+            }
+            catch (Exception ex)
+            {
+                DebugLogger.WriteToLog("An error occured while parsing General Information for Emulex HBA Ports. " + ex.Message);
+            }
         }
 
         private bool GetFcHBADeviceDefs()
