@@ -247,6 +247,54 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("FLUIDNAS01", Text(xml, nas + "/ActiveDirctory/NetBiosName"));
                 Assert.Equal("Joined", Text(xml, nas + "/ActiveDirctory/ErrorDescription"));
                 Assert.Equal("12.50 TB", Text(xml, nas + "/SystemOverallSpace/SystemAllocated"));
+                Assert.Equal("7NASSYS", Text(xml, nas + "/ServiceTag"));
+                Assert.Equal("10.2.1.5", Text(xml, nas + "/DNSHost"));
+                Assert.Equal("equal", Text(xml, nas + "/NetworkConfiguration/ClientEths"));
+                Assert.Equal("not equal", Text(xml, nas + "/NetworkConfiguration/InterEths"));
+
+                string node0 = nas + "/StorageNodes/StorageNode[NodeId='node0']";
+                Assert.Equal("adaptive load balancing", Text(xml, node0 + "/ClientBondStatus/BondingMode"));
+                Assert.Equal(new[] { "0", "2" }, Values(xml, node0 + "/ClientBondStatus/Interfaces/*/LinkFailureCount"));
+                Assert.Equal(new[] { "eth20", "eth21" }, Values(xml, node0 + "/ICBondStatus/Interfaces/*/InterfaceName"));
+                Assert.Equal(new[] { "yes", "yes", "no", "yes" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfacesStatus/*/LinkDetected"));
+                Assert.Equal("3", Text(xml, node0 + "/NetworkInterfacesStatus/*[2]/TotalTXCollisions"));
+                Assert.Equal(new[] { "LAB.EXAMPLE", "NODE0" }, Values(xml, node0 + "/AuthenticationProviders/*/Domain"));
+                Assert.Equal(new[] { "node0", "node1" }, Values(xml, node0 + "/ArperClientAssignments/*/AssignedNIC"));
+                Assert.Equal("Critical", Text(xml, node0 + "/OMSystemReport/HardwareLogStatus"));
+                Assert.Equal("Not Reachable", Text(xml, node0 + "/NetworkServices/LDAPService"));
+                Assert.Equal(new[] { "LOGGED_IN", "FAILED" }, Values(xml, node0 + "/iSCSISessions/*/SCSISessionState"));
+                Assert.Equal(new[] { "sdb", "sdc" }, Values(xml, node0 + "/iSCSISessions/*[1]/NASSCSILuns/*/AttachedSCSIDiskName"));
+                Assert.Equal(new[] { "Optimal", "Degraded" }, Values(xml, node0 + "/ControllerLUNStatus/*/LUNStatus"));
+                Assert.Equal("Running", Text(xml, node0 + "/FMSRunLevels/FSD"));
+                Assert.Equal("Failed", Text(xml, node0 + "/ProblematicServices/SRVFSStopPairstatus"));
+                Assert.Equal("OK", Text(xml, node0 + "/CDBconfStatus/CDBConfCheckStatus"));
+                Assert.Equal(new[] { "0.123", "-0.250" }, Values(xml, node0 + "/NTPNodes/*/Offset"));
+                Assert.Equal("10.2.1.6", Text(xml, node0 + "/NTPHost"));
+                Assert.Equal(new[] { "up", "down" }, Values(xml, node0 + "/NALNICNodes/*/Stat"));
+                Assert.Equal(new[] { "full", "half" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NALNICNodes/*/Duplex"));
+                Assert.Equal(new[] { "node0", "" }, Values(xml, node0 + "/NALStateNodes/*/Allocation"));
+                Assert.Equal("no node available", Text(xml, node0 + "/NALStateNodes/*[2]/Details"));
+                // top: the summary lines, and the %CPU of each fsd line summed.
+                Assert.Equal("182 total,   1 running, 181 sleeping,   0 stopped,   0 zombie", Text(xml, node0 + "/Processes/TaskStatus"));
+                Assert.Equal("16", Text(xml, node0 + "/Processes/FSD/CPUPercentage"));
+                Assert.Equal("2", Text(xml, node0 + "/Processes/FSD/ProcessCount"));
+                Assert.Equal(new[] { "14.00", "7.00" }, Values(xml, node0 + "/IBMonitorStatus/*/Total"));
+
+                // Without smb.conf the shares come from the node's share list.
+                string noConf = Path.Combine(temp, "nas_noconf");
+                foreach (string file in Directory.GetFiles(Data("nas"), "*", SearchOption.AllDirectories))
+                {
+                    string copy = Path.Combine(noConf, file.Substring(Data("nas").Length + 1));
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    if (Path.GetFileName(file) != "smb.conf")
+                        File.Copy(file, copy);
+                }
+                string noConfFolder = Path.Combine(temp, "nas_noconf_zip");
+                Directory.CreateDirectory(noConfFolder);
+                Tar(noConf, Path.Combine(noConfFolder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
+                xml = Parse(ParserTestHelper.ZipFolder(noConfFolder, Path.Combine(temp, "nas_noconf.zip")));
+                Assert.Equal(new[] { "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
+                Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[2]/Resource"));
             }
             finally
             {
