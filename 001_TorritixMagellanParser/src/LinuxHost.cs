@@ -1840,7 +1840,7 @@ namespace Torritix.Magellan.Parser
         /// Splits the SAS text into per-device sections, sorts them into HBA cards and ports, and
         /// then attaches each port to the card on the same PCI bus.
         /// </summary>
-        internal void ParseSASHBAInfo(ref HostSASDTO sashbaDTO, string sashbaInfo, XmlNode node)
+        private void ParseSASHBAInfo(ref HostSASDTO sashbaDTO, string sashbaInfo, XmlNode node)
         {
             try
             {

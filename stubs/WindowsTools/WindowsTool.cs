@@ -215,18 +215,34 @@ namespace WindowsTools
                 Fail("The following command was not found: " + line + ".");
         }
 
-        /// <summary>IscsiTarget = target name | portal address; Initiator = name</summary>
+        /// <summary>
+        /// IscsiTarget = target name | portal address; Initiator = name; IscsiVersion = initiator version;
+        /// IscsiSession = target name | initiator address | initiator port, one connection each.
+        /// </summary>
         static void Iscsicli()
         {
-            Console.WriteLine("Microsoft iSCSI Initiator Version 6.3");
+            Console.WriteLine("Microsoft iSCSI Initiator Version " + Value("IscsiVersion", 0));
             Console.WriteLine();
             if (Is("sessionlist"))
             {
-                Console.WriteLine("Total of " + Items("IscsiTarget").Count + " sessions");
-                foreach (string[] target in Items("IscsiTarget"))
+                Console.WriteLine("Total of " + Items("IscsiSession").Count + " sessions");
+                foreach (string[] session in Items("IscsiSession"))
                 {
-                    Console.WriteLine("Target Name           : " + target[0]);
-                    Console.WriteLine("    Target Portal     : " + target[1] + "/3260");
+                    string[] target = Find("IscsiTarget", 0, session[0]);
+                    if (target == null)
+                    {
+                        Fail("The target " + session[0] + " of a session is not found.");
+                        return;
+                    }
+                    Console.WriteLine();
+                    Console.WriteLine("Initiator Node Name    : " + Value("Initiator", 0));
+                    Console.WriteLine("Target Name            : " + session[0]);
+                    Console.WriteLine("Number Connections     : 1");
+                    Console.WriteLine();
+                    Console.WriteLine("    Connections:");
+                    Console.WriteLine();
+                    Console.WriteLine("        Initiator Portal  : " + session[1] + "/" + session[2]);
+                    Console.WriteLine("        Target Portal     : " + target[1] + "/3260");
                 }
             }
             else if (Is("versioninfo"))
@@ -317,7 +333,11 @@ namespace WindowsTools
             Console.WriteLine("Backed up " + events.Count + " events of the " + args[0] + " log to " + args[1]);
         }
 
-        /// <summary>SasController = name | firmware | driver; writes SASDevDiag.xml to the working folder.</summary>
+        /// <summary>
+        /// SasController = name | firmware | driver | model | status | location; SasPort = controller name |
+        /// port name | status | location. Writes SASDevDiag.xml to the working folder: one Controller
+        /// element per controller, holding its Port elements.
+        /// </summary>
         static void PediagsDriver()
         {
             if (!Is("SASDevDiag.dll SAS"))
@@ -327,7 +347,13 @@ namespace WindowsTools
             }
             StringBuilder xml = new StringBuilder("<SASDevDiag>");
             foreach (string[] controller in Items("SasController"))
-                xml.Append("<Controller><Name>" + controller[0] + "</Name><Firmware>" + controller[1] + "</Firmware><Driver>" + controller[2] + "</Driver></Controller>");
+            {
+                xml.Append("<Controller><Name>" + controller[0] + "</Name><Firmware>" + controller[1] + "</Firmware><Driver>" + controller[2] + "</Driver>");
+                xml.Append("<Model>" + controller[3] + "</Model><Status>" + controller[4] + "</Status><Location>" + controller[5] + "</Location>");
+                foreach (string[] port in Items("SasPort").Where(p => p[0] == controller[0]))
+                    xml.Append("<Port><Name>" + port[1] + "</Name><Status>" + port[2] + "</Status><Location>" + port[3] + "</Location></Port>");
+                xml.Append("</Controller>");
+            }
             xml.Append("</SASDevDiag>");
             File.WriteAllText("SASDevDiag.xml", xml.ToString());
         }
@@ -420,19 +446,19 @@ namespace WindowsTools
         }
 
         /// <summary>
-        /// BcuAdapter = number | serial | model; BcuPort = port | hardware path | PWWN | state | speed.
-        /// The port "1/0" is on adapter 1. Lines end in CRLF.
+        /// BcuAdapter = number | serial | model | type; BcuPort = port | hardware path | PWWN | state | speed.
+        /// The port "1/0" is port 0 of adapter 1. Lines end in CRLF.
         /// </summary>
         static void Bcu()
         {
             StringBuilder output = new StringBuilder();
             if (Is("adapter --list"))
             {
-                output.Append("Ad#  Ports  Serial-Num      Model\r\n");
+                output.Append("Ad#  Ports  Type  Serial-Num      Model\r\n");
                 foreach (string[] adapter in Items("BcuAdapter"))
                 {
                     int ports = Items("BcuPort").Count(p => p[0].StartsWith(adapter[0] + "/"));
-                    output.AppendFormat("{0,-4} {1,-6} {2,-15} {3}\r\n", adapter[0], ports, adapter[1], adapter[2]);
+                    output.AppendFormat("{0,-4} {1,-6} {2,-5} {3,-15} {4}\r\n", adapter[0], ports, adapter[3], adapter[1], adapter[2]);
                 }
             }
             else if (args.Length == 3 && line.StartsWith("adapter --query "))
@@ -443,10 +469,17 @@ namespace WindowsTools
                     Fail("ERROR: Adapter " + args[2] + " not found");
                     return;
                 }
-                output.Append("Adapter " + adapter[0] + ": " + adapter[2] + "\r\n");
-                output.Append("  serial-num: " + adapter[1] + "\r\n");
-                foreach (string[] port in Items("BcuPort").Where(p => p[0].StartsWith(adapter[0] + "/")))
-                    output.Append("  port " + port[0] + "\r\n    hwpath: " + port[1] + "\r\n");
+                List<string[]> ports = Items("BcuPort").Where(p => p[0].StartsWith(adapter[0] + "/")).ToList();
+                output.Append("Adapter Number:      " + adapter[0] + "\r\n");
+                output.Append("Model:               " + adapter[2] + "\r\n");
+                output.Append("Serial Number:       " + adapter[1] + "\r\n");
+                output.Append("Number of Ports:     " + ports.Count + "\r\n");
+                foreach (string[] port in ports)
+                {
+                    output.Append("Port " + port[0].Substring(port[0].IndexOf('/') + 1) + ":\r\n");
+                    output.Append("  PWWN:   " + port[2] + "\r\n");
+                    output.Append("  hwpath: " + port[1] + "\r\n");
+                }
             }
             else if (Is("port --list"))
             {

@@ -41,6 +41,34 @@ namespace Program.Tests.ParserHosts
                 // per adapter that BACScli lists in BASP_Data.txt.
                 Assert.Equal(2, host.SelectNodes("ConvergedNwkAdapters/GalvevikAdapters/Adapter").Count);
                 Assert.Equal("Broadcom BCM5709C NetXtreme II GigE", Text(host, "ConvergedNwkAdapters/BroadcomAdapters/Adapter[2]/AdapterName"));
+
+                // SASHBA_Data.txt: the SASDevDiag.xml of PediagsDriver, one card per Controller with its ports.
+                XmlNodeList sasCards = host.SelectNodes("SASHBA/HBACards/HBACard");
+                Assert.Equal(2, sasCards.Count);
+                Assert.Equal("SAS 6/E", Text(sasCards[1], "Model"));
+                Assert.Equal("Degraded", Text(sasCards[0], "Ports/Port[2]/Status"));
+                // BCU_Data.txt: each adapter's number, model and serial number from its "adapter
+                // --query", its ports from the "Port n:" blocks there, its type from "adapter --list".
+                XmlNode galvevik = host.SelectSingleNode("ConvergedNwkAdapters/GalvevikAdapters/Adapter[2]");
+                Assert.Equal("2", Text(galvevik, "ADNumber"));
+                Assert.Equal("Galvevik-1010", Text(galvevik, "Model"));
+                Assert.Equal("BQB9876543210", Text(galvevik, "SerialNumber"));
+                Assert.Equal("CNA", Text(galvevik, "Type"));
+                Assert.Equal("10:00:00:05:1e:cc:dd:01", Text(galvevik, "Ports/Port/PortWWN"));
+                // NIC_Data.txt: an adapter whose address is the initiator portal of an iSCSI session
+                // is an iSCSI adapter; the initiator version of "iscsicli".
+                Assert.Equal("2", Text(host, "Network/NumOfNICConnectedToISCSI"));
+                Assert.Equal("10.10.2.21/55624", Text(host, "Network/NetworkAdaptors/NetworkAdaptor[2]/InitiatorAddressByEachPort"));
+                Assert.Equal("6.3 Build 9600", Text(host, "iSCSI/iSCSIInitiatorVersion"));
+                // NIC_Data.txt: the interface's TcpAckFrequency, the netsh states and offloads, the
+                // IPv6 address and the binding order.
+                XmlNode nic = host.SelectSingleNode("Network/NetworkAdaptors/NetworkAdaptor");
+                Assert.Equal("1", Text(nic, "TCPAckFrequency"));
+                Assert.Equal("enabled", Text(nic, "ReceiveSideScalingState"));
+                Assert.Equal("disabled", Text(nic, "TOEEnabled"));
+                Assert.Equal("ipv4 transmit checksum supported.", Text(nic, "OffLoadCapabilities"));
+                Assert.Equal("fe80::a1b2:c3ff:fe10:1021", Text(nic, "IPv6Address"));
+                Assert.Equal("TCP/IPv6", Text(host, "Network/NICBindings/NICBinding[ConnectionType='Ethernet 2'][2]/ProtocolType"));
             }
         }
     }

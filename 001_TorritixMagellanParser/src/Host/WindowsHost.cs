@@ -193,18 +193,8 @@ namespace Torritix.Magellan.Parser.Host
             string sasHBAInfo = GetFile(files, "SASHBA_Data.txt");
             if (sasHBAInfo.Length > 0)
             {
-                try
-                {
-                    // The SAS diagnostics are read with the same definitions as on Linux hosts.
-                    XmlDocument hostDefs = Utils.GetDefsXML(ResourceProvider.ResourceType.NonRENRILIOHostDefs);
-                    HostSASDTO sasHBADTO = new HostSASDTO();
-                    new LinuxHost().ParseSASHBAInfo(ref sasHBADTO, sasHBAInfo, hostDefs.DocumentElement.SelectSingleNode("section[@name='SASHBA']"));
-                    windowsHostDTO.SASHBA = sasHBADTO;
-                }
-                catch (Exception ex)
-                {
-                    DebugLogger.WriteToLog("Error occurred while parsing SAS HBA section for Windows Host. " + ex.Message);
-                }
+                windowsHostDTO.SASHBA = new HostSASDTO();
+                ParseSASHBAInfo(sasHBAInfo, windowsHostDTO.SASHBA);
             }
 
             string bcuInfo = GetFile(files, "BCU_Data.txt");
@@ -355,6 +345,12 @@ namespace Torritix.Magellan.Parser.Host
                     initiatorPortals.Add(portal.Groups[1].Value + "/" + portal.Groups[2].Value);
                 }
                 Dictionary<string, string> classKeys = RegistryKeys(nicInfo, @"\{4D36E972-E325-11CE-BFC1-08002BE10318}\");
+                // The TCP/IP key of each interface, named by the adapter's GUID, carries its TcpAckFrequency.
+                Dictionary<string, string> interfaceKeys = RegistryKeys(nicInfo, @"\tcpip\parameters\interfaces\");
+                // "netsh interface tcp show global" gives the host's receive-side scaling and chimney
+                // (TCP connection offload) states, which apply to every adapter.
+                Match rssState = Regex.Match(nicInfo, @"Receive-Side Scaling State\s*:\s*(\S+)");
+                Match chimneyState = Regex.Match(nicInfo, @"Chimney Offload State\s*:\s*(\S+)");
 
                 foreach (Dictionary<string, string> adapter in Instances(nicInfo, "Win32_NetworkAdapter"))
                 {
@@ -386,6 +382,14 @@ namespace Torritix.Magellan.Parser.Host
                                 nicDTO.IPSubnetUtilizedByPort = subnets[i];
                             break;
                         }
+                        foreach (string address in addresses)
+                        {
+                            if (address.Contains(":"))
+                            {
+                                nicDTO.IPv6Address = address;
+                                break;
+                            }
+                        }
                         nicDTO.MTUSize = GetValue(configuration, "MTU", nicDTO.MTUSize);
                         nicDTO.InterfaceMetric = GetValue(configuration, "IPConnectionMetric", nicDTO.InterfaceMetric);
                         nicDTO.SettingID = GetValue(configuration, "SettingID", nicDTO.SettingID);
@@ -402,6 +406,20 @@ namespace Torritix.Magellan.Parser.Host
                             nicDTO.DriverDate = RegistryValue(classKey.Value, "DriverDate") ?? nicDTO.DriverDate;
                         }
                     }
+                    foreach (KeyValuePair<string, string> interfaceKey in interfaceKeys)
+                    {
+                        if (interfaceKey.Key.EndsWith("\\" + nicDTO.SettingID, StringComparison.OrdinalIgnoreCase))
+                            nicDTO.TCPAckFrequency = RegistryValue(interfaceKey.Value, "TcpAckFrequency") ?? nicDTO.TCPAckFrequency;
+                    }
+                    if (rssState.Success)
+                        nicDTO.ReceiveSideScalingState = rssState.Groups[1].Value;
+                    if (chimneyState.Success)
+                        nicDTO.TOEEnabled = chimneyState.Groups[1].Value;
+                    // "netsh interface ip show offload": the offloads each interface supports, one
+                    // line each under its "Interface <connection name>:" line.
+                    Match offload = Regex.Match(nicInfo, @"^Interface " + Regex.Escape(nicDTO.NetConnectionID) + @":[ \t]*\r?\n((?:(?!Interface |-{10,})[^\r\n]+\r?\n)+)", RegexOptions.Multiline);
+                    if (offload.Success)
+                        nicDTO.OffLoadCapabilities = Regex.Replace(offload.Groups[1].Value.Trim(), @"\s*\r?\n", "; ");
                     SetCardManufacturer(deviceIdInfo, nicDTO.Model, nicDTO.CardManufacturer);
 
                     foreach (string portal in initiatorPortals)
@@ -418,6 +436,15 @@ namespace Torritix.Magellan.Parser.Host
                     {
                         networkDTO.NonIscsiNetworkAdaptors.Add(nicDTO);
                     }
+                }
+                // The binding order of TCP/IPv4, then of TCP/IPv6: one block per bound adapter.
+                foreach (Match binding in Regex.Matches(nicInfo, @"^Adapter Name: (.*?)[ \t]*\r?\nConnection Type: (.*?)[ \t]*\r?\nProtocol Name: (.*?)[ \t]*\r?$", RegexOptions.Multiline))
+                {
+                    WinHostNICBindingOrderDTO bindingDTO = new WinHostNICBindingOrderDTO();
+                    bindingDTO.AdapterName = binding.Groups[1].Value;
+                    bindingDTO.ConnectionType = binding.Groups[2].Value;
+                    bindingDTO.ProtocolType = binding.Groups[3].Value;
+                    networkDTO.NICBindings.Add(bindingDTO);
                 }
                 networkDTO.NumOfNICConnectedToISCSI = networkDTO.NetworkAdaptors.Count;
                 networkDTO.NumOfNonIscsiNIC = networkDTO.NonIscsiNetworkAdaptors.Count.ToString();
@@ -598,7 +625,57 @@ namespace Torritix.Magellan.Parser.Host
 
         #endregion
 
+        #region SAS HBA
+
+        /// <summary>
+        /// Fills the SAS HBAs from SASHBA_Data.txt, the SASDevDiag.xml that the SAS diagnostics
+        /// (PediagsDriver) leave: one Controller element per card (Name, Model, Status, Firmware,
+        /// Driver, Location) holding one Port element per port (Name, Status, Location).
+        /// </summary>
+        private void ParseSASHBAInfo(string sasHBAInfo, HostSASDTO sasHBADTO)
+        {
+            try
+            {
+                XmlDocument diagnostics = new XmlDocument();
+                diagnostics.LoadXml(sasHBAInfo);
+                foreach (XmlNode controller in diagnostics.SelectNodes("//Controller"))
+                {
+                    HostSASHBADTO cardDTO = new HostSASHBADTO();
+                    cardDTO.DeviceName = XmlValue(controller, "Name") ?? cardDTO.DeviceName;
+                    cardDTO.Model = XmlValue(controller, "Model") ?? cardDTO.Model;
+                    cardDTO.Status = XmlValue(controller, "Status") ?? cardDTO.Status;
+                    cardDTO.FirmwareVersion = XmlValue(controller, "Firmware") ?? cardDTO.FirmwareVersion;
+                    cardDTO.DriverVersion = XmlValue(controller, "Driver") ?? cardDTO.DriverVersion;
+                    cardDTO.Location = XmlValue(controller, "Location") ?? cardDTO.Location;
+                    foreach (XmlNode port in controller.SelectNodes("Port"))
+                    {
+                        HostSASHBAPortDTO portDTO = new HostSASHBAPortDTO();
+                        portDTO.PortName = XmlValue(port, "Name") ?? portDTO.PortName;
+                        portDTO.Status = XmlValue(port, "Status") ?? portDTO.Status;
+                        portDTO.Location = XmlValue(port, "Location") ?? portDTO.Location;
+                        cardDTO.SASHBAPort.Add(portDTO);
+                    }
+                    sasHBADTO.HBACards.Add(cardDTO);
+                }
+            }
+            catch (Exception ex)
+            {
+                DebugLogger.WriteToLog("Error occurred while parsing SAS HBA section for Windows Host. " + ex.Message);
+            }
+        }
+
+        #endregion
+
         #region Collector text
+
+        /// <summary>
+        /// The text of the named child element, or null when there is none.
+        /// </summary>
+        private static string XmlValue(XmlNode node, string name)
+        {
+            XmlNode child = node.SelectSingleNode(name);
+            return child != null ? child.InnerText.Trim() : null;
+        }
 
         /// <summary>
         /// The properties of each instance of a WMI class, as name and unquoted value.
