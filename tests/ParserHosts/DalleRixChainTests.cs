@@ -61,13 +61,14 @@ namespace Program.Tests.ParserHosts
                 Assert.Equal("10.10.2.21/55624", Text(host, "Network/NetworkAdaptors/NetworkAdaptor[2]/InitiatorAddressByEachPort"));
                 Assert.Equal("6.3 Build 9600", Text(host, "iSCSI/iSCSIInitiatorVersion"));
                 // NIC_Data.txt: the interface's TcpAckFrequency, the netsh states and offloads, the
-                // IPv6 address and the binding order.
+                // IPv6 address, the adapter settings of its class key and the binding order.
                 XmlNode nic = host.SelectSingleNode("Network/NetworkAdaptors/NetworkAdaptor");
                 Assert.Equal("1", Text(nic, "TCPAckFrequency"));
                 Assert.Equal("enabled", Text(nic, "ReceiveSideScalingState"));
                 Assert.Equal("disabled", Text(nic, "TOEEnabled"));
                 Assert.Equal("ipv4 transmit checksum supported.", Text(nic, "OffLoadCapabilities"));
                 Assert.Equal("fe80::a1b2:c3ff:fe10:1021", Text(nic, "IPv6Address"));
+                Assert.Equal("Tx_Rx_Enabled", Text(nic, "FlowControl"));
                 Assert.Equal("TCP/IPv6", Text(host, "Network/NICBindings/NICBinding[ConnectionType='Ethernet 2'][2]/ProtocolType"));
             }
         }

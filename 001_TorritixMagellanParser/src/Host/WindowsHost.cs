@@ -47,6 +47,36 @@ namespace Torritix.Magellan.Parser.Host
         private static readonly Regex m_regIscliPort = new Regex(@"Displaying Port inst[^\r\n]*\r?\n\s*HBA:\s*(\d+)\s+Port:\s*(\d+)[^\r\n]*(.*?)(?=^\W*Displaying Port inst|^-{10,}|\z)",
             RegexOptions.Singleline | RegexOptions.Multiline);
 
+        /// <summary>
+        /// The adapter settings of the network class key (the standard keywords, and Intel's ITR and
+        /// PerformanceProfile): the registry value, the NIC field it fills and the enum that names
+        /// its number, or null where the value is taken as it is.
+        /// </summary>
+        private static readonly object[][] m_nicRegistrySettings =
+        {
+            new object[] { "*FlowControl", "FlowControl", typeof(NetworkEnums.IntelFlowControl) },
+            new object[] { "*PriorityVLANTag", "PriorityVLANTag", typeof(NetworkEnums.PriorityVLANTag) },
+            new object[] { "*VMQ", "VMQ", typeof(NetworkEnums.VMQ) },
+            new object[] { "*SpeedDuplex", "SpeedDuplex", typeof(NetworkEnums.SpeedDuplex) },
+            new object[] { "ITR", "ITR", typeof(NetworkEnums.ITR) },
+            new object[] { "PerformanceProfile", "PerformanceProfile", typeof(NetworkEnums.PerformanceProfile) },
+            new object[] { "*IPChecksumOffloadIPv4", "IPv4ChecksumOffload", typeof(NetworkEnums.IPCheckSumOffloadIPv4) },
+            new object[] { "*TCPChecksumOffloadIPv4", "IPv4TCPChecksumOffload", typeof(NetworkEnums.TCPChecksumOffloadIPv4) },
+            new object[] { "*UDPChecksumOffloadIPv4", "IPv4UDPChecksumOffload", typeof(NetworkEnums.UDPChecksumOffloadIPv4) },
+            new object[] { "*TCPUDPChecksumOffloadIPv4", "IPv4TCPUDPChecksumOffload", typeof(NetworkEnums.TCPUDPChecksumOffloadIPv4) },
+            new object[] { "*TCPConnectionOffloadIPv4", "IPv4TCPConnectionOffload", typeof(NetworkEnums.TCPConnectionOffloadIPv4) },
+            new object[] { "*LsoV1IPv4", "LSOv1IPv4", typeof(NetworkEnums.LSOv1IPv4) },
+            new object[] { "*LsoV2IPv4", "LSOv2IPv4", typeof(NetworkEnums.LSOv2IPv4) },
+            new object[] { "*LsoV2IPv6", "LSOv2IPv6", typeof(NetworkEnums.LSOv2IPv6) },
+            new object[] { "*TCPChecksumOffloadIPv6", "IPv6TCPChecksumOffload", typeof(NetworkEnums.TCPChecksumOffloadIPv6) },
+            new object[] { "*UDPChecksumOffloadIPv6", "IPv6UDPChecksumOffload", typeof(NetworkEnums.UDPChecksumOffloadIPv6) },
+            new object[] { "*TCPUDPChecksumOffloadIPv6", "IPv6TCPUDPChecksumOffload", typeof(NetworkEnums.TCPUDPChecksumOffloadIPv6) },
+            new object[] { "*TCPConnectionOffloadIPv6", "IPv6TCPConnectionOffload", typeof(NetworkEnums.TCPConnectionOffloadIPv6) },
+            new object[] { "*ReceiveBuffers", "ReceiveBuffers", null },
+            new object[] { "*TransmitBuffers", "TransmitBuffers", null },
+            new object[] { "VlanID", "VlanID", null }
+        };
+
         #endregion
 
         #region Public methods
@@ -404,6 +434,15 @@ namespace Torritix.Magellan.Parser.Host
                             nicDTO.RegistryIndex = classKey.Key.Substring(classKey.Key.LastIndexOf('\\') + 1);
                             nicDTO.DriverVersion = RegistryValue(classKey.Value, "DriverVersion") ?? nicDTO.DriverVersion;
                             nicDTO.DriverDate = RegistryValue(classKey.Value, "DriverDate") ?? nicDTO.DriverDate;
+                            foreach (object[] setting in m_nicRegistrySettings)
+                            {
+                                string value = RegistryValue(classKey.Value, (string)setting[0]);
+                                long number;
+                                if (value != null && setting[2] != null && long.TryParse(value, out number))
+                                    value = Enum.ToObject((Type)setting[2], number).ToString();
+                                if (value != null)
+                                    Utils.SetDTOValue((string)setting[1], value, nicDTO);
+                            }
                         }
                     }
                     foreach (KeyValuePair<string, string> interfaceKey in interfaceKeys)
