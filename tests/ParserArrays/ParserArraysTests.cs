@@ -392,18 +392,23 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/LUNs/LUN/RaidGroup"));
                 Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
                 Assert.Equal("r5", Text(xml, a + "/RaidGroups/RaidGroup/Type"));
-                string sg = a + "/StorageGroups/StorageGroup";
+                string sg = a + "/StorageGroups/StorageGroup[1]";
                 Assert.Equal("SG_host01", Text(xml, sg + "/Name"));
                 Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
                 Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
-                Assert.Equal(new[] { "SG_host01", "SG_host01" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
-                // Enclosures with their fans and power supplies; the PROM info gives each its
-                // serial number and service tag; the drives' sizes are summed per enclosure.
-                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
-                Assert.Equal(new[] { "SPE3 (Storage Processor Enclosure)", "DAE3P (Disk Array Enclosure)" }, Values(xml, a + "/Enclosures/Enclosure/EnclosureType"));
+                // An iSCSI initiator (iqn UID) in a storage group joins it and gets its LUN.
+                Assert.Equal(new[] { "SG_host01", "SG_host01", "SG_app02" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
+                Assert.Equal("apphost02", Text(xml, a + "/StorageGroups/StorageGroup[Name='SG_app02']/Hosts/Host/ServerName"));
+                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, "/SAN/HOSTS/HOST[ServerName='apphost02']/ArrayLuns/*"));
+                // Enclosures of any kind with their fans, power supplies and standby power
+                // supplies; the PROM info gives each its serial number and service tag; the
+                // drives' sizes are summed per enclosure.
+                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1", "Bus 1 Enclosure 0" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "SPE3 (Storage Processor Enclosure)", "DAE3P (Disk Array Enclosure)", "DAE2P (Disk Array Enclosure)" }, Values(xml, a + "/Enclosures/Enclosure/EnclosureType"));
                 Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/Fans/*/State"));
                 Assert.Equal(new[] { "A", "B" }, Values(xml, a + "/Enclosures/Enclosure[2]/PowerSupplies/*/Name"));
-                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
+                Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/SPSs/*/State"));
+                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702", "SVC-TAG-0703" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
                 Assert.Equal("1x292;1x997;", Text(xml, a + "/Enclosures/Enclosure[1]/SizeOfDrives"));
                 // Meta LUNs and their component LUNs from the metalun info.
                 Assert.Equal("2", Text(xml, a + "/MetaLuns/NumMetaLuns"));
@@ -418,12 +423,13 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
                 // Hosts from the HBA section: joined to the storage group by HBA UID and given its
                 // LUNs; a SAN Copy initiator goes to the array initiators; SP ports per SP.
-                Assert.Equal(new[] { "dbhost01" }, Values(xml, "/SAN/HOSTS/HOST/ServerName"));
-                Assert.Equal("10.7.7.21", Text(xml, "/SAN/HOSTS/HOST/ServerIPAddress"));
-                Assert.Equal("LPe11002", Text(xml, "/SAN/HOSTS/HOST/HBAs/HBA/ModelDescription"));
-                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, "/SAN/HOSTS/HOST/HBAs/HBA/Ports/*/SP"));
-                Assert.Equal(new[] { "YES", "NO" }, Values(xml, "/SAN/HOSTS/HOST/HBAs/HBA/Ports/*/LoggedIn"));
-                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:10;CX3-Lab", "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, "/SAN/HOSTS/HOST/ArrayLuns/*"));
+                string host = "/SAN/HOSTS/HOST[ServerName='dbhost01']";
+                Assert.Equal(new[] { "apphost02", "dbhost01" }, Values(xml, "/SAN/HOSTS/HOST/ServerName"));
+                Assert.Equal("10.7.7.21", Text(xml, host + "/ServerIPAddress"));
+                Assert.Equal("LPe11002", Text(xml, host + "/HBAs/HBA/ModelDescription"));
+                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, host + "/HBAs/HBA/Ports/*/SP"));
+                Assert.Equal(new[] { "YES", "NO" }, Values(xml, host + "/HBAs/HBA/Ports/*/LoggedIn"));
+                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:10;CX3-Lab", "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, host + "/ArrayLuns/*"));
                 Assert.Equal("dbhost01", Text(xml, a + "/StorageGroups/StorageGroup/Hosts/Host/ServerName"));
                 Assert.Equal("CX3-Remote", Text(xml, "/SAN/ArrayInitiators/Host/ServerName"));
                 Assert.Equal("1Gbps, 2Gbps, 4Gbps", Text(xml, a + "/SPA/SPPorts/SPPort/AvailableSpeeds"));
@@ -435,12 +441,17 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "LUN 0" }, Values(xml, a + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
                 Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/ReservedLUNPoolB/UnallocatedLUNs/*/Name"));
                 Assert.Equal(0, xml.SelectNodes(a + "/ReservedLUNPoolB/AllocatedLUNs/*").Count);
-                Assert.Equal(new[] { "CX3-20c DPE Chassis", "DAE3P Chassis" }, Values(xml, a + "/Enclosures/Enclosure/AssemblyName"));
-                // Replication: MirrorView (sync) with its images, SAN Copy sessions, SnapView
-                // sessions and snapshots, clone groups.
+                Assert.Equal(new[] { "CX3-20c DPE Chassis", "DAE3P Chassis", "DAE2P Chassis" }, Values(xml, a + "/Enclosures/Enclosure/AssemblyName"));
+                // Replication: MirrorView (sync) with its mirrorable LUNs, write intent log, mirrored
+                // systems and images, SAN Copy sessions, SnapView sessions and snapshots (reserved
+                // ones too), clone groups.
                 string mv = a + "/MirrorViewsList/*";
                 Assert.Equal("Sync", Text(xml, mv + "/ConfigType"));
                 Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsPrimaryMirrored/*/Name"));
+                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsMirrorable/*/Name"));
+                Assert.Equal("21", Text(xml, mv + "/LUN2"));
+                Assert.Equal("SP B", Text(xml, mv + "/SP2"));
+                Assert.Equal(new[] { "Enabled", "Disabled" }, Values(xml, mv + "/MirroredUIDs/*/Status"));
                 Assert.Equal(new[] { "MV_SQL", "MV_LOG" }, Values(xml, mv + "/MirrorViewList/*/Name"));
                 Assert.Equal(new[] { "1", "2" }, Values(xml, mv + "/MirrorViewList/*[1]/MirrorImages/*/IsPrimary"));
                 Assert.Equal(new[] { "N/A", "Synchronized", "N/A" }, Values(xml, mv + "/MirrorViewList/*/MirrorImages/*/ImageState"));
@@ -450,6 +461,8 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/SnapableLuns/*"));
                 Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
                 Assert.Equal(new[] { "Active", "Inactive" }, Values(xml, a + "/Snap/Snapshots/*/State"));
+                Assert.Equal(new[] { "MV_SQL_Reserved", "SC_LOG_Reserved" }, Values(xml, a + "/Snap/RsrvdSessions/*/RsrvdName"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/RsrvdSnapshots/*/TrgtLU"));
                 Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
                 Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
                 Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
@@ -484,14 +497,15 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
                 Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
                 Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
-                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1", "Bus 1 Enclosure 0" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
                 Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
                 Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
                 Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
                 Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
                 Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
                 Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/StorageGroups/StorageGroup/HLUALUs/HLUALU/HLU"));
+                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/StorageGroups/StorageGroup[1]/HLUALUs/HLUALU/HLU"));
+                Assert.Equal("apphost02", Text(xml, a + "/StorageGroups/StorageGroup[Name='SG_app02']/Hosts/Host/ServerName"));
                 // The cfg info's HBAs and SP ports; each SP port takes its settings block (section
                 // 21) by position, and an iSCSI port (iqn UID) its address from the isc.zip's
                 // iSCSI_info block of the same SP and port ID.
