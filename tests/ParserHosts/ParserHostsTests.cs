@@ -143,20 +143,93 @@ namespace Program.Tests.ParserHosts
             XmlDocument xml = HostSamples.ParseWithThreadFlag(HostSamples.Pack(folder), "0");
 
             XmlNodeList hosts = xml.SelectNodes("/SAN/HostCollection/VMwareHosts/VMwareHost");
-            Assert.Equal(1, hosts.Count);
-            XmlNode host = hosts[0];
-            Assert.Equal("esx01.lab.local", Text(host, "Server/HostName"));
+            Assert.Equal(2, hosts.Count);
+            XmlNode host = xml.SelectSingleNode("/SAN/HostCollection/VMwareHosts/VMwareHost[Server/HostName='esx01.lab.local']");
+            Assert.NotNull(host);
             Assert.Equal("8YH3R12", Text(host, "Server/ServiceTag"));
-            Assert.Equal("VMware ESXi 6.0.0 build-3620759", Text(host, "Server/OSVersion"));
+            Assert.Equal("VMware ESXi 5.5.0 build-1331820", Text(host, "Server/OSVersion"));
             // The last update listed is the one installed.
             Assert.Equal("2", Text(host, "Server/UpdateVersion"));
-            Assert.Equal("VMware vSphere 6 Enterprise Plus", Text(host, "Server/License"));
+            Assert.Equal("VMware vSphere 5 Enterprise Plus", Text(host, "Server/License"));
             XmlNodeList ports = host.SelectNodes("FCHBA/QLogicAdapters/Ports/Port");
             Assert.Equal(2, ports.Count);
             Assert.Equal("20-00-00-24-FF-31-BB-02", Text(ports[1], "GeneralInformation/NodeName"));
             // The adapter list of the storage file is matched to the ports by WWPN and WWNN.
             Assert.Equal("QLogic Corp", Text(ports[1], "GeneralInformation/Manufacturer"));
             Assert.Equal("FB0202", Text(ports[1], "MediaInformation/SerialNumber"));
+
+            // MEM-VAAI_info.txt and the software list of server_info.txt.
+            Assert.Equal("1", Text(host, "Server/VAAIConfiguration/HardwareAcceleratedMove"));
+            Assert.Equal("1.2.0-322431", Text(host, "Server/MEMkit/MemKitVersion"));
+            Assert.Equal("6", Text(host, "Server/MEMkit/VolumeSessions"));
+
+            // network_info.txt: switches, port groups, VMkernel NICs and vmnics; a vmnic is an
+            // iSCSI one when it is an uplink of the switch whose port group holds a VMkernel NIC
+            // with an iSCSI session.
+            Assert.Equal("vmnic2,vmnic3", Text(host, "NIC/vSwitches/vSwitch[2]/Uplinks"));
+            Assert.Equal("True", Text(host, "NIC/vSwitches/vSwitch[2]/IsISCSI"));
+            Assert.Equal("12", Text(host, "NIC/vSwitches/vSwitch[2]/PortGroups/PortGroup[2]/VLANID"));
+            Assert.Equal("Management Network", Text(host, "NIC/vSwitches/vSwitch[1]/PortGroups/PortGroup[2]/Name"));
+            Assert.Equal("dv Switch 2", Text(host, "NIC/DVSwitches/DVSwitch[2]/Name"));
+            Assert.Equal("vmk3", Text(host, "NIC/DVSwitches/DVSwitch[1]/DVSPorts/DVSPort[2]/Client"));
+            Assert.Equal(4, host.SelectNodes("NIC/KernelNICs/KernelNIC").Count);
+            Assert.Equal("Management Network", Text(host, "NIC/KernelNICs/KernelNIC[1]/PortGroup"));
+            Assert.Equal("10.10.6.21", Text(host, "NIC/KernelNICs/KernelNIC[3]/IPAddress"));
+            Assert.Equal("vmnic3", Text(host, "NIC/VMNICs/VMNIC[2]/Name"));
+            Assert.Equal(3, host.SelectNodes("NIC/noniSCSIVMNICs/noniSCSIVMNIC").Count);
+            Assert.Equal("82599EB 10-Gigabit SFI/SFP+ Network Connection", Text(host, "NIC/VMNICs/VMNIC[1]/Model"));
+            // The ethtool blocks of each vmnic, the host's LRO setting and server_info_network.txt.
+            Assert.Equal("3.7.13.7.14iov-NAPI", Text(host, "NIC/VMNICs/VMNIC[1]/DriverVersion"));
+            Assert.Equal("on", Text(host, "NIC/noniSCSIVMNICs/noniSCSIVMNIC[1]/Autonegotiate"));
+            Assert.Equal("on", Text(host, "NIC/VMNICs/VMNIC[1]/TCPIPLargeReceiveOffload"));
+            Assert.Equal("0x10fb", Text(host, "NIC/VMNICs/VMNIC[1]/DeviceID"));
+
+            // iscsiinitiator_info.txt: the iSCSI adapters, their VMFS partitions (the FC one is
+            // left out), port bindings and delayed ACK; server_info_storage.txt: PCI ids and the
+            // iSCSI paths.
+            XmlNodeList software = host.SelectNodes("VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI");
+            Assert.Equal(2, software.Count);
+            Assert.Equal("iqn.1998-01.com.vmware:esx01-5e6f7a8b", Text(software[1], "AdapterUniqueIdentifier"));
+            Assert.Equal("0x14e4", Text(software[1], "VendorID"));
+            Assert.Equal(2, host.SelectNodes("VMiSCSI/VMFSiSCSIDTO/VMFSiSCSI").Count);
+            Assert.Equal("eql vol 2", Text(host, "VMiSCSI/VMFSiSCSIDTO/VMFSiSCSI[2]/VMFSVolume"));
+            Assert.Equal("vmk1, vmk2", Text(software[0], "VmKNic"));
+            Assert.Equal("true", Text(host, "NIC/KernelNICs/KernelNIC[2]/TSO"));
+            Assert.Equal("true", Text(software[0], "DelayedAck"));
+            Assert.Equal("20", Text(software[1], "LogoutTimeout"));
+            Assert.Equal(2, host.SelectNodes("ISCSIDiskTargets/ISCSIDiskTarget").Count);
+            Assert.Equal("iqn.2001-05.com.equallogic:0-8a0906-0e1a7b2d4-e5f6000000000002-vol2", Text(host, "ISCSIDiskTargets/ISCSIDiskTarget[2]/Target"));
+            Assert.Equal("No", Text(host, "ISCSIDiskTargets/ISCSIDiskTarget[2]/Paths/Path/Preferred"));
+
+            // iscsihba_info.txt, ESXi 5.1 and later: each adapter's details, parameters and
+            // statistics, then the portals, the adapters' SAN view and the devices' VAAI status.
+            Assert.Equal("2.72.11.v55.2", Text(host, "VMwareiSCSIHBAs5x/VMwareiSCSIHBA5x[2]/Driverversion"));
+            Assert.Equal("DelayedAck", Text(host, "VMwareiSCSIHBAs5x/VMwareiSCSIHBA5x[1]/AdapterParameters/AdapterParameter[2]/Name"));
+            Assert.Equal("2", Text(host, "VMwareiSCSIHBAs5x/VMwareiSCSIHBA5x[1]/SanStatistic/TotalSessions"));
+            Assert.Equal("vmk2", Text(host, "VMwareiSCSIHBA5xCommonSections/NWPortals/NWPortal[2]/VmkNIC"));
+            Assert.Equal("unbound", Text(host, "VMwareiSCSIHBA5xCommonSections/SanIscsis/SanIscsi[2]/State"));
+            Assert.Equal("VMW_VAAIP_CX", Text(host, "VMwareiSCSIHBA5xCommonSections/VaaiStatistics/VaaiStatistic[2]/VAAIPluginName"));
+
+            // FC_HBA_info.txt, ESXi 5.1 and later: the adapters with their FC frame counts, the
+            // FC ports, the devices and the file systems.
+            Assert.Equal("link-down", Text(host, "VMStorageAdapters/Adapters/Adapter[3]/LinkState"));
+            Assert.Equal("12", Text(host, "VMStorageAdapters/Adapters/Adapter[3]/RxFrames"));
+            Assert.Equal("LINK DOWN", Text(host, "VMStorageAdapters/StorageFCAdapters/StorageFCAdapter[2]/PortState"));
+            Assert.Equal("DGC", Text(host, "VMStorageAdapters/StorageDevices/StorageDevice[2]/Vendor"));
+            Assert.Equal("200000000000", Text(host, "VMStorageAdapters/FileSystems/FileSystem[2]/Free"));
+
+            // An ESX 3.5 host: its QLogic iSCSI HBAs (iscli), software iSCSI adapter and paths.
+            XmlNode esx35 = xml.SelectSingleNode("/SAN/HostCollection/VMwareHosts/VMwareHost[Server/HostName='esx02.lab.local']");
+            Assert.NotNull(esx35);
+            XmlNodeList hbas = esx35.SelectNodes("VMwareiSCSIHBAs/VMwareiSCSIHBA");
+            Assert.Equal(2, hbas.Count);
+            Assert.Equal("5.01.03.04", Text(hbas[0], "Driverversion"));
+            Assert.Equal("10.10.6.32", Text(hbas[1], "Ports/Port[2]/IPAddress"));
+            Assert.Equal("iscsi_vmk", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/AdapterDriver"));
+            Assert.Equal("Not Applicable", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/DelayedAck"));
+            Assert.Equal("/dev/sdc1", Text(esx35, "VMiSCSI/VMFSiSCSIDTO/VMFSiSCSI[2]/FileSystemPath"));
+            Assert.Equal("fixed", Text(esx35, "ISCSIDiskTargets/ISCSIDiskTarget[1]/PathSelectionPolicy"));
+            Assert.Equal("Inactive", Text(esx35, "ISCSIDiskTargets/ISCSIDiskTarget[1]/Paths/Path[2]/Status"));
 
             Assert.Equal("linux01.lab.local", Text(xml, "/SAN/HostCollection/LinuxHosts/LinuxHost/Server/HostName"));
         }
