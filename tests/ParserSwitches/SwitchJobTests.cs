@@ -296,6 +296,57 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("0050.5600.0009", Text(channel, "MACAddresses/MACAddress"));
             Assert.Equal("0050.5600.0001", Text(master, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='1/g1']/MACAddresses/MACAddress"));
             Assert.Equal("0050.5600.0002", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='2/g2']/MACAddresses/MACAddress"));
+            Assert.Equal("Down", Text(master, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='1/xg1']/LinkState"));
+            Assert.Equal("4X1ABC3", Text(member, "ServiceTag"));
+            Assert.Equal("10G SFP+ Module", Text(master, "SlotInformation/Slot[SlotName='1/1']/CCMI"));
+            Assert.Equal("Disabled", Text(master, "BPDUFlooding"));
+
+            // The other files of the folder are switches of the other families, one file each.
+            string path = "/SAN/STACKMEMBERS/STACKMEMBER/ETHERNETSWITCHES/ETHERNETSWITCH[SerialNumber='{0}']";
+            // A 55xx stack: units, models, health and serial numbers come from its own tables.
+            XmlNode pc5524 = xml.SelectSingleNode(string.Format(path, "CN0P5524A"));
+            XmlNode pc5524Member = xml.SelectSingleNode(string.Format(path, "CN0P5524B"));
+            Assert.Equal("Member", Text(pc5524Member, "ManagementStatus"));
+            Assert.Equal("CN0P5524B", Text(pc5524, "Members/Member"));
+            Assert.Equal("PowerConnect 5524", Text(pc5524Member, "Model"));
+            Assert.Equal("Failure", Text(pc5524Member, "PowerSupplies/PowerSupply[Name='Redundant Power Supply']/State"));
+            Assert.Equal("41", Text(pc5524Member, "TemperatureSensors/TemperatureSensor/Celsius"));
+            Assert.Equal("00.00.02", Text(pc5524, "HWVersion"));
+            XmlNode pc5524Channel = pc5524.SelectSingleNode("PortChannels/PortChannel[ChannelGroup='ch1']");
+            Assert.Equal("9216", Text(pc5524Channel, "Interfaces/Interface[PortName='1/0/1']/MTU"));
+            Assert.Equal("Down", Text(pc5524Channel, "Interfaces/Interface[PortName='1/0/2']/LinkState"));
+            // A simple-mode DCB switch: ports reach the XML through aggregator groups (group 2 has none).
+            XmlNode m8024 = xml.SelectSingleNode(string.Format(path, "CN0M8024A"));
+            Assert.Equal("Simple", Text(m8024, "Mode"));
+            XmlNode group = m8024.SelectSingleNode("PortAggregatorGroups/PortAggregatorGroup[GroupId='1']");
+            Assert.Single(m8024.SelectNodes("PortAggregatorGroups/PortAggregatorGroup"));
+            Assert.Equal("1,20", Text(group, "GroupVLAN"));
+            Assert.Equal("storage-b", Text(group, "Interfaces/Interface[PortName='Te1/0/2']/Description"));
+            Assert.Equal("Down", Text(group, "Interfaces/Interface[PortName='Te1/0/2']/LinkState"));
+            Assert.Equal("No", Text(m8024, "LldpTlvPorts/LldpTlvPort[InterfaceName='Te1/0/2']/ETSConfig"));
+            Assert.Equal("IEEE", Text(m8024, "LldpRemotePorts/LldpRemotePort[LocalInterfaceName='Te1/0/2']/PeerDCBxVersion"));
+            Assert.Equal("mstp", Text(m8024, "SpanningMode"));
+            XmlNode mst1 = m8024.SelectSingleNode("SpanningTrees/SpanningTree[MSTID='1']");
+            Assert.Equal("Te1/0/1", Text(mst1, "RootIDRootPort"));
+            Assert.Equal("Altn", Text(mst1, "SpanningTreePorts/SpanningTreePort[Name='Te1/0/2']/Role"));
+            XmlNode dcb = m8024.SelectSingleNode("../../DCB");
+            Assert.Equal("2", Text(dcb, "COSMapping/COSMapping[UserPriority='3']/TrafficClass"));
+            Assert.Equal("1", Text(dcb, "COSTrafficClassGroup/COSTrafficClassGroup[COSTrafficClass='2']/COSTrafficClassGroup"));
+            Assert.Equal("60", Text(dcb, "TrafficClassGroup/TrafficClassGroup[TrafficClassGroup='1']/Weight"));
+            Assert.Equal("Inactive", Text(dcb, "PriorityFlowControl/PriorityFlowControl[Port='Te1/0/2']/OperationalStatus"));
+            // A 5448: uptime, main power supply and fans from its system lines; g ports.
+            XmlNode pc5448 = xml.SelectSingleNode(string.Format(path, "CN0PC5448A"));
+            Assert.Equal("5 days 10 hrs 20 mins 30 secs", Text(pc5448, "UpTime"));
+            Assert.Equal("OK", Text(pc5448, "PowerSupplies/PowerSupply[Name='Main']/State"));
+            Assert.Equal("Failure", Text(pc5448, "Fans/Fan[Name='Fan 2']/State"));
+            XmlNode g2 = pc5448.SelectSingleNode("VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='g2']");
+            Assert.Equal("Enabled", Text(g2, "BackPressure"));
+            Assert.Equal("Down", Text(g2, "LinkState"));
+            // Unit/port tables without the MDIX column, and unit/slot/port tables with the link state last.
+            XmlNode xg1 = xml.SelectSingleNode(string.Format(path, "CN0M6220A") + "/VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='1/xg1']");
+            Assert.Equal("10000", Text(xg1, "Speed"));
+            Assert.Equal("Inactive", Text(xg1, "FlowControl"));
+            Assert.Equal("Down", Text(xml, string.Format(path, "CN0PC7024A") + "/PortChannels/PortChannel/Interfaces/Interface[PortName='1/0/2']/LinkState"));
         }
 
         [Fact]
@@ -382,7 +433,7 @@ namespace Program.Tests.ParserSwitches
             string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data");
             // The PowerConnect and Force10 samples, declared as Torritix Networking switches.
             File.WriteAllText(Path.Combine(folder, "EthernetSwitch_Torritix Networking_PowerConnect_10.120.0.6.txt"),
-                "Lasso_Device_Type:Ethernet Switch_Torritix Networking_PowerConnect\r\n" + File.ReadAllText(Directory.GetFiles(Path.Combine(data, "pcethernet"))[0]));
+                "Lasso_Device_Type:Ethernet Switch_Torritix Networking_PowerConnect\r\n" + File.ReadAllText(Path.Combine(data, "pcethernet", "EthernetSwitch_PowerConnect_10.100.0.6.txt")));
             File.WriteAllText(Path.Combine(folder, "EthernetSwitch_Torritix Networking_Force10_10.120.0.7.txt"),
                 "Lasso_Device_Type:Ethernet Switch_Torritix Networking_Force10\r\n" + File.ReadAllText(Directory.GetFiles(Path.Combine(data, "force10"))[0]));
 
