@@ -297,6 +297,7 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("0050.5600.0001", Text(master, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='1/g1']/MACAddresses/MACAddress"));
             Assert.Equal("0050.5600.0002", Text(member, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='2/g2']/MACAddresses/MACAddress"));
             Assert.Equal("Down", Text(master, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='1/xg1']/LinkState"));
+            Assert.Equal("9216", Text(master, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='1/g2']/MTU"));
             Assert.Equal("4X1ABC3", Text(member, "ServiceTag"));
             Assert.Equal("10G SFP+ Module", Text(master, "SlotInformation/Slot[SlotName='1/1']/CCMI"));
             Assert.Equal("Disabled", Text(master, "BPDUFlooding"));
