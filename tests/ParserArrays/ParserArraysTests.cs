@@ -205,6 +205,23 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
                 Assert.Equal(new[] { "SUCCESS", "FAILED" }, Values(xml, g + "/PingTest/PingTestResults/*/PingResult"));
                 Assert.Equal(new[] { "10.1.1.13", "10.1.1.12" }, Values(xml, g + "/PingTest/PingTestResults/*/DestinationInterfaceIPAddress"));
+
+                // Access rules' volume and host lists, the monitoring servers, a port's DCB and
+                // SFP, and the file appliance with its networks, IP addresses and nodes.
+                string rules = g + "/AccessRules/*";
+                Assert.Equal(new[] { "volume-and-snapshots", "volume-only" }, Values(xml, rules + "[1]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
+                Assert.Equal(new[] { "esx01, esx02", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
+                Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
+                Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
+                Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
+                string appliance = g + "/Appliances/Appliance";
+                Assert.Equal("fs-cluster01", Text(xml, appliance + "/Name"));
+                Assert.Equal("example.local", Text(xml, appliance + "/ActiveDirectory/Domain"));
+                Assert.Equal("mixed", Text(xml, appliance + "/Configuration/FileSecurity"));
+                Assert.Equal(new[] { "ALB", "none" }, Values(xml, appliance + "/Networks/Network/BondingMode"));
+                Assert.Equal(new[] { "down" }, Values(xml, appliance + "/Networks/Network[2]/IPStatusList/IPStatus/Status"));
+                Assert.Equal(new[] { "fs-node-a", "fs-node-b" }, Values(xml, appliance + "/Nodes/Node/Name"));
+                Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
             }
             finally
             {
