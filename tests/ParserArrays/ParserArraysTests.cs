@@ -119,6 +119,13 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
                 Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
                 Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
+
+                // Cache cards join their controller; enclosure power supplies, disks (vendor from
+                // the DiskManager table) and I/O modules join their enclosure by name.
+                Assert.Equal(new[] { "1234", "1235" }, Values(xml, g + "/Controllers/Controller/CacheCard/FirmwareVer"));
+                Assert.Equal(new[] { "1-1", "1-2" }, Values(xml, g + "/Enclosures/Enclosure[1]/PowerSupplies/PowerSupply/Name"));
+                Assert.Equal(new[] { "SEAGATE", "TOSHIBA" }, Values(xml, g + "/Enclosures/Enclosure[1]/Disks/Disk/Vendor"));
+                Assert.Equal(new[] { "1-A", "1-B" }, Values(xml, g + "/Enclosures/Enclosure[1]/IOModules/IOModule/Name"));
             }
             finally
             {
