@@ -119,6 +119,13 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
                 Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
                 Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
+
+                // Cache cards join their controller; enclosure power supplies, disks (vendor from
+                // the DiskManager table) and I/O modules join their enclosure by name.
+                Assert.Equal(new[] { "1234", "1235" }, Values(xml, g + "/Controllers/Controller/CacheCard/FirmwareVer"));
+                Assert.Equal(new[] { "1-1", "1-2" }, Values(xml, g + "/Enclosures/Enclosure[1]/PowerSupplies/PowerSupply/Name"));
+                Assert.Equal(new[] { "SEAGATE", "TOSHIBA" }, Values(xml, g + "/Enclosures/Enclosure[1]/Disks/Disk/Vendor"));
+                Assert.Equal(new[] { "1-A", "1-B" }, Values(xml, g + "/Enclosures/Enclosure[1]/IOModules/IOModule/Name"));
             }
             finally
             {
@@ -205,6 +212,23 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
                 Assert.Equal(new[] { "SUCCESS", "FAILED" }, Values(xml, g + "/PingTest/PingTestResults/*/PingResult"));
                 Assert.Equal(new[] { "10.1.1.13", "10.1.1.12" }, Values(xml, g + "/PingTest/PingTestResults/*/DestinationInterfaceIPAddress"));
+
+                // Access rules' volume and host lists, the monitoring servers, a port's DCB and
+                // SFP, and the file appliance with its networks, IP addresses and nodes.
+                string rules = g + "/AccessRules/*";
+                Assert.Equal(new[] { "volume-and-snapshots", "volume-only" }, Values(xml, rules + "[1]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
+                Assert.Equal(new[] { "esx01, esx02", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
+                Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
+                Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
+                Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
+                string appliance = g + "/Appliances/Appliance";
+                Assert.Equal("fs-cluster01", Text(xml, appliance + "/Name"));
+                Assert.Equal("example.local", Text(xml, appliance + "/ActiveDirectory/Domain"));
+                Assert.Equal("mixed", Text(xml, appliance + "/Configuration/FileSecurity"));
+                Assert.Equal(new[] { "ALB", "none" }, Values(xml, appliance + "/Networks/Network/BondingMode"));
+                Assert.Equal(new[] { "down" }, Values(xml, appliance + "/Networks/Network[2]/IPStatusList/IPStatus/Status"));
+                Assert.Equal(new[] { "fs-node-a", "fs-node-b" }, Values(xml, appliance + "/Nodes/Node/Name"));
+                Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
             }
             finally
             {
