@@ -724,11 +724,9 @@ namespace Torritix.Magellan.Parser
                                 else if (innerNode.Name == "innerloop")
                                 {
                                     XmlNodeList innerNodes = innerNode.ChildNodes;
-                                    // This inner pattern is matched against the whole section and
-                                    // not against the current outer match. Every outer row
-                                    // therefore visits every inner match, and each LUN collects
-                                    // each identity value in AssignedFCs.
-                                    ArrayList alInnerList = Utils.GetMatchingList(ref bldrSection, innerNode.Attributes["pattern"].Value);
+                                    // The inner pattern is matched against the current map block
+                                    // only, so each LUN collects the identity of its own block.
+                                    ArrayList alInnerList = Utils.GetMatchingList(ref sbValue, innerNode.Attributes["pattern"].Value);
                                     StringBuilder sbInnerValue;
                                     for (int j = 0; j < alInnerList.Count; j++)
                                     {

@@ -393,7 +393,7 @@ namespace Torritix.Magellan.Parser
 
             this.m_alML6000Sections = new ArrayList();
 
-            this.m_strML6000IPAddress = "unknown";
+            this.m_strML6000IPAddress = "";
 
             this.m_listBldrSPLogs = new List<StringBuilder>();
 

@@ -35,8 +35,10 @@ namespace Program.Tests.ParserChassis
             XmlNode lun1 = library.SelectSingleNode("DeviceCollection/TapeLibraryDevice[LunNumber='1']");
             Assert.Equal("1210001234", lun1.Text("SerialNumber"));
             Assert.Equal("3", lun1.Text("ScSiID"));
+            // Each LUN gets the channel of its own map block only.
+            Assert.Equal(1, lun1.Count("FibreChannelsAssigned/FibreChannel"));
             Assert.Equal("1", lun1.Text("FibreChannelsAssigned/FibreChannel"));
-            Assert.Equal(0, library.Count("DeviceCollection/TapeLibraryDevice[LunNumber='2']/FibreChannelsAssigned/FibreChannel"));
+            Assert.Equal("2", library.Text("DeviceCollection/TapeLibraryDevice[LunNumber='2']/FibreChannelsAssigned/FibreChannel"));
         }
 
         [Fact]
@@ -83,6 +85,12 @@ namespace Program.Tests.ParserChassis
             Assert.Equal("6", controller0.Text("LinkStats/InvalidCRC"));
             Assert.Equal("60", fromLog.Text("ML6000FibreChannelControllerCollection/FibreChannelController[LUNID='1']/LinkStats/InvalidCRC"));
             Assert.Equal("Ultrium 4-SCSI", fromSnc.Text("ML6000Targets/Target[LUNID='4']/Product"));
+
+            // Given on its own, the log also carries its address in the text.
+            string folder = ProgramRunner.NewTempFolder();
+            string log = Path.Combine(folder, "Ml6000_collection.log");
+            File.Copy(Path.Combine(ChassisSample.Data("ml6000"), "Ml6000_collection.log"), log);
+            Assert.Equal("10.0.0.6", ChassisSample.Parse(log).Text("/SAN/ML6000Collection/ML6000/IPAddress"));
         }
 
         /// <summary>
