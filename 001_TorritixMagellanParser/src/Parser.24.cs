@@ -307,13 +307,13 @@ namespace Torritix.Magellan.Parser
         {
             oVolume.ACL = Utils.ExtractValue<string>(acl, "(?:ACL:\\s*)(.*)(?:\\r)");
 
-            oVolume.ChapUsers = Utils.ExtractValue<string>(acl, "(?:CHAP\\sUser/s:\\s+)(.*)(?:\\r\\n)");
+            oVolume.ChapUsers = Utils.ExtractValue<string>(acl, "(?:CHAP\\sUser/s:[ \\t]*)(.*)(?:\\r\\n)");
             if (oVolume.ChapUsers == string.Empty)
             {
                 oVolume.ChapUsers = "No CHAP User/s";
             }
 
-            oVolume.InitiatorNames = Utils.ExtractValue<string>(acl, "(?:Initiator\\sName/s:\\s+)(.*)(?:\\r\\n)");
+            oVolume.InitiatorNames = Utils.ExtractValue<string>(acl, "(?:Initiator\\sName/s:[ \\t]*)(.*)(?:\\r\\n)");
             if (oVolume.InitiatorNames == string.Empty)
             {
                 oVolume.InitiatorNames = "No Initiator Name/s";

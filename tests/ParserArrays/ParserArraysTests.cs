@@ -196,6 +196,9 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "CM0002A" }, Values(xml, members + "[2]/Enclosures/*/ControllerSerialNumber"));
                 Assert.Equal(new[] { "read-write", "read-only" }, Values(xml, volumes + "/ACL"));
                 Assert.Equal("iqn.1991-05.com.example:dbhost01", Text(xml, volumes + "[1]/InitiatorNames"));
+                // Empty ACL fields read as the placeholders, not as the next line.
+                Assert.Equal(new[] { "sqlchap", "No CHAP User/s" }, Values(xml, volumes + "/ChapUsers"));
+                Assert.Equal("No Initiator Name/s", Text(xml, volumes + "[2]/InitiatorNames"));
                 Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
                 Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
                 Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
