@@ -221,7 +221,7 @@ namespace Torritix.Magellan.Parser
                     Regex r3 = new Regex(portNames[j] + "\\s+\\w+(\\.)?\\s+\\w+(\\.)?\\s+\\w+\\s+\\w+\\s+\\d+\\s+\\d+", RegexOptions.Multiline);
                     // This expects a status row where the VLAN column is a number, "trunk" or
                     // "routed", followed by the duplex and speed words.
-                    Regex r4 = new Regex(portNames[j] + ".*\\s+(\\w+)\\s+(?:(?:\\d+)|(?:trunk)|(?:routed))\\s+(\\w+\\-\\w+|\\w+)\\s+(\\w+\\-\\w+|\\w+)", RegexOptions.Multiline);
+                    Regex r4 = new Regex(portNames[j] + ".*\\s+(\\w+\\-\\w+|\\w+)\\s+(?:(?:\\d+)|(?:trunk)|(?:routed))\\s+(\\w+\\-\\w+|\\w+)\\s+(\\w+\\-\\w+|\\w+)", RegexOptions.Multiline);
                     // The first number after the port name is taken as the MTU. Port names go into
                     // these patterns unescaped, so "Gi1/0/1" also matches the row for "Gi1/0/10".
                     Regex r5 = new Regex(portNames[j] + ".*\\s+\\d+");

@@ -273,22 +273,18 @@ namespace Torritix.Magellan.Parser
                 {
                     // Groups 2 and 3 hold the pwwn and alias captures; the loop runs to their
                     // summed count and each index is checked against its own group's count.
+                    // Each capture adds the first parsed member with that PWWN or Alias, once.
                     for (int n = 0; n < zoneMatch.Groups[2].Captures.Count + zoneMatch.Groups[3].Captures.Count; n++)
                     {
-                        foreach (CiscoZoneMemberDTO cisZoneMembersInfo in cisZoneMembersList)
+                        if (zoneMatch.Groups[2].Captures.Count > n)
                         {
-                            // Contains is a substring test, so a member with an empty PWWN or
-                            // Alias matches every capture and is added to every zone.
-                            if (zoneMatch.Groups[2].Captures.Count > n && zoneMatch.Groups[2].Captures[n].Value.Contains(cisZoneMembersInfo.PWWN))
-                            {
-                                // A zone name missing from cisZonesList makes Find return null and
-                                // aborts the remaining zone parsing.
-                                cisZonesList.Find(x => x.Name == zoneMatch.Groups[1].Value.Trim()).ZoneMembers.Add(cisZoneMembersInfo);
-                            }
-                            if (zoneMatch.Groups[3].Captures.Count > n && zoneMatch.Groups[3].Captures[n].Value.Contains(cisZoneMembersInfo.Alias))
-                            {
-                                cisZonesList.Find(x => x.Name == zoneMatch.Groups[1].Value.Trim()).ZoneMembers.Add(cisZoneMembersInfo);
-                            }
+                            // A zone name missing from cisZonesList makes Find return null and
+                            // aborts the remaining zone parsing.
+                            cisZonesList.Find(x => x.Name == zoneMatch.Groups[1].Value.Trim()).ZoneMembers.Add(cisZoneMembersList.Find(x => x.PWWN == zoneMatch.Groups[2].Captures[n].Value));
+                        }
+                        if (zoneMatch.Groups[3].Captures.Count > n)
+                        {
+                            cisZonesList.Find(x => x.Name == zoneMatch.Groups[1].Value.Trim()).ZoneMembers.Add(cisZoneMembersList.Find(x => x.Alias == zoneMatch.Groups[3].Captures[n].Value));
                         }
                     }
                 }

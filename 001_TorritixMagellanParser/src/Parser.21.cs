@@ -155,7 +155,7 @@ namespace Torritix.Magellan.Parser
                     else if (sdto.RemoteWWNs.Count == 0)
                     {
                         fabricID++;
-                        alFabrics.Add(sdto.WWN.Trim());
+                        alFabrics.Add(sdto.WWN.Trim().ToUpper());
                         htFabric[fabricID] = alFabrics;
                     }
                 }
@@ -192,12 +192,20 @@ namespace Torritix.Magellan.Parser
 
                         //make sure the switchblade is not already in any fabric
                         if ((alAllSwitches.Count == 0)
-                            || (!alAllSwitches.Contains(sbdto.WWN.Trim())))
+                            || (!alAllSwitches.Contains(sbdto.WWN.Trim().ToUpper())))
                         {
-                            fabricID++;
+                            // A blade that logs into an already grouped switch joins that
+                            // switch's fabric; any other blade starts a fabric of its own.
+                            foreach (ArrayList alFabric in htFabric.Values)
+                            {
+                                if (sbldLoginSwitches.Exists(strLogin => alFabric.Contains(strLogin.Trim().ToUpper())))
+                                    alFabrics = alFabric;
+                            }
+                            if (alFabrics.Count == 0)
+                                htFabric[++fabricID] = alFabrics;
                             //add the swtichblade
-                            alAllSwitches.Add(sbdto.WWN.Trim());
-                            alFabrics.Add(sbdto.WWN.Trim());
+                            alAllSwitches.Add(sbdto.WWN.Trim().ToUpper());
+                            alFabrics.Add(sbdto.WWN.Trim().ToUpper());
 
                             //add the login swtich
 
@@ -209,16 +217,15 @@ namespace Torritix.Magellan.Parser
                                 {
                                     SAN.SwitchBladeDTO dtoLoginSwitch = m_oSwitchBladeCollection[j];
                                     if (dtoLoginSwitch.WWN.Trim().ToLower() == s.Trim().ToLower()
-                                       && !alAllSwitches.Contains(dtoLoginSwitch.WWN.Trim()))
+                                       && !alAllSwitches.Contains(dtoLoginSwitch.WWN.Trim().ToUpper()))
                                     {
-                                        alAllSwitches.Add(dtoLoginSwitch.WWN.Trim());
-                                        alFabrics.Add(dtoLoginSwitch.WWN.Trim());
+                                        alAllSwitches.Add(dtoLoginSwitch.WWN.Trim().ToUpper());
+                                        alFabrics.Add(dtoLoginSwitch.WWN.Trim().ToUpper());
                                     }
 
                                 }
 
                             }
-                            htFabric[fabricID] = alFabrics;
                         }
 
                     }

@@ -49,6 +49,9 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("ZS_A", Text(zoneSetA, "Name"));
             Assert.Equal("true", Text(zoneSetA, "BoolActive"));
             Assert.Equal("21:00:00:24:ff:00:00:01", Text(zoneSetA, "Zones/CiscoZone[Name='Z_alpha']/ZoneMembers/ZoneMember/PWWN"));
+            // A zone holds just its own members, an fcalias member with its alias name.
+            Assert.Equal(2, zoneSetA.SelectNodes("Zones/CiscoZone[Name='Z_alpha']/ZoneMembers/ZoneMember").Count);
+            Assert.Equal("host_a", Text(zoneSetA, "Zones/CiscoZone[Name='Z_alpha']/ZoneMembers/ZoneMember[2]/Alias"));
             Assert.Equal("false", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet[Name='ZS_B']/BoolActive"));
             Assert.Equal("Z_beta", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet/Zones/CiscoZone/Name"));
         }
@@ -128,6 +131,7 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("9000", Text(port, "MTU"));
             Assert.Equal("7", Text(port, "RXPause"));
             Assert.Equal("0022.5566.0001", Text(port, "MACAddresses/MACAddress"));
+            Assert.Equal("err-disabled", Text(master, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Gi1/0/3']/Status"));
             Assert.Equal(2, master.SelectNodes("VLANs/VLAN[VLANID='20']/Ports/Port").Count);
             Assert.Equal("a-half", Text(member, "VLANs/VLAN[VLANID='20']/Interfaces/Interface[PortName='Gi2/0/2']/Duplex"));
             XmlNode channel = master.SelectSingleNode("EtherChannels/EtherChannel[PortChannel='Po1']");
@@ -203,6 +207,27 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("Online", Text(blade, "State"));
             Assert.Equal("4Gb/s", Text(blade, "SwitchBladePorts/SwitchBladePortDTO[PortID='1']/LinkSpeed"));
             Assert.Equal("10:00:00:05:1e:00:00:02", Text(blade, "SwitchBladeLoginServers/SwitchBladeLoginServerDTO[PortID='1']/RemoteNodeWWN"));
+
+            // Beside the McDATA switch it logs into, the blade joins that switch's fabric once,
+            // whichever switch comes first in the zip.
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data");
+            string mcdata = Path.Combine(data, "mcdata", "Switch_mcdata_10.70.0.9.txt");
+            string other = Path.Combine(data, "mcdatablade", "Switch_mcdata_10.70.0.8.txt");
+            string bladeFile = Path.Combine(data, "mcdatablade", "Switch_mcdatablade_10.80.0.12.txt");
+            foreach (string[] order in new[] { new[] { mcdata, other, bladeFile }, new[] { other, mcdata, bladeFile } })
+            {
+                string dir = ProgramRunner.NewTempFolder();
+                string zip = Path.Combine(dir, "fabric.zip");
+                using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+                    foreach (string file in order)
+                        System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(archive, file, Path.GetFileName(file));
+                ParserRun run = ParserTestHelper.Parse(zip);
+                Directory.Delete(dir, true);
+                Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
+                XmlNodeList fabrics = run.Xml.SelectNodes("/SAN/FABRICS/FABRIC[SwitchBlades/SwitchBlade/Name='blade-a']");
+                Assert.Equal(1, fabrics.Count);
+                Assert.Equal(1, fabrics[0].SelectNodes("SWITCHES/SWITCH[Name='edge-mc1']").Count);
+            }
         }
             [Fact]
         public void CiscoNexusFCoESwitchGivesInterfacesVlansVsansAndZones()
