@@ -156,7 +156,7 @@ namespace ParserMagellan
                             {
                                 // This swaps the input base name for the output's. For app.log
                                 // with "C:\out\res.xml", "app;1;C:\out" becomes "res;1;C:\out".
-                                ret = ret.Replace(Path.GetFileNameWithoutExtension(getFile), Path.GetFileNameWithoutExtension(args[2]));
+                                ret = Path.GetFileNameWithoutExtension(args[2]) + ret.Substring(ret.IndexOf(';'));
                             }
                         }
                         else

@@ -50,6 +50,17 @@ namespace Program.Tests.Parser
             string log = File.ReadAllText(Path.Combine(run.OutputFolder, "Parser.log"));
             Assert.Contains("Collection to Parse: " + zip, log);
             Assert.Contains("Unable to process the collection", log);
+
+            // An output .xml path whose folder name holds the collection's name.
+            string reports = Path.Combine(dir, "site42_reports");
+            string temp = Path.Combine(dir, "tmp");
+            Directory.CreateDirectory(temp);
+            ProgramRunner.Run(ParserTestHelper.Exe, "\"" + zip + "\" 0 \"" + Path.Combine(reports, "summary.xml") + "\"", dir,
+                new System.Collections.Generic.Dictionary<string, string> { { "TMPDIR", temp } });
+            Assert.True(File.Exists(Path.Combine(reports, "summary.xml")));
+            Assert.True(File.Exists(Path.Combine(reports, "Parser.log")));
+            Directory.Delete(dir, true);
+            Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
         }
     }
 }
