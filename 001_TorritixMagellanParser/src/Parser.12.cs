@@ -421,6 +421,7 @@ namespace Torritix.Magellan.Parser
 				alMatchingList	= Utils.GetMatchingList(ref bldrLocal, strLocalTitle);
 				
 				StringBuilder					bldrTemp		= new StringBuilder();
+				SnapDTO							objSnapDTO		= m_isCelerra ? m_objCelerra.Snap : m_objArray.Snap;
 
 				// The name attribute holds the literal text "Snapviews\sInformation", and the
 				// match is exact. The doubled backslash only escapes it in C#.
@@ -451,7 +452,7 @@ namespace Torritix.Magellan.Parser
 									for (int c = 0; c < stringtable1.Count; c++)
 									{
 										tempbuf = (StringBuilder) stringtable1[c];
-										this.m_objArray.Snap.SnapableLuns.Add(ExtractValue(ref tempbuf, xnd.Attributes["title"].Value));
+										objSnapDTO.SnapableLuns.Add(ExtractValue(ref tempbuf, xnd.Attributes["title"].Value));
 									}
 
 									// Only the first "loop1" definition is used.
@@ -492,7 +493,7 @@ namespace Torritix.Magellan.Parser
 												}
 											}
 										}
-										m_objArray.Snap.SnapSessions.Add(objSnap);
+										objSnapDTO.SnapSessions.Add(objSnap);
 									}
 									break;
 								}
@@ -521,7 +522,7 @@ namespace Torritix.Magellan.Parser
 												prop.SetValue(objSnap, strValue, null);
 											}
 										}
-										m_objArray.Snap.Snapshots.Add(objSnap);
+										objSnapDTO.Snapshots.Add(objSnap);
 									}
 									break;
 								}
@@ -568,7 +569,7 @@ namespace Torritix.Magellan.Parser
 												objSnap.TrgtLUs = ExtractValue(ref tempbuf2, xndChild.InnerText);
 											}
 										}
-										m_objArray.Snap.RsrvdSessions.Add(objSnap);
+										objSnapDTO.RsrvdSessions.Add(objSnap);
 									}
 									break;
 								}
@@ -600,7 +601,7 @@ namespace Torritix.Magellan.Parser
 												prop.SetValue(objSnap, strValue, null);
 											}
 										}
-										m_objArray.Snap.RsrvdSnapshots.Add(objSnap);
+										objSnapDTO.RsrvdSnapshots.Add(objSnap);
 									}
 									break;
 								}
@@ -633,6 +634,7 @@ namespace Torritix.Magellan.Parser
 				PropertyInfo prop = null;
 				string strValue = "Unknown";
 				ArrayList alMatchingList = new ArrayList();
+				CloneInfoDTO objCloneInfo = m_isCelerra ? m_objCelerra.CloneInfo : m_objArray.CloneInfo;
 				// The name must match the literal "Clone\sInfo". If this node is missing, the loop
 				// below throws and the error is reported for the whole section.
 				XmlNode xndCloneInfoRoot = m_xmlGetAllDefs.SelectSingleNode("/root/section[@name='Clone\\sInfo']");
@@ -647,10 +649,10 @@ namespace Torritix.Magellan.Parser
 						if (xnd.Name == "cloneinfo")
 						{
 							strValue = ExtractValue(ref bldrLocal, xnd.InnerText);
-							prop = m_objArray.CloneInfo.GetType().GetProperty(xnd.Attributes["property"].Value);
+							prop = objCloneInfo.GetType().GetProperty(xnd.Attributes["property"].Value);
 							// The values are trimmed here, unlike in the RAID group and storage
 							// group parsers.
-							prop.SetValue(m_objArray.CloneInfo, strValue.Trim(), null);
+							prop.SetValue(objCloneInfo, strValue.Trim(), null);
 						}	//EO: if cloneinfo, else
 						else if (xnd.Name == "loop")
 						{
@@ -707,7 +709,7 @@ namespace Torritix.Magellan.Parser
 								}	// End of CloneGroup properties
 								// The group is added only after all its properties and clones have
 								// been read.
-								m_objArray.CloneInfo.CloneGroups.Add(strCloneGroupType);
+								objCloneInfo.CloneGroups.Add(strCloneGroupType);
 							}
 						}
 					}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using Torritix.Magellan.SANParserInterface;
 
@@ -505,11 +506,14 @@ namespace Torritix.Magellan.Parser
                 System.Text.RegularExpressions.Match objMatchRenrilioNumber = null;
                 System.Text.RegularExpressions.Match objAssemblyName = null;
 
-                foreach (ArrayDTO objArray in m_objSAN.Arrays)
+                // The Celerra path fills the Celerra's own enclosures; any other resume, those of
+                // the arrays whose SP A address equals oResume.IP.
+                List<List<EnclosureDTO>> colEnclosureLists = m_isCelerra
+                    ? new List<List<EnclosureDTO>> { m_objCelerra.Enclosures }
+                    : m_objSAN.Arrays.FindAll(objArray => objArray.SPA.IpAddress.Trim() == strIP).ConvertAll(objArray => objArray.Enclosures);
+                foreach (List<EnclosureDTO> colEnclosures in colEnclosureLists)
 				{
-						if (objArray.SPA.IpAddress.Trim() == strIP)
-						{
-							foreach (EnclosureDTO objEnclosure in objArray.Enclosures)
+							foreach (EnclosureDTO objEnclosure in colEnclosures)
 							{	
 								strName = objEnclosure.Name;
 								// The enclosure name is inserted into the pattern as it is. A
@@ -586,7 +590,6 @@ namespace Torritix.Magellan.Parser
 									}
 								}
 							}
-						}
 				}
 			}
             
@@ -671,8 +674,9 @@ namespace Torritix.Magellan.Parser
                                     = objMatchesFC[0].Groups[1].Value.Trim();
                             }
 
-                            // Only the enclosures of m_objArray, the current array, are updated.
-                            foreach (EnclosureDTO objEnclosure in m_objArray.Enclosures)
+                            // Only the enclosures of the current array, or of the current Celerra
+                            // while m_isCelerra is set, are updated.
+                            foreach (EnclosureDTO objEnclosure in (m_isCelerra ? m_objCelerra.Enclosures : m_objArray.Enclosures))
                             {
                                 if (objEnclosure.Name.Trim().ToLower() == strEnclosureName.Trim().ToLower())
                                 {
@@ -731,9 +735,13 @@ namespace Torritix.Magellan.Parser
 
                 System.Reflection.PropertyInfo objPropInfo = null;
 
-                // Any earlier MetaLUN data on the array is replaced.
-                m_objArray.MetaLuns = new MetaLUNsDTO();
-                MetaLUNsDTO objMetaLUNs = m_objArray.MetaLuns;
+                // Any earlier MetaLUN data on the array, or on the Celerra while m_isCelerra is
+                // set, is replaced.
+                MetaLUNsDTO objMetaLUNs = new MetaLUNsDTO();
+                if (m_isCelerra)
+                    m_objCelerra.MetaLuns = objMetaLUNs;
+                else
+                    m_objArray.MetaLuns = objMetaLUNs;
                 MetaLUNDTO objMetaLUN = null;
                 string strMetaVal = "Unknown";
 

@@ -597,7 +597,8 @@ namespace Torritix.Magellan.Parser
         }
 
         /// <summary>
-        /// This looks up a LUN by Index in the current array only. It throws ApplicationException
+        /// This looks up a LUN by Index in the current array, or in the current Celerra while
+        /// m_isCelerra is set. It throws ApplicationException
         /// rather than returning null, so callers must catch the exception or be sure the LUN
         /// exists.
         /// </summary>
@@ -606,7 +607,7 @@ namespace Torritix.Magellan.Parser
             LUNDTO oLUN = null;
             bool bLUNFound = false;
 
-            foreach (LUNDTO objLun in m_objArray.LUNs)
+            foreach (LUNDTO objLun in (m_isCelerra ? m_objCelerra.LUNs : m_objArray.LUNs))
             {
                 if (bLUNFound)
                     break;
@@ -637,7 +638,7 @@ namespace Torritix.Magellan.Parser
             bool bDiskFound = false;
             DiskDTO oDisk = null;
 
-            foreach (DiskDTO objDisk in m_objArray.Disks)
+            foreach (DiskDTO objDisk in (m_isCelerra ? m_objCelerra.Disks : m_objArray.Disks))
             {
                 if (objDisk.Slot == intSlot && objDisk.EnclosureName.ToLower() == strEnclosureName.ToLower())
                 {

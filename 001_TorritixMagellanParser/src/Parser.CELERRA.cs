@@ -257,7 +257,7 @@ namespace Torritix.Magellan.Parser
 												// MirrorView block in the current section has been
 												// read, so the section's DTO is added once for each
 												// loop node in the rules.
-												m_objArray.MirrorViewsList.Add(objMirrorViewsDTO);
+												(m_isCelerra ? m_objCelerra.MirrorViewsList : m_objArray.MirrorViewsList).Add(objMirrorViewsDTO);
 											
 											} // if loop
 										}
@@ -402,7 +402,7 @@ namespace Torritix.Magellan.Parser
 					}
 					// Added once after all sections; this is null when no info section was found,
 					// and an invalid AutoID is never advanced from 0.
-					m_objArray.SanCopies.Add(objSanCopyDTO);
+					(m_isCelerra ? m_objCelerra.SanCopies : m_objArray.SanCopies).Add(objSanCopyDTO);
 				}
 				WriteToListView(ParserEventArgs.MessageTypes.Trace, "SAN Copy section parsed successfully.",COLLECTIONPATH);
 			}

@@ -528,13 +528,14 @@ namespace Program.Tests.ParserArrays
                 // The Celerra's back-end SP collections come inside an SPCOLLECT zip.
                 string spcollect = Path.Combine(temp, "spcollect");
                 SPZips("celerra", "APM00083300123", temp, spcollect);
+                // A CLARiiON collected beside it keeps its own parts.
                 string top = Path.Combine(temp, "top");
-                Directory.CreateDirectory(top);
+                SPZips("clariion", "APM00071234567", Path.Combine(temp, "clariion"), top);
                 ParserTestHelper.ZipFolder(spcollect, Path.Combine(top, "NS20-SPCOLLECT.zip"));
                 XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "celerra_collection.zip")));
 
                 Assert.NotNull(xml);
-                Assert.Equal(0, xml.SelectNodes("/SAN/ARRAYS/ARRAY").Count);
+                Assert.Equal(new[] { "CX3-Lab" }, Values(xml, "/SAN/ARRAYS/ARRAY/Name"));
                 string c = "/SAN/CelerraCollection/Celerra";
                 Assert.Equal(1, xml.SelectNodes(c).Count);
                 Assert.Equal("NS20-Backend", Text(xml, c + "/Name"));
@@ -548,6 +549,23 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal("0", Text(xml, c + "/RaidGroups/*/ID"));
                 Assert.Equal("Celerra_SG", Text(xml, c + "/StorageGroups/*/Name"));
                 Assert.Equal(new[] { "0", "1" }, Values(xml, c + "/StorageGroups/*/HLUALUs/*/HLU"));
+                // Disks and LUNs join each other and their RAID group; the reserved LUN pool,
+                // resume, PROM, metaLUN and replication parts reach the Celerra, not the CLARiiON.
+                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11" }, Values(xml, c + "/Disks/*[2]/LUNs/*"));
+                Assert.Equal(new[] { "0", "0" }, Values(xml, c + "/LUNs/*/RaidGroup"));
+                Assert.Equal(new[] { "0", "0" }, Values(xml, c + "/Disks/*/RaidGroup"));
+                Assert.Equal(new[] { "LUN 1" }, Values(xml, c + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
+                Assert.Equal("NS20 DPE3 Chassis", Text(xml, c + "/Enclosures/*/AssemblyName"));
+                Assert.Equal("SVC-TAG-0831", Text(xml, c + "/Enclosures/*/ServiceTag"));
+                Assert.Equal(new[] { "META_NAS_FS1", "META_NAS_FS2" }, Values(xml, c + "/MetaLuns/MetaLunCollection/*/Name"));
+                Assert.Equal(new[] { "NAS_Ckpt1", "NAS_Ckpt2" }, Values(xml, c + "/Snap/SnapSessions/*/Name"));
+                Assert.Equal(new[] { "SC_NAS_fs1", "SC_NAS_fs2" }, Values(xml, c + "/SanCopies/*/Sessions/*/Name"));
+                Assert.Equal(new[] { "CG_NAS1", "CG_NAS2" }, Values(xml, c + "/CloneInfo/CloneGroups/*/Name"));
+                Assert.Equal(new[] { "MV_NAS1", "MV_NAS2" }, Values(xml, c + "/MirrorViewsList/*/MirrorViewList/*/Name"));
+                string a = "/SAN/ARRAYS/ARRAY";
+                Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
+                Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
+                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
             }
             finally
             {
