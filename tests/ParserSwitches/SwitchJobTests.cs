@@ -58,7 +58,7 @@ namespace Program.Tests.ParserSwitches
         {
             XmlDocument xml = ParseSample("wireless").Xml;
 
-            XmlNode wc = xml.SelectSingleNode("/SAN/WirelessControllerCollection/PowerConnectController");
+            XmlNode wc = xml.SelectSingleNode("/SAN/WirelessControllerCollection/PowerConnectController[ControllerProperties/IPAddress='10.30.0.5']");
             Assert.Equal("10.30.0.5", Text(wc, "ControllerProperties/IPAddress"));
             Assert.Equal("WC0012345", Text(wc, "ControllerProperties/SerialNumber"));
             Assert.Equal("41 degrees Celsius", Text(wc, "ControllerProperties/Temperature"));
@@ -71,6 +71,11 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("Inactive", Text(wc, "AAAProfileList/AAAProfile[Name='guest-prof']/ProfileStatus"));
             Assert.Equal("10,11", Text(wc, "VLANMappingTable/VLANMapping[VLANName='corp-pool']/VLANIds"));
             Assert.Equal("Enabled", Text(wc, "VLANMappingTable/VLANMapping[VLANName='corp-pool']/PoolStatus"));
+
+            // A second controller lists its firewall policies in the "Slot/Port" layout.
+            XmlNode slotPort = xml.SelectSingleNode("/SAN/WirelessControllerCollection/PowerConnectController[ControllerProperties/IPAddress='10.30.0.6']");
+            Assert.Equal(2, slotPort.SelectNodes("GlobalFirewallPolicies/FirewallPolicy").Count);
+            Assert.Equal("1/1", Text(slotPort, "GlobalFirewallPolicies/FirewallPolicy[Policy='Prohibit-IP-spoofing']/Port"));
         }
 
         [Fact]
@@ -113,7 +118,7 @@ namespace Program.Tests.ParserSwitches
         {
             XmlDocument xml = ParseSample("ciscoeth").Xml;
 
-            XmlNode stack = xml.SelectSingleNode("/SAN/CiscoSTACKMEMBERS/CiscoSTACKMEMBER");
+            XmlNode stack = xml.SelectSingleNode("/SAN/CiscoSTACKMEMBERS/CiscoSTACKMEMBER[CiscoEthernetswitches/CiscoEthernetswitch/UnitNo='2']");
             Assert.Equal("GREEN", Text(stack, "Temperature"));
             Assert.Equal("NOT_PRESENT", Text(stack, "Fans/Fan[Name='2']/State"));
             Assert.Equal("20,30", Text(stack, "TrunkPorts/TrunkPort[Port='Gi2/0/48']/AllowedVLan"));
@@ -139,6 +144,24 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal(2, master.SelectNodes("RootPorts/RootPort").Count);
             Assert.Equal("BLK", Text(master, "RootPorts/RootPort[Interface='Gi2/0/48']/Sts"));
             Assert.Empty(member.SelectNodes("RootPorts/RootPort"));
+
+            // A standalone 2960 with FastEthernet and GigabitEthernet N/N ports, and a Catalyst 4948,
+            // each a stack of its own.
+            XmlNode standalone = xml.SelectSingleNode("/SAN/CiscoSTACKMEMBERS/CiscoSTACKMEMBER/CiscoEthernetswitches/CiscoEthernetswitch[Model='WS-C2960-24TT-L']");
+            Assert.Equal("FOC3333C003", Text(standalone, "SerialNumber"));
+            Assert.Equal(2, standalone.SelectNodes("VLANs/VLAN[VLANID='1']/Ports/Port").Count);
+            XmlNode fastPort = standalone.SelectSingleNode("VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Fa0/1']");
+            Assert.Equal("desired", Text(fastPort, "ReceiveFlowControl/Admin"));
+            Assert.Equal("12", Text(fastPort, "RXPause"));
+            Assert.Equal("desirable", Text(standalone, "../../TrunkPorts/TrunkPort[Port='Gi0/1']/Mode"));
+            Assert.Equal(2, standalone.SelectNodes("EtherChannels/EtherChannel[PortChannel='Po2']/Ports/Port").Count);
+            Assert.Equal("BLK", Text(standalone, "RootPorts/RootPort[Interface='Gi0/1']/Sts"));
+            XmlNode c4948 = xml.SelectSingleNode("/SAN/CiscoSTACKMEMBERS/CiscoSTACKMEMBER/CiscoEthernetswitches/CiscoEthernetswitch[Model='WS-C4948-10GE']");
+            Assert.Equal("12.2(54)SG1", Text(c4948, "DetectedCodeVersion"));
+            Assert.Equal("failed", Text(c4948, "../../Fan"));
+            Assert.Equal("32 degrees Celsius", Text(c4948, "../../Temperature"));
+            Assert.Equal("9198", Text(c4948, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te1/49']/MTU"));
+            Assert.Equal("Root", Text(c4948, "RootPorts/RootPort[Interface='Te1/49']/Role"));
         }
 
         [Fact]
@@ -162,6 +185,9 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("2", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host1']/Aliases/SwitchAlias[Name='array_spa']/Ports/Port/PortIndex"));
             Assert.Equal("Not Available", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host2']/Aliases/SwitchAlias/Name"));
             Assert.Equal("10:00:00:05:1e:aa:bb:01", Text(cfg, "EffectiveZones/SwitchEffectiveZone[Name='Z_host1']/EffectiveZoneAliases/EffectiveZoneAlias[Name='host1_hba']/Wwns/Wwn"));
+            // portflagsshow: a block without "Device:" gives its protocol, and the next block is still read.
+            Assert.Equal("FCP", Text(sw, "SwitchPorts/SwitchPort[ID='0']/Device"));
+            Assert.Equal("Target", Text(sw, "SwitchPorts/SwitchPort[ID='2']/Device"));
 
             string raw = Path.Combine(Path.GetDirectoryName(run.OutputFolder), "tmp", "Wrangler", "RawFiles", "fcsw-a.txt");
             Assert.Contains("switchName:     fcsw-a", File.ReadAllText(raw));
