@@ -651,7 +651,7 @@ namespace Program.Tests.ParserArrays
                 string a = "/SAN/ARRAYS/ARRAY";
                 Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
                 Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
-                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
+                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702", "SVC-TAG-0703" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
             }
             finally
             {
