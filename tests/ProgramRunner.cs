@@ -31,11 +31,15 @@ namespace Program.Tests
             return Path.Combine(RepoRoot, part, "bin", "Debug", name + ".exe");
         }
 
+        /// <summary>The temp folders made, in order; tests run one at a time.</summary>
+        internal static readonly List<string> TempFolders = new List<string>();
+
         /// <summary>A new empty folder under the system temp folder.</summary>
         public static string NewTempFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ptest_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            TempFolders.Add(dir);
             return dir;
         }
 
@@ -70,6 +74,25 @@ namespace Program.Tests
                 result.ExitCode = process.ExitCode;
             }
             return result;
+        }
+    }
+
+    /// <summary>
+    /// A test class whose tests each remove, when they end, the temp folders made while they ran
+    /// (xunit makes one instance per test and disposes it after the test).
+    /// </summary>
+    public abstract class TempFolderTest : IDisposable
+    {
+        readonly int first = ProgramRunner.TempFolders.Count;
+
+        public void Dispose()
+        {
+            for (int i = ProgramRunner.TempFolders.Count - 1; i >= first; i--)
+            {
+                if (Directory.Exists(ProgramRunner.TempFolders[i]))
+                    Directory.Delete(ProgramRunner.TempFolders[i], true);
+                ProgramRunner.TempFolders.RemoveAt(i);
+            }
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Program.Tests.DalleRix
     /// "WindowsHost" collection.
     /// </summary>
     [Collection("WindowsHost")]
-    public class DalleRixTests
+    public class DalleRixTests : TempFolderTest
     {
         static readonly string[] Wwns = { "10:00:00:00:c9:12:34:56", "10:00:00:00:c9:12:34:57" };
         static readonly string[] HbacmdQueries =

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests.DataProtector
 {
-    public class DataProtectorTests
+    public class DataProtectorTests : TempFolderTest
     {
         static string Exe { get { return ProgramRunner.Exe("007_DataProtector", "DataProtector"); } }
 

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Program.Tests.HyperVRecognize
 {
-    public class HyperVRecognizeTests
+    public class HyperVRecognizeTests : TempFolderTest
     {
         /// <summary>Runs HyperVRecognize.exe with Win32_ServerFeature holding the given instances, or no class file.</summary>
         static string Recognize(string instances)

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Program.Tests.Parser
 {
-    public class ParserMagellanTests
+    public class ParserMagellanTests : TempFolderTest
     {
         [Fact]
         public void RejectsAMissingFileAFlagOtherThan0Or1AndAnUnsupportedExtension()

@@ -7,7 +7,7 @@ using static Program.Tests.Parser.ParserTestHelper;
 
 namespace Program.Tests.Parser
 {
-    public class WindowsHostTests
+    public class WindowsHostTests : TempFolderTest
     {
         /// <summary>
         /// Two hosts collected by the Windows host collector for EqualLogic storage (data/WindowsHost):

@@ -12,7 +12,7 @@ namespace Program.Tests.ParserArrays
     /// Storage-array jobs of ParserMagellan.exe: each test zips a hand-made collection from
     /// data/&lt;job&gt;, parses it as a user does and checks the SAN XML for the sample's values.
     /// </summary>
-    public class ParserArraysTests
+    public class ParserArraysTests : TempFolderTest
     {
         private static string Data(string job)
         {

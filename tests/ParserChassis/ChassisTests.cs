@@ -8,7 +8,7 @@ namespace Program.Tests.ParserChassis
     /// Chassis collections (M1000e, VRTX, FX2) parsed by ParserMagellan.exe from the samples in
     /// data/m1000e, data/m1000e43, data/vrtx and data/fx2.
     /// </summary>
-    public class ChassisTests
+    public class ChassisTests : TempFolderTest
     {
         static readonly string[] ReportLinks =
         {

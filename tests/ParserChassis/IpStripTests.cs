@@ -10,7 +10,7 @@ namespace Program.Tests.ParserChassis
     /// ParserMagellan's second argument 1 strips the IP addresses of the switches in fabrics, the
     /// arrays' storage processors and the hosts from the XML it writes.
     /// </summary>
-    public class IpStripTests
+    public class IpStripTests : TempFolderTest
     {
         [Fact]
         public void StripArgumentRemovesSwitchArrayAndHostAddressesAndKeepsTheRest()

@@ -8,7 +8,7 @@ namespace Program.Tests.ParserChassis
     /// Collection metadata (collect.ini, the Lasso collection XML, Lasso.cfg and the exclude list
     /// beside the zip) parsed by ParserMagellan.exe from data/metadata_ini and data/metadata_lasso.
     /// </summary>
-    public class MetadataTests
+    public class MetadataTests : TempFolderTest
     {
         [Fact]
         public void CollectIniAndLassoCfgFillTheClientProfileAndCollectionStamp()

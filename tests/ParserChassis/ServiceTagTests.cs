@@ -11,7 +11,7 @@ namespace Program.Tests.ParserChassis
     /// arrays of the same collection (the EMC host and CLARiiON samples of the host and array
     /// jobs, with data/servicetags or data/resume beside them).
     /// </summary>
-    public class ServiceTagTests
+    public class ServiceTagTests : TempFolderTest
     {
         /// <summary>
         /// A service tag file named for an address that is not the host's own is attached through

@@ -8,7 +8,7 @@ namespace Program.Tests.ParserChassis
     /// Tape library collections (SNC CLI text, TL2000/TL4000 library information, ML6000 logs)
     /// parsed by ParserMagellan.exe from the samples in data/tapelibrary, data/tl2k4k and data/ml6000.
     /// </summary>
-    public class TapeLibraryTests
+    public class TapeLibraryTests : TempFolderTest
     {
         [Fact]
         public void SncTapeLibraryIsParsedWithChannelsNodesAndLuns()

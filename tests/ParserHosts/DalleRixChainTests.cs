@@ -13,7 +13,7 @@ namespace Program.Tests.ParserHosts
     /// shares the file system root with the other WindowsHost tests, so it runs in their collection.
     /// </summary>
     [Collection("WindowsHost")]
-    public class DalleRixChainTests
+    public class DalleRixChainTests : TempFolderTest
     {
         [Fact]
         public void TheZipDalleRixWritesIsParsedIntoAWindowsHost()

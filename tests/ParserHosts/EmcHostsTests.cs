@@ -13,7 +13,7 @@ namespace Program.Tests.ParserHosts
     /// hosts, and the host's values are looked up under the array's HOSTS.
     /// </summary>
     [Collection("ParserHosts")]
-    public class EmcHostsTests
+    public class EmcHostsTests : TempFolderTest
     {
         /// <summary>EMC host collections are read only beside an array: the sample's hosts come with the SP A collection of emcarray.</summary>
         static XmlDocument ParseWithArray(string sample, string stripIps = "0")

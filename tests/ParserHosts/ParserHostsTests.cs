@@ -13,7 +13,7 @@ namespace Program.Tests.ParserHosts
     /// run one after another in the "ParserHosts" collection.
     /// </summary>
     [Collection("ParserHosts")]
-    public class ParserHostsTests
+    public class ParserHostsTests : TempFolderTest
     {
         static XmlDocument ParseSample(string sample)
         {

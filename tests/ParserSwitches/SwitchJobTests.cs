@@ -11,7 +11,7 @@ namespace Program.Tests.ParserSwitches
     /// One test per switch and wireless-controller job of ParserMagellan: the hand-made collection under
     /// data/&lt;job&gt; is zipped, parsed by the exe, and the SAN XML is checked for the sample's values.
     /// </summary>
-    public class SwitchJobTests
+    public class SwitchJobTests : TempFolderTest
     {
         /// <summary>Zips data/&lt;job&gt; (optionally only the named files) and runs ParserMagellan on it.</summary>
         internal static ParserRun ParseSample(string job, params string[] onlyFiles)

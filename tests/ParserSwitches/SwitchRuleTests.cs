@@ -11,7 +11,7 @@ namespace Program.Tests.ParserSwitches
     /// the declared device type and its fallback, the unknown file, the Galvevik keep and IP rules,
     /// the Force10 definitions choice and the wireless controller's IP rule.
     /// </summary>
-    public class SwitchRuleTests
+    public class SwitchRuleTests : TempFolderTest
     {
         static string Sample(string job)
         {

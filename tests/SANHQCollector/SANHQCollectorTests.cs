@@ -12,7 +12,7 @@ namespace Program.Tests.SANHQCollector
     /// Runs SANHQCollector.exe with a temp folder as its SystemDrive, Mono's registry filled in a temp
     /// folder, the cmd.exe stand-in in its working folder and the SANHQClient.exe stand-in in its install folder.
     /// </summary>
-    public class SANHQCollectorTests
+    public class SANHQCollectorTests : TempFolderTest
     {
         static string Exe { get { return ProgramRunner.Exe("008_SANHQCollector", "SANHQCollector"); } }
         static string Logs { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SANHQCollector", "data", "logs"); } }

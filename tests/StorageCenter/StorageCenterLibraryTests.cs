@@ -14,7 +14,7 @@ namespace Program.Tests.StorageCenter
     /// The library called as a caller does, against the stand-in array.
     /// </summary>
     [Collection("StorageCenter")]
-    public class StorageCenterLibraryTests
+    public class StorageCenterLibraryTests : TempFolderTest
     {
         readonly ArrayCertificates certificates;
 

@@ -7,7 +7,7 @@ namespace Program.Tests.StorageCenter
     /// TaldaVio.exe started as its user does, against the stand-in array.
     /// </summary>
     [Collection("StorageCenter")]
-    public class TaldaVioTests
+    public class TaldaVioTests : TempFolderTest
     {
         static string Exe { get { return ProgramRunner.Exe("003_StorageCenterAPI", "TaldaVio"); } }
         readonly ArrayCertificates certificates;
