@@ -386,7 +386,6 @@ namespace Torritix.Magellan.Parser
                 return null;
             }
             List<EQLApplianceDTO> dtos = new List<EQLApplianceDTO>();
-            EQLApplianceDTO dto = new EQLApplianceDTO();
             XmlNode applianceNode = node.SelectSingleNode("Appliance");
             if (applianceNode == null)
             {
@@ -399,6 +398,7 @@ namespace Torritix.Magellan.Parser
 
             foreach (string appliance in appliances)
             {
+                EQLApplianceDTO dto = new EQLApplianceDTO();
                 XmlNode generalNode = applianceNode.SelectSingleNode("General");
                 string generalContent = Utils.GetContent(appliance, generalNode);
                 Utils.SetDTOValues(generalNode, generalContent, dto);

@@ -224,7 +224,7 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
                 Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
                 Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
-                string appliance = g + "/Appliances/Appliance";
+                string appliance = g + "/Appliances/Appliance[1]";
                 Assert.Equal("fs-cluster01", Text(xml, appliance + "/Name"));
                 Assert.Equal("example.local", Text(xml, appliance + "/ActiveDirectory/Domain"));
                 Assert.Equal("mixed", Text(xml, appliance + "/Configuration/FileSecurity"));
@@ -232,6 +232,8 @@ namespace Program.Tests.ParserArrays
                 Assert.Equal(new[] { "down" }, Values(xml, appliance + "/Networks/Network[2]/IPStatusList/IPStatus/Status"));
                 Assert.Equal(new[] { "fs-node-a", "fs-node-b" }, Values(xml, appliance + "/Nodes/Node/Name"));
                 Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
+                // Each appliance gets its own networks.
+                Assert.Equal(new[] { "802.3ad" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/BondingMode"));
             }
             finally
             {
