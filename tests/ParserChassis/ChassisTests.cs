@@ -67,6 +67,14 @@ namespace Program.Tests.ParserChassis
             Assert.Equal("win-02", chassis.Text("PCIeAdapterSlots/PCIeAdapterSlot[PCIeSlot='2']/ServerSlotName"));
             Assert.Equal("2027-01-31", chassis.Text("DeviceLicenses/DeviceLicense[Device='CMC.Integrated.1']/Licenses/License[2]/Expiration"));
             Assert.Equal("12", chassis.Text("Enclosures/Enclosure[BayId='2']/SlotCount"));
+            // getsensorinfo with a table per sensor type: only the Temp rows are sensors, each with
+            // its own units; getactiveerrors with alerts under their severity headings.
+            Assert.Equal(2, chassis.Count("TemperatureSensors/TemperatureSensor"));
+            Assert.Equal("celsius", chassis.Text("TemperatureSensors/TemperatureSensor[SensorName='Server-1 Temp']/Units"));
+            Assert.Equal("75", chassis.Text("TemperatureSensors/TemperatureSensor[SensorName='Server-1 Temp']/UpperCritical"));
+            Assert.Equal(4, chassis.Count("ActiveErrors/ActiveError"));
+            Assert.Equal("NonCritical", chassis.Text("ActiveErrors/ActiveError[ModuleId='Server-1']/Severity"));
+            Assert.Equal("The storage battery is low.", chassis.Text("ActiveErrors/ActiveError[ModuleId='Server-1']/Message"));
 
             // The Linux host's report is not in the collection, so only the two linked hosts stay.
             Assert.Equal(2, chassis.Count("Hosts/Host"));
@@ -89,6 +97,8 @@ namespace Program.Tests.ParserChassis
             Assert.Equal("10.0.0.51", chassis.Text("SNMP/SNMPTraps/SNMPTrap[Index='2']/DestinationIPAddress"));
             Assert.Equal("Fan", chassis.Text("EventFilters/EventFilter[Name='FAN001']/SubCategoryDescription"));
             Assert.Equal("Degraded", chassis.Text("Enclosures/Enclosure[BayId='2']/Status"));
+            Assert.Equal("21", chassis.Text("TemperatureSensors/TemperatureSensor[SensorName='Ambient_Temp']/Reading"));
+            Assert.Equal("Informational", chassis.Text("ActiveErrors/ActiveError[ModuleId='Chassis']/Severity"));
             Assert.Equal(2, chassis.Count("Hosts/Host"));
             Assert.Equal("EnclosureBlade_Idrac_10.0.0.21", chassis.Text("Hosts/Host[IPAddress='10.0.0.21']/DSETReportPath"));
             Assert.Equal("10.0.0.31", chassis.Text("iDRACServers/iDRACServer[Server='server-1']/IPAddress"));
@@ -105,6 +115,10 @@ namespace Program.Tests.ParserChassis
             XmlNode chassis = xml43.SelectSingleNode("/SAN/TorritixM1000eChassisCollection/TorritixM1000eChassis");
             Assert.Equal("OLDSW01", chassis.Text("SwitchSlots/SwitchSlot[SlotName='Switch-1']/ServiceTag"));
             Assert.Equal("OLDSV02", chassis.Text("ChassisSlots/ChassisSlot[SlotName='Server-2']/ServiceTag"));
+            // Both definitions read getsensorinfo's tables per sensor type and the alerts under
+            // their severity headings.
+            Assert.Equal("5", chassis.Text("TemperatureSensors/TemperatureSensor[SensorName='Server-1 Temp']/LowerCritical"));
+            Assert.Equal("Critical", chassis.Text("ActiveErrors/ActiveError[ModuleId='Server-2']/Severity"));
 
             string newer = ProgramRunner.NewTempFolder();
             foreach (string file in Directory.GetFiles(ChassisSample.Data("m1000e43")))
@@ -117,6 +131,8 @@ namespace Program.Tests.ParserChassis
             chassis = xml45.SelectSingleNode("/SAN/TorritixM1000eChassisCollection/TorritixM1000eChassis");
             Assert.Equal("OLD4300", chassis.Text("ServiceTag"));
             Assert.Equal("", chassis.Text("SwitchSlots/SwitchSlot[SlotName='Switch-1']/ServiceTag"));
+            Assert.Equal("OK", chassis.Text("TemperatureSensors/TemperatureSensor[SensorName='Ambient_Temp']/Status"));
+            Assert.Equal("Fan redundancy is lost.", chassis.Text("ActiveErrors/ActiveError[ModuleId='Switch-1']/Message"));
         }
     }
 }
