@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Xml;
 using Program.Tests.Parser;
@@ -16,11 +17,14 @@ namespace Program.Tests.ParserHosts
     public class EmcHostsTests
     {
         /// <summary>EMC host collections are read only beside an array: the sample's hosts come with the SP A collection of emcarray.</summary>
-        static XmlDocument ParseWithArray(string sample, string stripIps = "0")
+        /// <param name="prepare">Changes the copied collection folder before it is packed.</param>
+        static XmlDocument ParseWithArray(string sample, string stripIps = "0", Action<string> prepare = null)
         {
             string folder = Path.Combine(ProgramRunner.NewTempFolder(), sample);
             HostSamples.CopyFolder(HostSamples.Data("emcarray"), folder);
             HostSamples.CopyFolder(HostSamples.Data(sample), folder);
+            if (prepare != null)
+                prepare(folder);
             var run = ParserTestHelper.Parse(HostSamples.Pack(folder), stripIps);
             Assert.True(run.Xml != null, run.Output);
             return run.Xml;
@@ -143,6 +147,15 @@ namespace Program.Tests.ParserHosts
             Assert.Equal("QLogic", Text(hba, "VendorDescription"));
             Assert.Equal("QLE2462", Text(hba, "ModelDescription"));
             Assert.Equal("RFC0801A002", Text(hba, "SerialNumber"));
+
+            // The same grab with the uname -a line of a Solaris host: the SunOS pattern names the
+            // OS and joins the system name to its release.
+            xml = ParseWithArray("emcunix", "0", folder => File.WriteAllText(
+                Path.Combine(folder, "lnx01_emcgrab_20261130.tar.gz", "emcgrab", "uname_-a.txt"),
+                "SunOS lnx01 5.10 Generic_147440-01 sun4u sparc SUNW,Sun-Fire-V490\n"));
+            host = Host(xml, "lnx01");
+            Assert.Equal("Solaris", Text(host, "OS"));
+            Assert.Equal("SunOS 5.10", Text(host, "OSVersion"));
         }
 
         [Fact]
