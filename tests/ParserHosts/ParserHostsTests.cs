@@ -100,7 +100,7 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
-        public void StandAloneLinuxHostGivesServerFibreChannelAndSasAdapters()
+        public void StandAloneLinuxHostGivesServerNetworkIscsiMpioAndAdapters()
         {
             XmlDocument xml = ParseSample("linux");
 
@@ -131,6 +131,50 @@ namespace Program.Tests.ParserHosts
             // Both ports name the card's PCI bus as their parent.
             Assert.Equal(2, card.SelectNodes("Ports/Port").Count);
             Assert.Equal("Degraded", Text(card, "Ports/Port[2]/Status"));
+
+            // iscsihba_info.txt: one adapter per "Port: 0" line, each with two iscli -c port sections.
+            XmlNodeList iscsiHbas = host.SelectNodes("LinuxiSCSIHBASDTO/LinuxiSCSIHBADTO");
+            Assert.Equal(2, iscsiHbas.Count);
+            Assert.Equal("5.03.00.00.07.06-k", Text(iscsiHbas[0], "Driverversion"));
+            Assert.Equal("10.10.8.34", Text(iscsiHbas[1], "Ports/Port[2]/IPAddress"));
+
+            // iscsiinitiator_info.txt: version and IQN, rpm lists, ehcmd processes, iscsiadm
+            // sessions by target, multipath volumes and node records.
+            XmlNode iscsi = host.SelectSingleNode("iSCSIInitiator");
+            Assert.Equal("iqn.1994-05.com.redhat:linux01", Text(iscsi, "IntiatorIQN"));
+            Assert.Equal("openssl-libs-1.0.2k-16.el7.x86_64", Text(iscsi, "OpenSSLRpmDTO/OpenSSLRpm[2]"));
+            Assert.Equal("2013", Text(iscsi, "EhcmProcessDTO/EhcmProcess[2]/ProcessID"));
+            Assert.Equal(2, iscsi.SelectNodes("iSCSIADMS/iSCSIADM").Count);
+            Assert.Equal("10.10.5.42", Text(iscsi, "iSCSIADMS/iSCSIADM[1]/Interfaces/Interface[2]/IfaceIPaddress"));
+            Assert.Equal("500G", Text(iscsi, "Multipaths/Multipath[2]/VolumeSize"));
+            Assert.Equal("120", Text(iscsi, "iSCSINodes/iSCSINode[2]/SessionTimeOut"));
+
+            // With the HIT kit installed, MPIO: eql.conf and the ehcmcli -d groups, subnets and ports.
+            Assert.Equal("Yes", Text(host, "Server/TorritixHitKitInstalled"));
+            XmlNode mpio = host.SelectSingleNode("MPIO");
+            Assert.Equal("Least Queue Depth", Text(mpio, "LoadBalanceType"));
+            Assert.Equal("10.10.6.10", Text(mpio, "MPIOGroups/MPIOGroup[2]/GroupIP"));
+            Assert.Equal("10.10.6.0", Text(mpio, "SubnetIncludeDTO/SubnetInclude[2]/SubnetIP"));
+            Assert.Equal("10.20.6.0", Text(mpio, "SubnetExcludeDTO/SubnetExclude/SubnetIP"));
+            Assert.Equal("eth2", Text(mpio, "MPIOAutoLoginDTO/Ports[2]/AutoLoginPorts"));
+
+            // network_info.txt: the ifconfig interfaces whose addresses iscsiadm logs in from are
+            // the iSCSI ones, each with its ethtool driver, lspci brand and IDs; eth0 is not.
+            XmlNode nic = host.SelectSingleNode("NIC");
+            Assert.Equal(2, nic.SelectNodes("Initiators/Initiator").Count);
+            Assert.Equal("9000", Text(nic, "Initiators/Initiator[InterfaceName='eth2']/MaximumTransmitUnit"));
+            Assert.Equal("PCIe Slot 2", Text(nic, "NICSlot/InstalledSlot"));
+            Assert.Equal("2", Text(nic, "NICSlot/NumberOfPhysicalNICs"));
+            XmlNode eth2 = nic.SelectSingleNode("NICDrivers/NICDriver[IfaceName='eth2']");
+            Assert.Equal("ixgbe", Text(eth2, "DriverName"));
+            Assert.Equal("7a12", Text(eth2, "SubDeviceID"));
+            Assert.Equal("82599ES 10-Gigabit SFI/SFP+ Network Connection", Text(eth2, "NICBrand/ModelOfNIC"));
+            Assert.Equal("on", Text(eth2, "FlowControl/TXCheckSumming"));
+            Assert.Equal("off", Text(eth2, "Offload/GenericSegmentationOffload"));
+            XmlNode eth0 = nic.SelectSingleNode("NonIscsiNICDrivers/NonIscsiNICDriver[IfaceName='eth0']");
+            Assert.Equal("Broadcom Limited", Text(eth0, "NICBrand/ManufacturerOfNIC"));
+            Assert.Equal("20", Text(eth0, "NICRX/RXUsecs"));
+            Assert.Equal("72", Text(eth0, "NICTX/TXUsecs"));
         }
 
         [Fact]
