@@ -615,6 +615,35 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "2", "3" }, Values(xml, md + "/V2HotSpareGeneralInfo/ListVirtualDiskGroupsNotProtected/*"));
             Assert.Equal(new[] { "Data_1-1", "Logs_2-1" }, Values(xml, md + "/SnapShotVirtualDisks/*/SnapShotVirtualDiskName"));
             Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, md + "/SnapShotVirtualDisks/*/AssociatedSourceVirtualDisk"));
+            // Batteries reach the controller their location names; fans stay in enclosure 0.
+            Assert.Equal(new[] { "BT00A11", "BT00A12" }, Values(xml, controllers + "/V2Battery/SerialNumber"));
+            Assert.Equal(new[] { "Optimal", "Failed" }, Values(xml, md + "/V2Enclosure0/Fans/*/Status"));
+            // Expansion enclosures keep their slot, EMMs, power supplies, fans and disks.
+            string expansions = md + "/Enclosures/*";
+            Assert.Equal(new[] { "1", "2" }, Values(xml, expansions + "/Slot"));
+            Assert.Equal(new[] { "Optimal", "Failed" }, Values(xml, expansions + "[2]/EMMCollection/*/EMMCardStatus"));
+            Assert.Equal(new[] { "Optimal", "Failed" }, Values(xml, expansions + "[2]/PowerSupplies/*/PowerSupplyStatus"));
+            Assert.Equal(new[] { "Optimal", "Failed" }, Values(xml, expansions + "[2]/Fans/*/Status"));
+            Assert.Equal(new[] { "S1M1A2B5", "S2M1A2B6" }, Values(xml, expansions + "/Disks/*/SerialNumber"));
+            Assert.Equal(new[] { "1", "2" }, Values(xml, md + "/V2Enclosure0/Disks/*[1]/PortChannelConnections/*/ChannelID"));
+            // Controller caches, boards and ports; controller 0 has iSCSI host ports, controller 1 Fibre Channel ones.
+            Assert.Equal(new[] { "2048 MB", "4096 MB" }, Values(xml, controllers + "/DataCache/*/TotalPresent"));
+            Assert.Equal(new[] { "128 MB", "256 MB" }, Values(xml, controllers + "/ProcessorCache/*/TotalPresent"));
+            Assert.Equal(new[] { "CB00A01", "CB00A02" }, Values(xml, controllers + "/CacheBackUpDevice/*/SerialNumber"));
+            Assert.Equal(new[] { "iSCSI", "Fibre Channel" }, Values(xml, controllers + "/HostInterfaceBoard/Type"));
+            Assert.Equal(new[] { "Up", "Down" }, Values(xml, controllers + "[1]/ExpansionPorts/*/Status"));
+            Assert.Equal(new[] { "192.168.130.100", "192.168.130.101" }, Values(xml, controllers + "[1]/iSCSIHostPorts/*/IPV4IPAddress"));
+            Assert.Equal(new[] { "2", "2" }, Values(xml, controllers + "[1]/iSCSIHostPorts/*/VLANID"));
+            Assert.Equal(new[] { "2001:db8::1:1", "2001:db8::1:2" }, Values(xml, controllers + "[1]/iSCSIHostPorts/*[2]/RoutableIPs/*/IPV6RoutableIPAddress"));
+            Assert.Equal(new[] { "Up", "Down" }, Values(xml, controllers + "[2]/HostFCInterfaces/*/LinkStatus"));
+            Assert.Equal(new[] { "20:11:00:a0:b8:47:3a:5e", "20:12:00:a0:b8:47:3a:5e" }, Values(xml, controllers + "[2]/HostPorts/*/WWN"));
+            Assert.Equal(new[] { "Cluster01", "Cluster02" }, Values(xml, md + "/HostGroups/*/HostGroupName"));
+            Assert.Equal(new[] { "node01", "node02" }, Values(xml, md + "/HostGroups/*[1]/Hosts/*/HostName"));
+            Assert.Equal("3205", Text(xml, md + "/V2ISCSI/TCPListeningPort"));
+            string pairs = md + "/ReplicatedPairsInfo/ReplicatedPairs/*";
+            Assert.Equal(new[] { "Synchronous", "Asynchronous" }, Values(xml, pairs + "/WriteMode"));
+            Assert.Equal(new[] { "Data_1", "Logs_2" }, Values(xml, pairs + "/LocalDiskInfo/Name"));
+            Assert.Equal(new[] { "Data_1_R", "Logs_2_R" }, Values(xml, pairs + "/RemoteDiskInfo/Name"));
         }
 
         private static string[] Values(XmlDocument xml, string xpath)
