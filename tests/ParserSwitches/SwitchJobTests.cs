@@ -359,6 +359,48 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
             Assert.Equal("00:01:e8:8b:00:bb", Text(channel, "MACAddresses/MACAddress"));
             Assert.Equal("00:01:e8:8b:00:aa", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/MACAddresses/MACAddress"));
+            AssertForce10DetailsRead(stack);
+
+            // A management unit whose inventory type the section3 row pattern does not know takes its serial
+            // from the section49 fallback.
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "force10mxl");
+            Directory.CreateDirectory(folder);
+            string sample = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "force10"))[0];
+            File.WriteAllText(Path.Combine(folder, Path.GetFileName(sample)), File.ReadAllText(sample).Replace("* 0   S4810-01-64F   HADL123456789", "* 0   MXL-10/40GbE   HADL000000049"));
+            XmlDocument mxl = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, folder + ".zip")).Xml;
+            Assert.Equal("HADL000000049", Text(mxl, "/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']/SerialNumber"));
+        }
+
+        /// <summary>
+        /// Checks one value of each part that both Force10 samples hold alike: show interfaces, a fortyGigE port,
+        /// a third fan, DCB (DCBX, PFC, ETS, port configurations), alarm thresholds, thermal sensors, storm
+        /// control, security, protocols, and the MSTP, PVST and STP outputs.
+        /// </summary>
+        private static void AssertForce10DetailsRead(XmlNode stack)
+        {
+            XmlNode unit0 = stack.SelectSingleNode("FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']");
+            // Te 0/1 has no running-config block: its description and MTU come from show interfaces.
+            Assert.Equal("spare", Text(unit0, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 0/1']/Description"));
+            Assert.Equal("12000", Text(unit0, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 0/1']/MTU"));
+            Assert.Equal("9000", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Fo 0/48']/MTU"));
+            Assert.Equal("up", Text(stack, "FORCE10SWITCHES/FORCE10SWITCH[UnitNo='1']/Fans/Fan[Name='Fan2']/State"));
+            Assert.Equal("Disabled", Text(stack, "Force10DCB/DCBPFC/Interface[PortName='TenGigabitEthernet 0/1']/DCBXOperationlStatus"));
+            Assert.Equal("0x10", Text(stack, "Force10DCB/DCBPFC/Interface[PortName='TenGigabitEthernet 0/0']/LocalISCSIPriorityMap"));
+            Assert.Equal("3,4", Text(stack, "Force10DCB/DCBETS/Port[InterfaceName='TenGigabitEthernet 0/0']/TCGroups/TCGroup[TCGrp='1']/Priority"));
+            Assert.Equal("SFP+ - 10GBASE-SR", Text(stack, "Force10DCB/DCBPortConfigurations/Port[InterfaceName='TenGigabitEthernet 0/0']/MediaType"));
+            Assert.Equal("86", Text(unit0, "AlarmThresholds/AlarmThreshold[Particulars='Unit1']/Shutdown"));
+            Assert.Equal("43", Text(unit0, "ThermalSensors/ThermalSensor[Unit='1'][SensorName='Sensor1']/SensorValue"));
+            Assert.Equal("20", Text(unit0, "StormControlData/StormControl[Type='Multicast'][PortName='Fo 0/48']/Percentage"));
+            Assert.Equal("15mins 30secs", Text(unit0, "Security/Lines/Line[Type='vty 0 9']/ExecTimeout"));
+            Assert.Equal("enabled", Text(unit0, "Security/SnmpNotification"));
+            Assert.Equal("disabled", Text(unit0, "ProtocolInfo/Telnet"));
+            Assert.Equal("2", Text(unit0, "ProtocolInfo/RIPVersion"));
+            Assert.Equal("bgp", Text(unit0, "ProtocolInfo/ConfiguredProtocols/Protocol[2]"));
+            XmlNode spanningTree = unit0.SelectSingleNode("SpanningTreeNode");
+            Assert.Equal("10", Text(spanningTree, "MSTPs/MSTP[MSTID='1']/VLANSMapped"));
+            Assert.Equal("Discarding", Text(spanningTree, "MSTPs/MSTP[MSTID='0']/Interfaces/Interface[Name='TenGigabitEthernet 0/1']/Status"));
+            Assert.Equal("4106", Text(spanningTree, "PVSTs/PVST[VLANID='10']/BasicAttributes/RootIdPriority"));
+            Assert.Equal("BLK", Text(spanningTree, "STP/Interfaces/Interface[Name='Te 1/0']/Status"));
         }
 
         [Fact]
@@ -366,11 +408,42 @@ namespace Program.Tests.ParserSwitches
         {
             XmlDocument xml = ParseSample("force10_43").Xml;
 
+            XmlNode stack = xml.SelectSingleNode("/SAN/Force10StackMembers/Force10StackMember");
             XmlNode unit0 = xml.SelectSingleNode("/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']");
             Assert.Equal("DL2H1000001", Text(unit0, "SerialNumber"));
             Assert.Equal("S60", Text(unit0, "Model"));
             Assert.Equal("8.3.3.7", Text(unit0, "DetectedCodeVersion"));
             Assert.Equal("DL2H1000002", Text(unit0, "Members/Member"));
+            // The other sections, in the 4.3 output's "===== show ... =====" headings.
+            Assert.Equal("7K2L9M2", Text(stack, "FORCE10SWITCHES/FORCE10SWITCH[UnitNo='1']/ServiceTag"));
+            Assert.Equal("f10-a", Text(unit0, "SwitchName"));
+            Assert.Equal("Enabled", Text(unit0, "SpanningTree"));
+            Assert.Equal("f10-a", Text(unit0, "Name"));
+            Assert.Equal("47", Text(stack, "FORCE10SWITCHES/FORCE10SWITCH[UnitNo='1']/TemperatureSensors/TemperatureSensor/Celsius"));
+            Assert.Equal("DC", Text(stack, "FORCE10SWITCHES/FORCE10SWITCH[UnitNo='1']/PowerSupplies/PowerSupply/Name"));
+            Assert.Equal("off", Text(unit0, "VLANs/VLAN[VLANID='1']/Interfaces/Interface[PortName='Te 0/0']/Tx"));
+            Assert.Equal("Tagged", Text(unit0, "VLANs/VLAN[VLANID='10']/Interfaces/Interface[PortName='Te 0/1']/Type"));
+            Assert.Equal("servers", Text(unit0, "VLANs/VLAN[VLANID='10']/VLANName"));
+            Assert.Equal("00:01:e8:8b:00:bb", Text(unit0, "PortChannels/PortChannel[ChannelName='128']/MACAddresses/MACAddress"));
+            Assert.Equal("Daisy chain", Text(stack, "Force10StackPortInfo/Topology"));
+            Assert.Equal("0/52", Text(stack, "Force10StackPortInfo/Force10StackPortInterfaces/Interface[Interface='1/56']/Connection"));
+            Assert.Equal("normal-reload", Text(unit0, "ReloadType"));
+            Assert.Equal("10.110.0.4", Text(unit0, "OOBInterfaces/Interface/IPAddress"));
+            Assert.Equal("192.168.10.1", Text(unit0, "VLANs/VLAN[VLANID='10']/IPAddress"));
+            Assert.Equal("10.110.0.1", Text(unit0, "ConfigManagement/Route/DefaultGateway"));
+            Assert.Equal("core-1", Text(unit0, "LLDPNeighbors/LLDPNeighbor[LocalPortID='Te 0/0']/RemoteHostName"));
+            Assert.Equal("12:01:33 UTC Sun Dec 13 2026", Text(unit0, "NtpInfo/Time"));
+            Assert.Equal("NTP", Text(unit0, "NtpInfo/ClockSynchronization"));
+            Assert.Equal("0.61", Text(unit0, "NtpAssociations/NtpAssociation[Remote='10.110.0.51']/Delay"));
+            Assert.Equal("packet debugging is on", Text(unit0, "DebugInfos/DebugInfo[Protocol='OSPF']/Status"));
+            Assert.Equal("Unit 1 PSU 0 absent", Text(unit0, "MinorAlarms/MinorAlarm/AlarmType"));
+            Assert.Equal("5 min", Text(unit0, "MajorAlarms/MajorAlarm/Duration"));
+            Assert.Equal("S60-44T", Text(unit0, "Inventories/Inventory[Unit='0']/Type"));
+            Assert.Equal("XY9999000001", Text(unit0, "InventoryMediaInfo/Media[MediaType='SFP+']/SerialNumber"));
+            Assert.Equal("P2P", Text(unit0, "SpanningTreeNode/RSTP/Interfaces/Interface[Name='Te 0/0']/LinkType"));
+            Assert.Equal("BDEHJLMP", Text(unit0, "LACP/LACPInfo[PortChannelNo='128']/LACPPorts/LACPPortInfo[PortNumber='Te 1/0']/PortOperState"));
+            Assert.Equal("120", Text(unit0, "LACP/LACPInfo[PortChannelNo='128']/LACPCounters/Counter[PortNumber='Te 0/1']/LacpPDUTx"));
+            AssertForce10DetailsRead(stack);
         }
 
         [Fact]
