@@ -472,6 +472,9 @@ namespace Program.Tests.ParserSwitches
             File.WriteAllText(Path.Combine(folder, Path.GetFileName(sample)), File.ReadAllText(sample).Replace("* 0   S4810-01-64F   HADL123456789", "* 0   MXL-10/40GbE   HADL000000049"));
             XmlDocument mxl = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, folder + ".zip")).Xml;
             Assert.Equal("HADL000000049", Text(mxl, "/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']/SerialNumber"));
+
+            // A chassis (show version names a Chassis Type) gives one chassis switch record.
+            AssertForce10ChassisRead(ParseSample("force10chassis").Xml);
         }
 
         /// <summary>
@@ -504,6 +507,28 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("Discarding", Text(spanningTree, "MSTPs/MSTP[MSTID='0']/Interfaces/Interface[Name='TenGigabitEthernet 0/1']/Status"));
             Assert.Equal("4106", Text(spanningTree, "PVSTs/PVST[VLANID='10']/BasicAttributes/RootIdPriority"));
             Assert.Equal("BLK", Text(spanningTree, "STP/Interfaces/Interface[Name='Te 1/0']/Status"));
+        }
+
+        /// <summary>
+        /// Checks one value of each part of a Force10 chassis sample: the chassis record with its manufacturing
+        /// info (show chassis), line, RPM and SFM cards, power supplies, fan trays and the cards' temperatures
+        /// (show environment).
+        /// </summary>
+        private static void AssertForce10ChassisRead(XmlDocument xml)
+        {
+            XmlNode chassis = xml.SelectSingleNode("/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='-1']");
+            Assert.Equal("Chassis Switch", Text(chassis, "ManagementStatus"));
+            Assert.Equal("FX0000000601", Text(chassis, "SerialNumber"));
+            Assert.Equal("8CHAS01", Text(chassis, "ChassisInfo/MfgInfo/ServiceTag"));
+            Assert.Equal(2, chassis.SelectNodes("ChassisInfo/LineCardsInfo/LineCard").Count);
+            Assert.Equal("90", Text(chassis, "ChassisInfo/LineCardsInfo/LineCard[LineCardNo='Line card 1']/NoPorts"));
+            Assert.Equal("power cycle", Text(chassis, "ChassisInfo/RPMCardsInfo/RPMCard[RPMCardNo='RPM card 1']/LastRestart"));
+            Assert.Equal("down", Text(chassis, "ChassisInfo/SFMCardsInfo/SFMCard[SFMCardNo='SFM card 1']/Status"));
+            Assert.Equal("PS0000000602", Text(chassis, "ChassisInfo/PowerSupplies/PowerSupply[Bay='1']/SerialNumber"));
+            Assert.Equal("down", Text(chassis, "ChassisInfo/FanTrays/FanTray[TrayNumber='1']/Fans/Fan[Name='3']/State"));
+            Assert.Equal("1500-1800 RPM", Text(chassis, "ChassisInfo/FanTrays/FanTray[TrayNumber='1']/Speed"));
+            Assert.Equal("41C", Text(chassis, "ChassisInfo/LineCardsInfo/LineCard[LineCardNo='Line card 1']/Temperature"));
+            Assert.Equal("unknown", Text(chassis, "ChassisInfo/SFMCardsInfo/SFMCard[SFMCardNo='SFM card 1']/VoltageStatus"));
         }
 
         [Fact]
@@ -547,6 +572,7 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("BDEHJLMP", Text(unit0, "LACP/LACPInfo[PortChannelNo='128']/LACPPorts/LACPPortInfo[PortNumber='Te 1/0']/PortOperState"));
             Assert.Equal("120", Text(unit0, "LACP/LACPInfo[PortChannelNo='128']/LACPCounters/Counter[PortNumber='Te 0/1']/LacpPDUTx"));
             AssertForce10DetailsRead(stack);
+            AssertForce10ChassisRead(ParseSample("force10chassis_43").Xml);
         }
 
         [Fact]
