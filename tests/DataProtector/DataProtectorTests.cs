@@ -40,7 +40,6 @@ namespace Program.Tests.DataProtector
             Assert.Equal("alpha", mapping.SelectSingleNode("//*[Token='" + names[0].InnerText + "']/Data").InnerText);
             Assert.Equal("SN42", mapping.SelectSingleNode("//*[Token='" + serialToken + "']/Data").InnerText);
             Assert.Contains("Process completed successfully.", File.ReadAllText(Path.Combine(dir, "DataProtector.log")));
-            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -59,7 +58,6 @@ namespace Program.Tests.DataProtector
             Assert.False(File.Exists(Path.Combine(dir, "MappingTable.xml")));
             Assert.False(File.Exists(Path.Combine(dir, "Tokenized_Copy_san.xml")));
             Assert.Equal("<SAN><Host><Name>alpha</Name></Host></SAN>", File.ReadAllText(input));
-            Directory.Delete(dir, true);
         }
     }
 }

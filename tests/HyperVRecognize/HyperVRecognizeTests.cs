@@ -16,7 +16,6 @@ namespace Program.Tests.HyperVRecognize
                 File.WriteAllText(Path.Combine(cimv2, "Win32_ServerFeature.mof"), instances);
             var run = ProgramRunner.Run(ProgramRunner.Exe("004_HyperVRecognize", "HyperVRecognize"), "", dir,
                 new Dictionary<string, string> { { "WMI_INSTANCE_PATH", dir } });
-            Directory.Delete(dir, true);
             Assert.Equal(0, run.ExitCode);
             return run.Output.Trim();
         }

@@ -59,8 +59,6 @@ namespace Program.Tests.Parser
                 new System.Collections.Generic.Dictionary<string, string> { { "TMPDIR", temp } });
             Assert.True(File.Exists(Path.Combine(reports, "summary.xml")));
             Assert.True(File.Exists(Path.Combine(reports, "Parser.log")));
-            Directory.Delete(dir, true);
-            Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
         }
     }
 }

@@ -27,21 +27,14 @@ namespace Program.Tests.ParserArrays
             return zip;
         }
 
-        /// <summary>Runs ParserMagellan on the collection, removes its run folder and returns the SAN XML.</summary>
+        /// <summary>Runs ParserMagellan on the collection and returns the SAN XML.</summary>
         private static XmlDocument Parse(string collection, string stripIps = "0", Action<string> inspectTemp = null)
         {
             ParserRun run = ParserTestHelper.Parse(collection, stripIps);
             string root = Path.GetDirectoryName(run.OutputFolder);
-            try
-            {
-                // The parser's own temp folder (TMPDIR) lies beside the output folder.
-                if (inspectTemp != null)
-                    inspectTemp(Path.Combine(root, "tmp"));
-            }
-            finally
-            {
-                Directory.Delete(root, true);
-            }
+            // The parser's own temp folder (TMPDIR) lies beside the output folder.
+            if (inspectTemp != null)
+                inspectTemp(Path.Combine(root, "tmp"));
             return run.Xml;
         }
 
@@ -49,332 +42,276 @@ namespace Program.Tests.ParserArrays
         public void NX4LogConfigIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
+            // The NX4 log_config entry is a gzip of the command output and the report XML.
+            string folder = Path.Combine(temp, "nx4");
+            Directory.CreateDirectory(folder);
+            using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
+            using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
             {
-                // The NX4 log_config entry is a gzip of the command output and the report XML.
-                string folder = Path.Combine(temp, "nx4");
-                Directory.CreateDirectory(folder);
-                using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
-                using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
-                {
-                    byte[] text = File.ReadAllBytes(Path.Combine(Data("nx4"), "log_config.txt"));
-                    gzip.Write(text, 0, text.Length);
-                }
-                string zip = Path.Combine(temp, "nx4_collection.zip");
-                ParserTestHelper.ZipFolder(folder, zip);
-
-                XmlDocument xml = Parse(zip);
-
-                Assert.NotNull(xml);
-                Assert.Equal("NX4SN0042", Text(xml, "/SAN/NX4Collection/NX4/CelerraSerialNumber"));
-                Assert.Equal("5.6.47-11", Text(xml, "/SAN/NX4Collection/NX4/CSNASVersion"));
-                Assert.Equal("10.20.30.40", Text(xml, "/SAN/NX4Collection/NX4/ControlStation/ManagementIP"));
-                Assert.Equal(new[] { "snapsure", "replicatorV2" }, Values(xml, "/SAN/NX4Collection/NX4/Licenses/*/Name"));
-                Assert.Equal(new[] { "enabled", "disabled" }, Values(xml, "/SAN/NX4Collection/NX4/Licenses/*/Status"));
-                Assert.Equal(new[] { "root_disk", "d7" }, Values(xml, "/SAN/NX4Collection/NX4/Disks/*/DiskName"));
-                Assert.Equal(new[] { "11263", "549623" }, Values(xml, "/SAN/NX4Collection/NX4/Disks/*/SizeMb"));
+                byte[] text = File.ReadAllBytes(Path.Combine(Data("nx4"), "log_config.txt"));
+                gzip.Write(text, 0, text.Length);
             }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            string zip = Path.Combine(temp, "nx4_collection.zip");
+            ParserTestHelper.ZipFolder(folder, zip);
+
+            XmlDocument xml = Parse(zip);
+
+            Assert.NotNull(xml);
+            Assert.Equal("NX4SN0042", Text(xml, "/SAN/NX4Collection/NX4/CelerraSerialNumber"));
+            Assert.Equal("5.6.47-11", Text(xml, "/SAN/NX4Collection/NX4/CSNASVersion"));
+            Assert.Equal("10.20.30.40", Text(xml, "/SAN/NX4Collection/NX4/ControlStation/ManagementIP"));
+            Assert.Equal(new[] { "snapsure", "replicatorV2" }, Values(xml, "/SAN/NX4Collection/NX4/Licenses/*/Name"));
+            Assert.Equal(new[] { "enabled", "disabled" }, Values(xml, "/SAN/NX4Collection/NX4/Licenses/*/Status"));
+            Assert.Equal(new[] { "root_disk", "d7" }, Values(xml, "/SAN/NX4Collection/NX4/Disks/*/DiskName"));
+            Assert.Equal(new[] { "11263", "549623" }, Values(xml, "/SAN/NX4Collection/NX4/Disks/*/SizeMb"));
         }
 
         [Fact]
         public void GalnorenAllTablesIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                XmlDocument xml = Parse(Collection("galnoren", temp));
+            XmlDocument xml = Parse(Collection("galnoren", temp));
 
-                Assert.NotNull(xml);
-                string g = "/SAN/GalnorenCollection/Galnoren";
-                Assert.Equal("SC-Lab-07", Text(xml, g + "/System/Name"));
-                Assert.Equal("64012", Text(xml, g + "/System/StorageCenterId"));
-                // Cache status 2 reads Down, any other Up; cache setting 1 reads Enabled.
-                Assert.Equal("Down", Text(xml, g + "/System/ReadCacheStatus"));
-                Assert.Equal("Up", Text(xml, g + "/System/WriteCacheStatus"));
-                Assert.Equal("Enabled", Text(xml, g + "/System/ReadCacheSetting"));
-                // One controller per platform target row, joined to its System/Controller row.
-                Assert.Equal(new[] { "SN 64013", "SN 64014" }, Values(xml, g + "/Controllers/Controller/Name"));
-                Assert.Equal(new[] { "10.11.12.14", "10.11.12.15" }, Values(xml, g + "/Controllers/Controller/IPAddress"));
-                Assert.Equal(new[] { "CT-SC040", "CT-SC030" }, Values(xml, g + "/Controllers/Controller/Model"));
-                Assert.Equal(new[] { "8 GB", "4 GB" }, Values(xml, g + "/Controllers/Controller/Memory"));
-                Assert.Equal(new[] { "6.3.10", "6.3.10" }, Values(xml, g + "/Controllers/Controller/Version"));
-                Assert.Equal(new[] { "True", "False" }, Values(xml, g + "/Controllers/Controller/Leader"));
-                Assert.Equal(new[] { "Up", "Down" }, Values(xml, g + "/Controllers/Controller/Status"));
-                // Present fans and power supplies join their controller; a fan inside its normal
-                // range reads Normal.
-                Assert.Equal(new[] { "Fan A1", "Fan A2" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Name"));
-                Assert.Equal(new[] { "Normal", "" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Status"));
-                Assert.Equal(new[] { "Fan B1" }, Values(xml, g + "/Controllers/Controller[2]/Fans/Fan/Name"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, g + "/Controllers/Controller[1]/PowerSupplies/PowerSupply/Failure"));
-                Assert.Equal(new[] { "PSU B1" }, Values(xml, g + "/Controllers/Controller[2]/PowerSupplies/PowerSupply/Name"));
-                Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
-                Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
-                Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
-                // Enclosure names lose their ";"-suffix; condition flags read Yes/No.
-                Assert.Equal(new[] { "Enclosure - 1", "Enclosure - 2" }, Values(xml, g + "/Enclosures/Enclosure/Name"));
-                Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
-                Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
-                Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
+            Assert.NotNull(xml);
+            string g = "/SAN/GalnorenCollection/Galnoren";
+            Assert.Equal("SC-Lab-07", Text(xml, g + "/System/Name"));
+            Assert.Equal("64012", Text(xml, g + "/System/StorageCenterId"));
+            // Cache status 2 reads Down, any other Up; cache setting 1 reads Enabled.
+            Assert.Equal("Down", Text(xml, g + "/System/ReadCacheStatus"));
+            Assert.Equal("Up", Text(xml, g + "/System/WriteCacheStatus"));
+            Assert.Equal("Enabled", Text(xml, g + "/System/ReadCacheSetting"));
+            // One controller per platform target row, joined to its System/Controller row.
+            Assert.Equal(new[] { "SN 64013", "SN 64014" }, Values(xml, g + "/Controllers/Controller/Name"));
+            Assert.Equal(new[] { "10.11.12.14", "10.11.12.15" }, Values(xml, g + "/Controllers/Controller/IPAddress"));
+            Assert.Equal(new[] { "CT-SC040", "CT-SC030" }, Values(xml, g + "/Controllers/Controller/Model"));
+            Assert.Equal(new[] { "8 GB", "4 GB" }, Values(xml, g + "/Controllers/Controller/Memory"));
+            Assert.Equal(new[] { "6.3.10", "6.3.10" }, Values(xml, g + "/Controllers/Controller/Version"));
+            Assert.Equal(new[] { "True", "False" }, Values(xml, g + "/Controllers/Controller/Leader"));
+            Assert.Equal(new[] { "Up", "Down" }, Values(xml, g + "/Controllers/Controller/Status"));
+            // Present fans and power supplies join their controller; a fan inside its normal
+            // range reads Normal.
+            Assert.Equal(new[] { "Fan A1", "Fan A2" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Name"));
+            Assert.Equal(new[] { "Normal", "" }, Values(xml, g + "/Controllers/Controller[1]/Fans/Fan/Status"));
+            Assert.Equal(new[] { "Fan B1" }, Values(xml, g + "/Controllers/Controller[2]/Fans/Fan/Name"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, g + "/Controllers/Controller[1]/PowerSupplies/PowerSupply/Failure"));
+            Assert.Equal(new[] { "PSU B1" }, Values(xml, g + "/Controllers/Controller[2]/PowerSupplies/PowerSupply/Name"));
+            Assert.Equal(new[] { "Replication", "DataProgression" }, Values(xml, g + "/Licenses/License/Feature"));
+            Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
+            Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
+            // Enclosure names lose their ";"-suffix; condition flags read Yes/No.
+            Assert.Equal(new[] { "Enclosure - 1", "Enclosure - 2" }, Values(xml, g + "/Enclosures/Enclosure/Name"));
+            Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
+            Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
+            Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
 
-                // Cache cards join their controller; enclosure power supplies, disks (vendor from
-                // the DiskManager table) and I/O modules join their enclosure by name.
-                Assert.Equal(new[] { "1234", "1235" }, Values(xml, g + "/Controllers/Controller/CacheCard/FirmwareVer"));
-                Assert.Equal(new[] { "1-1", "1-2" }, Values(xml, g + "/Enclosures/Enclosure[1]/PowerSupplies/PowerSupply/Name"));
-                Assert.Equal(new[] { "SEAGATE", "TOSHIBA" }, Values(xml, g + "/Enclosures/Enclosure[1]/Disks/Disk/Vendor"));
-                Assert.Equal(new[] { "1-A", "1-B" }, Values(xml, g + "/Enclosures/Enclosure[1]/IOModules/IOModule/Name"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            // Cache cards join their controller; enclosure power supplies, disks (vendor from
+            // the DiskManager table) and I/O modules join their enclosure by name.
+            Assert.Equal(new[] { "1234", "1235" }, Values(xml, g + "/Controllers/Controller/CacheCard/FirmwareVer"));
+            Assert.Equal(new[] { "1-1", "1-2" }, Values(xml, g + "/Enclosures/Enclosure[1]/PowerSupplies/PowerSupply/Name"));
+            Assert.Equal(new[] { "SEAGATE", "TOSHIBA" }, Values(xml, g + "/Enclosures/Enclosure[1]/Disks/Disk/Vendor"));
+            Assert.Equal(new[] { "1-A", "1-B" }, Values(xml, g + "/Enclosures/Enclosure[1]/IOModules/IOModule/Name"));
         }
 
         [Fact]
         public void MDSeriesProfileIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                XmlDocument xml = Parse(Collection("mdseries", temp));
-                AssertMDSample(xml);
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            XmlDocument xml = Parse(Collection("mdseries", temp));
+            AssertMDSample(xml);
         }
 
         [Fact]
         public void PlainMDProfileTextFileIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                // A profile given on its own, not in a zip, is recognised by its header.
-                string profile = Path.Combine(temp, "md_profile.txt");
-                File.Copy(Path.Combine(Data("mdseries"), "StorageArray_MD Series_10.0.0.5.txt"), profile);
-                XmlDocument xml = Parse(profile);
-                AssertMDSample(xml);
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            // A profile given on its own, not in a zip, is recognised by its header.
+            string profile = Path.Combine(temp, "md_profile.txt");
+            File.Copy(Path.Combine(Data("mdseries"), "StorageArray_MD Series_10.0.0.5.txt"), profile);
+            XmlDocument xml = Parse(profile);
+            AssertMDSample(xml);
         }
 
         [Fact]
         public void EqualLogicGroupIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                XmlDocument xml = Parse(Collection("eql", temp));
+            XmlDocument xml = Parse(Collection("eql", temp));
 
-                Assert.NotNull(xml);
-                string g = "/SAN/EQLCollection/EQLArray/Groups/Group";
-                Assert.Equal("EQLGrp01", Text(xml, g + "/GroupName"));
-                Assert.Equal("10.1.1.10", Text(xml, g + "/GroupIPAddress"));
-                Assert.Equal("2", Text(xml, g + "/NumberOfMembers"));
-                Assert.Equal(new[] { "10.1.0.5", " 10.1.0.6" }, Values(xml, g + "/NTPServerAddressList/*"));
-                string pool = g + "/Pools/*";
-                Assert.Equal("default", Text(xml, pool + "/PoolName"));
-                Assert.Equal("7.10TB", Text(xml, pool + "/FreeSpace"));
-                // Members join their pool by name; disks join their member by name.
-                string members = pool + "/Members/*";
-                Assert.Equal(new[] { "member01", "member02" }, Values(xml, members + "/MemberName"));
-                Assert.Equal(new[] { "7XYZ001", "7XYZ002" }, Values(xml, members + "/ServiceTag"));
-                Assert.Equal(new[] { "ok", "expanding" }, Values(xml, members + "/RaidStatus"));
-                Assert.Equal(new[] { "6SL1A0001", "6SL1A0002" }, Values(xml, members + "[1]/Disk/*/SerialNumber"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, members + "[1]/Disk/*/DiskNumber"));
-                Assert.Equal(new[] { "6XS2B0003" }, Values(xml, members + "[2]/Disk/*/SerialNumber"));
-                string volumes = pool + "/Volumes/*";
-                Assert.Equal(new[] { "vol-sql", "vol-exch" }, Values(xml, volumes + "/VolumeName"));
-                Assert.Equal(new[] { "500GB", "1TB" }, Values(xml, volumes + "/Size"));
-                Assert.Equal(new[] { "3", "0" }, Values(xml, volumes + "/NumberOfSnapshots"));
-                // Network ports and controllers join their member by name; ACLs and connections
-                // their volume; storage containers their pool.
-                Assert.Equal(new[] { "10.1.1.11", "10.1.1.12" }, Values(xml, members + "[1]/NetworkInfo/*/IPAddress"));
-                Assert.Equal(new[] { "up" }, Values(xml, members + "[2]/NetworkInfo/*/Status"));
-                Assert.Equal(new[] { "CM0001A", "CM0001B" }, Values(xml, members + "[1]/Enclosures/*/ControllerSerialNumber"));
-                Assert.Equal(new[] { "CM0002A" }, Values(xml, members + "[2]/Enclosures/*/ControllerSerialNumber"));
-                Assert.Equal(new[] { "read-write", "read-only" }, Values(xml, volumes + "/ACL"));
-                Assert.Equal("iqn.1991-05.com.example:dbhost01", Text(xml, volumes + "[1]/InitiatorNames"));
-                // Empty ACL fields read as the placeholders, not as the next line.
-                Assert.Equal(new[] { "sqlchap", "No CHAP User/s" }, Values(xml, volumes + "/ChapUsers"));
-                Assert.Equal("No Initiator Name/s", Text(xml, volumes + "[2]/InitiatorNames"));
-                Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
-                Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
-                Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
-                Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
-                Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
-                // The inter-array ping test: results read upper case.
-                Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
-                Assert.Equal(new[] { "SUCCESS", "FAILED" }, Values(xml, g + "/PingTest/PingTestResults/*/PingResult"));
-                Assert.Equal(new[] { "10.1.1.13", "10.1.1.12" }, Values(xml, g + "/PingTest/PingTestResults/*/DestinationInterfaceIPAddress"));
+            Assert.NotNull(xml);
+            string g = "/SAN/EQLCollection/EQLArray/Groups/Group";
+            Assert.Equal("EQLGrp01", Text(xml, g + "/GroupName"));
+            Assert.Equal("10.1.1.10", Text(xml, g + "/GroupIPAddress"));
+            Assert.Equal("2", Text(xml, g + "/NumberOfMembers"));
+            Assert.Equal(new[] { "10.1.0.5", " 10.1.0.6" }, Values(xml, g + "/NTPServerAddressList/*"));
+            string pool = g + "/Pools/*";
+            Assert.Equal("default", Text(xml, pool + "/PoolName"));
+            Assert.Equal("7.10TB", Text(xml, pool + "/FreeSpace"));
+            // Members join their pool by name; disks join their member by name.
+            string members = pool + "/Members/*";
+            Assert.Equal(new[] { "member01", "member02" }, Values(xml, members + "/MemberName"));
+            Assert.Equal(new[] { "7XYZ001", "7XYZ002" }, Values(xml, members + "/ServiceTag"));
+            Assert.Equal(new[] { "ok", "expanding" }, Values(xml, members + "/RaidStatus"));
+            Assert.Equal(new[] { "6SL1A0001", "6SL1A0002" }, Values(xml, members + "[1]/Disk/*/SerialNumber"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, members + "[1]/Disk/*/DiskNumber"));
+            Assert.Equal(new[] { "6XS2B0003" }, Values(xml, members + "[2]/Disk/*/SerialNumber"));
+            string volumes = pool + "/Volumes/*";
+            Assert.Equal(new[] { "vol-sql", "vol-exch" }, Values(xml, volumes + "/VolumeName"));
+            Assert.Equal(new[] { "500GB", "1TB" }, Values(xml, volumes + "/Size"));
+            Assert.Equal(new[] { "3", "0" }, Values(xml, volumes + "/NumberOfSnapshots"));
+            // Network ports and controllers join their member by name; ACLs and connections
+            // their volume; storage containers their pool.
+            Assert.Equal(new[] { "10.1.1.11", "10.1.1.12" }, Values(xml, members + "[1]/NetworkInfo/*/IPAddress"));
+            Assert.Equal(new[] { "up" }, Values(xml, members + "[2]/NetworkInfo/*/Status"));
+            Assert.Equal(new[] { "CM0001A", "CM0001B" }, Values(xml, members + "[1]/Enclosures/*/ControllerSerialNumber"));
+            Assert.Equal(new[] { "CM0002A" }, Values(xml, members + "[2]/Enclosures/*/ControllerSerialNumber"));
+            Assert.Equal(new[] { "read-write", "read-only" }, Values(xml, volumes + "/ACL"));
+            Assert.Equal("iqn.1991-05.com.example:dbhost01", Text(xml, volumes + "[1]/InitiatorNames"));
+            // Empty ACL fields read as the placeholders, not as the next line.
+            Assert.Equal(new[] { "sqlchap", "No CHAP User/s" }, Values(xml, volumes + "/ChapUsers"));
+            Assert.Equal("No Initiator Name/s", Text(xml, volumes + "[2]/InitiatorNames"));
+            Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
+            Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
+            Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
+            Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
+            Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
+            // The inter-array ping test: results read upper case.
+            Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
+            Assert.Equal(new[] { "SUCCESS", "FAILED" }, Values(xml, g + "/PingTest/PingTestResults/*/PingResult"));
+            Assert.Equal(new[] { "10.1.1.13", "10.1.1.12" }, Values(xml, g + "/PingTest/PingTestResults/*/DestinationInterfaceIPAddress"));
 
-                // Access rules' volume and host lists, the monitoring servers, a port's DCB and
-                // SFP, and the file appliance with its networks, IP addresses and nodes.
-                string rules = g + "/AccessRules/*";
-                Assert.Equal(new[] { "volume-and-snapshots", "volume-only" }, Values(xml, rules + "[1]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
-                Assert.Equal(new[] { "esx01, esx02", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
-                Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
-                Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
-                Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
-                string appliance = g + "/Appliances/Appliance[1]";
-                Assert.Equal("fs-cluster01", Text(xml, appliance + "/Name"));
-                Assert.Equal("example.local", Text(xml, appliance + "/ActiveDirectory/Domain"));
-                Assert.Equal("mixed", Text(xml, appliance + "/Configuration/FileSecurity"));
-                Assert.Equal(new[] { "ALB", "none" }, Values(xml, appliance + "/Networks/Network/BondingMode"));
-                Assert.Equal(new[] { "down" }, Values(xml, appliance + "/Networks/Network[2]/IPStatusList/IPStatus/Status"));
-                Assert.Equal(new[] { "fs-node-a", "fs-node-b" }, Values(xml, appliance + "/Nodes/Node/Name"));
-                Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
-                // Each appliance gets its own networks.
-                Assert.Equal(new[] { "802.3ad" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/BondingMode"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            // Access rules' volume and host lists, the monitoring servers, a port's DCB and
+            // SFP, and the file appliance with its networks, IP addresses and nodes.
+            string rules = g + "/AccessRules/*";
+            Assert.Equal(new[] { "volume-and-snapshots", "volume-only" }, Values(xml, rules + "[1]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
+            Assert.Equal(new[] { "esx01, esx02", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
+            Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
+            Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
+            Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
+            string appliance = g + "/Appliances/Appliance[1]";
+            Assert.Equal("fs-cluster01", Text(xml, appliance + "/Name"));
+            Assert.Equal("example.local", Text(xml, appliance + "/ActiveDirectory/Domain"));
+            Assert.Equal("mixed", Text(xml, appliance + "/Configuration/FileSecurity"));
+            Assert.Equal(new[] { "ALB", "none" }, Values(xml, appliance + "/Networks/Network/BondingMode"));
+            Assert.Equal(new[] { "down" }, Values(xml, appliance + "/Networks/Network[2]/IPStatusList/IPStatus/Status"));
+            Assert.Equal(new[] { "fs-node-a", "fs-node-b" }, Values(xml, appliance + "/Nodes/Node/Name"));
+            Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
+            // Each appliance gets its own networks.
+            Assert.Equal(new[] { "802.3ad" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/BondingMode"));
         }
 
         [Fact]
         public void FluidFSNASDiagnosticsAreParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
+            // The NAS entry is a tar.gz of one folder per storage node.
+            string folder = Path.Combine(temp, "nas");
+            Directory.CreateDirectory(folder);
+            Tar(Data("nas"), Path.Combine(folder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
+
+            string zip = Path.Combine(temp, "nas_collection.zip");
+            ParserTestHelper.ZipFolder(folder, zip);
+
+            XmlDocument xml = Parse(zip);
+
+            Assert.NotNull(xml);
+            // "PV" in the entry name files the device under PowerVault.
+            string nas = "/SAN/NASCollection/PowerVaultNAS/PVDSFSNAS";
+            Assert.Equal("PowerVault NX3600", Text(xml, nas + "/ProductName"));
+            Assert.Equal("FluidNAS01", Text(xml, nas + "/ClusterName"));
+            Assert.Equal("3.0.7110", Text(xml, nas + "/InstallVersion"));
+            Assert.Equal("2", Text(xml, nas + "/NumberOfStorageNodes"));
+            Assert.Equal("Optimal", Text(xml, nas + "/SystemHealth"));
+            Assert.Equal(new[] { "node0", "node1" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeId"));
+            Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
+            Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
+            Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
+            Assert.Equal(new[] { "10.2.2.30", "10.2.3.30" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node0']/NetworkInterfaces/*/IPAddress"));
+            Assert.Equal(new[] { "9000", "1500" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfaces/*/MTUSize"));
+            Assert.Equal(new[] { "global", "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
+            Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[3]/Path"));
+            Assert.Equal("FLUIDNAS01", Text(xml, nas + "/ActiveDirctory/NetBiosName"));
+            Assert.Equal("Joined", Text(xml, nas + "/ActiveDirctory/ErrorDescription"));
+            Assert.Equal("12.50 TB", Text(xml, nas + "/SystemOverallSpace/SystemAllocated"));
+            Assert.Equal("7NASSYS", Text(xml, nas + "/ServiceTag"));
+            Assert.Equal("10.2.1.5", Text(xml, nas + "/DNSHost"));
+            Assert.Equal("equal", Text(xml, nas + "/NetworkConfiguration/ClientEths"));
+            Assert.Equal("not equal", Text(xml, nas + "/NetworkConfiguration/InterEths"));
+
+            string node0 = nas + "/StorageNodes/StorageNode[NodeId='node0']";
+            Assert.Equal("adaptive load balancing", Text(xml, node0 + "/ClientBondStatus/BondingMode"));
+            Assert.Equal(new[] { "0", "2" }, Values(xml, node0 + "/ClientBondStatus/Interfaces/*/LinkFailureCount"));
+            Assert.Equal(new[] { "eth20", "eth21" }, Values(xml, node0 + "/ICBondStatus/Interfaces/*/InterfaceName"));
+            Assert.Equal(new[] { "yes", "yes", "no", "yes" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfacesStatus/*/LinkDetected"));
+            Assert.Equal("3", Text(xml, node0 + "/NetworkInterfacesStatus/*[2]/TotalTXCollisions"));
+            Assert.Equal(new[] { "LAB.EXAMPLE", "NODE0" }, Values(xml, node0 + "/AuthenticationProviders/*/Domain"));
+            Assert.Equal(new[] { "node0", "node1" }, Values(xml, node0 + "/ArperClientAssignments/*/AssignedNIC"));
+            Assert.Equal("Critical", Text(xml, node0 + "/OMSystemReport/HardwareLogStatus"));
+            Assert.Equal("Not Reachable", Text(xml, node0 + "/NetworkServices/LDAPService"));
+            Assert.Equal(new[] { "LOGGED_IN", "FAILED" }, Values(xml, node0 + "/iSCSISessions/*/SCSISessionState"));
+            Assert.Equal(new[] { "sdb", "sdc" }, Values(xml, node0 + "/iSCSISessions/*[1]/NASSCSILuns/*/AttachedSCSIDiskName"));
+            Assert.Equal(new[] { "Optimal", "Degraded" }, Values(xml, node0 + "/ControllerLUNStatus/*/LUNStatus"));
+            Assert.Equal("Running", Text(xml, node0 + "/FMSRunLevels/FSD"));
+            Assert.Equal("Failed", Text(xml, node0 + "/ProblematicServices/SRVFSStopPairstatus"));
+            Assert.Equal("OK", Text(xml, node0 + "/CDBconfStatus/CDBConfCheckStatus"));
+            Assert.Equal(new[] { "0.123", "-0.250" }, Values(xml, node0 + "/NTPNodes/*/Offset"));
+            Assert.Equal("10.2.1.6", Text(xml, node0 + "/NTPHost"));
+            Assert.Equal(new[] { "up", "down" }, Values(xml, node0 + "/NALNICNodes/*/Stat"));
+            Assert.Equal(new[] { "full", "half" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NALNICNodes/*/Duplex"));
+            Assert.Equal(new[] { "node0", "" }, Values(xml, node0 + "/NALStateNodes/*/Allocation"));
+            Assert.Equal("no node available", Text(xml, node0 + "/NALStateNodes/*[2]/Details"));
+            // top: the summary lines, and the %CPU of each fsd line summed.
+            Assert.Equal("182 total,   1 running, 181 sleeping,   0 stopped,   0 zombie", Text(xml, node0 + "/Processes/TaskStatus"));
+            Assert.Equal("16", Text(xml, node0 + "/Processes/FSD/CPUPercentage"));
+            Assert.Equal("2", Text(xml, node0 + "/Processes/FSD/ProcessCount"));
+            Assert.Equal(new[] { "14.00", "7.00" }, Values(xml, node0 + "/IBMonitorStatus/*/Total"));
+
+            // Without smb.conf the shares come from the node's share list.
+            string noConf = Path.Combine(temp, "nas_noconf");
+            foreach (string file in Directory.GetFiles(Data("nas"), "*", SearchOption.AllDirectories))
             {
-                // The NAS entry is a tar.gz of one folder per storage node.
-                string folder = Path.Combine(temp, "nas");
-                Directory.CreateDirectory(folder);
-                Tar(Data("nas"), Path.Combine(folder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
-
-                string zip = Path.Combine(temp, "nas_collection.zip");
-                ParserTestHelper.ZipFolder(folder, zip);
-
-                XmlDocument xml = Parse(zip);
-
-                Assert.NotNull(xml);
-                // "PV" in the entry name files the device under PowerVault.
-                string nas = "/SAN/NASCollection/PowerVaultNAS/PVDSFSNAS";
-                Assert.Equal("PowerVault NX3600", Text(xml, nas + "/ProductName"));
-                Assert.Equal("FluidNAS01", Text(xml, nas + "/ClusterName"));
-                Assert.Equal("3.0.7110", Text(xml, nas + "/InstallVersion"));
-                Assert.Equal("2", Text(xml, nas + "/NumberOfStorageNodes"));
-                Assert.Equal("Optimal", Text(xml, nas + "/SystemHealth"));
-                Assert.Equal(new[] { "node0", "node1" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeId"));
-                Assert.Equal(new[] { "9NAS000", "9NAS001" }, Values(xml, nas + "/StorageNodes/StorageNode/ServiceTag"));
-                Assert.Equal(new[] { "12 days,  3:04", "40 days, 22:51" }, Values(xml, nas + "/StorageNodes/StorageNode/NodeUptime"));
-                Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/EqualLogicNAS/*").Count);
-                Assert.Equal(new[] { "10.2.2.30", "10.2.3.30" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node0']/NetworkInterfaces/*/IPAddress"));
-                Assert.Equal(new[] { "9000", "1500" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfaces/*/MTUSize"));
-                Assert.Equal(new[] { "global", "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
-                Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[3]/Path"));
-                Assert.Equal("FLUIDNAS01", Text(xml, nas + "/ActiveDirctory/NetBiosName"));
-                Assert.Equal("Joined", Text(xml, nas + "/ActiveDirctory/ErrorDescription"));
-                Assert.Equal("12.50 TB", Text(xml, nas + "/SystemOverallSpace/SystemAllocated"));
-                Assert.Equal("7NASSYS", Text(xml, nas + "/ServiceTag"));
-                Assert.Equal("10.2.1.5", Text(xml, nas + "/DNSHost"));
-                Assert.Equal("equal", Text(xml, nas + "/NetworkConfiguration/ClientEths"));
-                Assert.Equal("not equal", Text(xml, nas + "/NetworkConfiguration/InterEths"));
-
-                string node0 = nas + "/StorageNodes/StorageNode[NodeId='node0']";
-                Assert.Equal("adaptive load balancing", Text(xml, node0 + "/ClientBondStatus/BondingMode"));
-                Assert.Equal(new[] { "0", "2" }, Values(xml, node0 + "/ClientBondStatus/Interfaces/*/LinkFailureCount"));
-                Assert.Equal(new[] { "eth20", "eth21" }, Values(xml, node0 + "/ICBondStatus/Interfaces/*/InterfaceName"));
-                Assert.Equal(new[] { "yes", "yes", "no", "yes" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NetworkInterfacesStatus/*/LinkDetected"));
-                Assert.Equal("3", Text(xml, node0 + "/NetworkInterfacesStatus/*[2]/TotalTXCollisions"));
-                Assert.Equal(new[] { "LAB.EXAMPLE", "NODE0" }, Values(xml, node0 + "/AuthenticationProviders/*/Domain"));
-                Assert.Equal(new[] { "node0", "node1" }, Values(xml, node0 + "/ArperClientAssignments/*/AssignedNIC"));
-                Assert.Equal("Critical", Text(xml, node0 + "/OMSystemReport/HardwareLogStatus"));
-                Assert.Equal("Not Reachable", Text(xml, node0 + "/NetworkServices/LDAPService"));
-                Assert.Equal(new[] { "LOGGED_IN", "FAILED" }, Values(xml, node0 + "/iSCSISessions/*/SCSISessionState"));
-                Assert.Equal(new[] { "sdb", "sdc" }, Values(xml, node0 + "/iSCSISessions/*[1]/NASSCSILuns/*/AttachedSCSIDiskName"));
-                Assert.Equal(new[] { "Optimal", "Degraded" }, Values(xml, node0 + "/ControllerLUNStatus/*/LUNStatus"));
-                Assert.Equal("Running", Text(xml, node0 + "/FMSRunLevels/FSD"));
-                Assert.Equal("Failed", Text(xml, node0 + "/ProblematicServices/SRVFSStopPairstatus"));
-                Assert.Equal("OK", Text(xml, node0 + "/CDBconfStatus/CDBConfCheckStatus"));
-                Assert.Equal(new[] { "0.123", "-0.250" }, Values(xml, node0 + "/NTPNodes/*/Offset"));
-                Assert.Equal("10.2.1.6", Text(xml, node0 + "/NTPHost"));
-                Assert.Equal(new[] { "up", "down" }, Values(xml, node0 + "/NALNICNodes/*/Stat"));
-                Assert.Equal(new[] { "full", "half" }, Values(xml, nas + "/StorageNodes/StorageNode[NodeId='node1']/NALNICNodes/*/Duplex"));
-                Assert.Equal(new[] { "node0", "" }, Values(xml, node0 + "/NALStateNodes/*/Allocation"));
-                Assert.Equal("no node available", Text(xml, node0 + "/NALStateNodes/*[2]/Details"));
-                // top: the summary lines, and the %CPU of each fsd line summed.
-                Assert.Equal("182 total,   1 running, 181 sleeping,   0 stopped,   0 zombie", Text(xml, node0 + "/Processes/TaskStatus"));
-                Assert.Equal("16", Text(xml, node0 + "/Processes/FSD/CPUPercentage"));
-                Assert.Equal("2", Text(xml, node0 + "/Processes/FSD/ProcessCount"));
-                Assert.Equal(new[] { "14.00", "7.00" }, Values(xml, node0 + "/IBMonitorStatus/*/Total"));
-
-                // Without smb.conf the shares come from the node's share list.
-                string noConf = Path.Combine(temp, "nas_noconf");
-                foreach (string file in Directory.GetFiles(Data("nas"), "*", SearchOption.AllDirectories))
-                {
-                    string copy = Path.Combine(noConf, file.Substring(Data("nas").Length + 1));
-                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                    if (Path.GetFileName(file) != "smb.conf")
-                        File.Copy(file, copy);
-                }
-                string noConfFolder = Path.Combine(temp, "nas_noconf_zip");
-                Directory.CreateDirectory(noConfFolder);
-                Tar(noConf, Path.Combine(noConfFolder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
-                xml = Parse(ParserTestHelper.ZipFolder(noConfFolder, Path.Combine(temp, "nas_noconf.zip")));
-                Assert.Equal(new[] { "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
-                Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[2]/Resource"));
+                string copy = Path.Combine(noConf, file.Substring(Data("nas").Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                if (Path.GetFileName(file) != "smb.conf")
+                    File.Copy(file, copy);
             }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            string noConfFolder = Path.Combine(temp, "nas_noconf_zip");
+            Directory.CreateDirectory(noConfFolder);
+            Tar(noConf, Path.Combine(noConfFolder, "NAS_PV FluidFS NAS_10.2.2.20.tar.gz"));
+            xml = Parse(ParserTestHelper.ZipFolder(noConfFolder, Path.Combine(temp, "nas_noconf.zip")));
+            Assert.Equal(new[] { "finance", "hr" }, Values(xml, nas + "/CIFSShares/*/ShareName"));
+            Assert.Equal("/fs1/hr", Text(xml, nas + "/CIFSShares/*[2]/Resource"));
         }
 
         [Fact]
         public void NASDeviceKindIsTakenFromTheEntryName()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                string folder = Path.Combine(temp, "nas");
-                Directory.CreateDirectory(folder);
-                Tar(Data("nas"), Path.Combine(folder, "NAS_EQL FluidFS NAS_10.2.2.21.tar.gz"));
-                Tar(Data("nas"), Path.Combine(folder, "NAS_Galnoren FluidFS NAS_10.2.2.22.tar.gz"));
-                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nas_kinds.zip")));
+            string folder = Path.Combine(temp, "nas");
+            Directory.CreateDirectory(folder);
+            Tar(Data("nas"), Path.Combine(folder, "NAS_EQL FluidFS NAS_10.2.2.21.tar.gz"));
+            Tar(Data("nas"), Path.Combine(folder, "NAS_Galnoren FluidFS NAS_10.2.2.22.tar.gz"));
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nas_kinds.zip")));
 
-                Assert.NotNull(xml);
-                Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/PowerVaultNAS/*").Count);
-                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/EqualLogicNAS/EQLDSFSNAS/ClusterName"));
-                Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/GalnorenNAS/GALNORENDSFSNAS/ClusterName"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            Assert.NotNull(xml);
+            Assert.Equal(0, xml.SelectNodes("/SAN/NASCollection/PowerVaultNAS/*").Count);
+            Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/EqualLogicNAS/EQLDSFSNAS/ClusterName"));
+            Assert.Equal("FluidNAS01", Text(xml, "/SAN/NASCollection/GalnorenNAS/GALNORENDSFSNAS/ClusterName"));
         }
 
         [Fact]
         public void StrippingIPsHidesTheSPAddresses()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                string getall = Path.Combine(temp, "spa_getall.txt");
-                File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
+            string getall = Path.Combine(temp, "spa_getall.txt");
+            File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
 
-                XmlDocument xml = Parse(getall, "1");
+            XmlDocument xml = Parse(getall, "1");
 
-                Assert.NotNull(xml);
-                string sp = "/SAN/ARRAYS/ARRAY/SPA";
-                Assert.Equal("**Restricted**", Text(xml, sp + "/IpAddress"));
-                Assert.Equal("**Restricted**", Text(xml, sp + "/SubnetMask"));
-                Assert.Equal("spa-lab", Text(xml, sp + "/NetName"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            Assert.NotNull(xml);
+            string sp = "/SAN/ARRAYS/ARRAY/SPA";
+            Assert.Equal("**Restricted**", Text(xml, sp + "/IpAddress"));
+            Assert.Equal("**Restricted**", Text(xml, sp + "/SubnetMask"));
+            Assert.Equal("spa-lab", Text(xml, sp + "/NetName"));
         }
 
         /// <summary>Writes folder's node folders into a gzipped tar with the system tar.</summary>
@@ -422,268 +359,240 @@ namespace Program.Tests.ParserArrays
         public void ClariionSPCollectionsAreParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
+            string top = Path.Combine(temp, "top");
+            SPZips("clariion", "APM00071234567", temp, top);
+            string spaLog = null, spbLog = null;
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")), "0", tmp =>
             {
-                string top = Path.Combine(temp, "top");
-                SPZips("clariion", "APM00071234567", temp, top);
-                string spaLog = null, spbLog = null;
-                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")), "0", tmp =>
-                {
-                    // Each SP's getlog is kept as a raw file named after the SP's address.
-                    spaLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.10.txt"));
-                    spbLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.11.txt"));
-                });
+                // Each SP's getlog is kept as a raw file named after the SP's address.
+                spaLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.10.txt"));
+                spbLog = File.ReadAllText(Path.Combine(tmp, "Wrangler", "RawFiles", "10.5.5.11.txt"));
+            });
 
-                Assert.NotNull(xml);
-                string a = "/SAN/ARRAYS/ARRAY";
-                Assert.Equal(1, xml.SelectNodes(a).Count);
-                Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
-                Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
-                Assert.Contains("SP A: Fan B faulted", spaLog);
-                Assert.Contains("SP B: Port 1 link down", spbLog);
-                // Both SPs land on one array, paired by their signatures.
-                Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
-                Assert.Equal("B", Text(xml, a + "/SPB/SPID"));
-                Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
-                Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
-                Assert.Equal("CX3-20c", Text(xml, a + "/SPA/Model"));
-                Assert.Equal("6.28.21 (0.48)", Text(xml, a + "/SPB/AgentRevision"));
-                Assert.Equal("Enabled", Text(xml, a + "/SPA/ReadCacheState"));
-                Assert.Equal("8", Text(xml, a + "/SPA/CachePagingSize"));
-                // The cfg info is read after the getall: its subnet mask and gateway win.
-                Assert.Equal("255.255.252.0", Text(xml, a + "/SPA/SubnetMask"));
-                Assert.Equal("10.5.4.1", Text(xml, a + "/SPB/Gateway"));
-                // The SP A system date sets the collection version.
-                Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
-                Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
-                Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
-                Assert.Equal(new[] { "274845", "938727" }, Values(xml, a + "/Disks/Disk/Size"));
-                // The TLA part number from the cfg info picks the drive reference entry.
-                Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
-                Assert.Equal(new[] { "15K", "7.2K" }, Values(xml, a + "/Disks/Disk/RotationalSpeed"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
-                Assert.Equal(new[] { "10240", "20480" }, Values(xml, a + "/LUNs/LUN/CapacityM"));
-                // Disks and LUNs are joined through the disk's LUN list and the RAID group.
-                Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
-                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11" }, Values(xml, a + "/Disks/Disk[2]/LUNs/*"));
-                Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/LUNs/LUN/RaidGroup"));
-                Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
-                Assert.Equal("r5", Text(xml, a + "/RaidGroups/RaidGroup/Type"));
-                string sg = a + "/StorageGroups/StorageGroup[1]";
-                Assert.Equal("SG_host01", Text(xml, sg + "/Name"));
-                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
-                // An iSCSI initiator (iqn UID) in a storage group joins it and gets its LUN.
-                Assert.Equal(new[] { "SG_host01", "SG_host01", "SG_app02" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
-                Assert.Equal("apphost02", Text(xml, a + "/StorageGroups/StorageGroup[Name='SG_app02']/Hosts/Host/ServerName"));
-                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, "/SAN/HOSTS/HOST[ServerName='apphost02']/ArrayLuns/*"));
-                // Enclosures of any kind with their fans, power supplies and standby power
-                // supplies; the PROM info gives each its serial number and service tag; the
-                // drives' sizes are summed per enclosure.
-                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1", "Bus 1 Enclosure 0" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
-                Assert.Equal(new[] { "SPE3 (Storage Processor Enclosure)", "DAE3P (Disk Array Enclosure)", "DAE2P (Disk Array Enclosure)" }, Values(xml, a + "/Enclosures/Enclosure/EnclosureType"));
-                Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/Fans/*/State"));
-                Assert.Equal(new[] { "A", "B" }, Values(xml, a + "/Enclosures/Enclosure[2]/PowerSupplies/*/Name"));
-                Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/SPSs/*/State"));
-                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702", "SVC-TAG-0703" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
-                Assert.Equal("1x292;1x997;", Text(xml, a + "/Enclosures/Enclosure[1]/SizeOfDrives"));
-                // Meta LUNs and their component LUNs from the metalun info.
-                Assert.Equal("2", Text(xml, a + "/MetaLuns/NumMetaLuns"));
-                Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*[1]/Components/*/*/Name"));
-                // Pools, thin pools and disk pools from the array configuration.
-                Assert.Equal(new[] { "Pool 0", "Pool 1" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Name"));
-                Assert.Equal(new[] { "OK", "Faulted" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Status"));
-                Assert.Equal("240", Text(xml, a + "/PoolProvisioning/*/Pools/*[1]/RAIDGroups/*/ID"));
-                Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
-                Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
-                Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
-                // Hosts from the HBA section: joined to the storage group by HBA UID and given its
-                // LUNs; a SAN Copy initiator goes to the array initiators; SP ports per SP.
-                string host = "/SAN/HOSTS/HOST[ServerName='dbhost01']";
-                Assert.Equal(new[] { "apphost02", "dbhost01" }, Values(xml, "/SAN/HOSTS/HOST/ServerName"));
-                Assert.Equal("10.7.7.21", Text(xml, host + "/ServerIPAddress"));
-                Assert.Equal("LPe11002", Text(xml, host + "/HBAs/HBA/ModelDescription"));
-                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, host + "/HBAs/HBA/Ports/*/SP"));
-                Assert.Equal(new[] { "YES", "NO" }, Values(xml, host + "/HBAs/HBA/Ports/*/LoggedIn"));
-                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:10;CX3-Lab", "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, host + "/ArrayLuns/*"));
-                Assert.Equal("dbhost01", Text(xml, a + "/StorageGroups/StorageGroup/Hosts/Host/ServerName"));
-                Assert.Equal("CX3-Remote", Text(xml, "/SAN/ArrayInitiators/Host/ServerName"));
-                Assert.Equal("1Gbps, 2Gbps, 4Gbps", Text(xml, a + "/SPA/SPPorts/SPPort/AvailableSpeeds"));
-                Assert.Equal("Down", Text(xml, a + "/SPB/SPPorts/SPPort/LinkStatus"));
-                // Each SP's reserved LUN pool, its LUN lists joined to the array's LUNs; the
-                // getall's resume information names the enclosures' assemblies.
-                Assert.Equal("10.000", Text(xml, a + "/ReservedLUNPoolA/UnallocatedGB"));
-                Assert.Equal("2", Text(xml, a + "/ReservedLUNPoolB/TotalLUNCount"));
-                Assert.Equal(new[] { "LUN 0" }, Values(xml, a + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/ReservedLUNPoolB/UnallocatedLUNs/*/Name"));
-                Assert.Equal(0, xml.SelectNodes(a + "/ReservedLUNPoolB/AllocatedLUNs/*").Count);
-                Assert.Equal(new[] { "CX3-20c DPE Chassis", "DAE3P Chassis", "DAE2P Chassis" }, Values(xml, a + "/Enclosures/Enclosure/AssemblyName"));
-                // Replication: MirrorView (sync) with its mirrorable LUNs, write intent log, mirrored
-                // systems and images, SAN Copy sessions, SnapView sessions and snapshots (reserved
-                // ones too), clone groups.
-                string mv = a + "/MirrorViewsList/*";
-                Assert.Equal("Sync", Text(xml, mv + "/ConfigType"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsPrimaryMirrored/*/Name"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsMirrorable/*/Name"));
-                Assert.Equal("21", Text(xml, mv + "/LUN2"));
-                Assert.Equal("SP B", Text(xml, mv + "/SP2"));
-                Assert.Equal(new[] { "Enabled", "Disabled" }, Values(xml, mv + "/MirroredUIDs/*/Status"));
-                Assert.Equal(new[] { "MV_SQL", "MV_LOG" }, Values(xml, mv + "/MirrorViewList/*/Name"));
-                Assert.Equal(new[] { "1", "2" }, Values(xml, mv + "/MirrorViewList/*[1]/MirrorImages/*/IsPrimary"));
-                Assert.Equal(new[] { "N/A", "Synchronized", "N/A" }, Values(xml, mv + "/MirrorViewList/*/MirrorImages/*/ImageState"));
-                Assert.Equal("8", Text(xml, a + "/SanCopies/*/MaxCurrentSessions"));
-                Assert.Equal(new[] { "SC_DB_nightly", "SC_LOG_hourly" }, Values(xml, a + "/SanCopies/*/Sessions/*/Name"));
-                Assert.Equal(new[] { "100", "42" }, Values(xml, a + "/SanCopies/*/Sessions/*/PCTComplete"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/SnapableLuns/*"));
-                Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
-                Assert.Equal(new[] { "Active", "Inactive" }, Values(xml, a + "/Snap/Snapshots/*/State"));
-                Assert.Equal(new[] { "MV_SQL_Reserved", "SC_LOG_Reserved" }, Values(xml, a + "/Snap/RsrvdSessions/*/RsrvdName"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/RsrvdSnapshots/*/TrgtLU"));
-                Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
-                Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
-                Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            Assert.NotNull(xml);
+            string a = "/SAN/ARRAYS/ARRAY";
+            Assert.Equal(1, xml.SelectNodes(a).Count);
+            Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
+            Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+            Assert.Contains("SP A: Fan B faulted", spaLog);
+            Assert.Contains("SP B: Port 1 link down", spbLog);
+            // Both SPs land on one array, paired by their signatures.
+            Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
+            Assert.Equal("B", Text(xml, a + "/SPB/SPID"));
+            Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+            Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
+            Assert.Equal("CX3-20c", Text(xml, a + "/SPA/Model"));
+            Assert.Equal("6.28.21 (0.48)", Text(xml, a + "/SPB/AgentRevision"));
+            Assert.Equal("Enabled", Text(xml, a + "/SPA/ReadCacheState"));
+            Assert.Equal("8", Text(xml, a + "/SPA/CachePagingSize"));
+            // The cfg info is read after the getall: its subnet mask and gateway win.
+            Assert.Equal("255.255.252.0", Text(xml, a + "/SPA/SubnetMask"));
+            Assert.Equal("10.5.4.1", Text(xml, a + "/SPB/Gateway"));
+            // The SP A system date sets the collection version.
+            Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
+            Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
+            Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
+            Assert.Equal(new[] { "274845", "938727" }, Values(xml, a + "/Disks/Disk/Size"));
+            // The TLA part number from the cfg info picks the drive reference entry.
+            Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
+            Assert.Equal(new[] { "15K", "7.2K" }, Values(xml, a + "/Disks/Disk/RotationalSpeed"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
+            Assert.Equal(new[] { "10240", "20480" }, Values(xml, a + "/LUNs/LUN/CapacityM"));
+            // Disks and LUNs are joined through the disk's LUN list and the RAID group.
+            Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
+            Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11" }, Values(xml, a + "/Disks/Disk[2]/LUNs/*"));
+            Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/LUNs/LUN/RaidGroup"));
+            Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
+            Assert.Equal("r5", Text(xml, a + "/RaidGroups/RaidGroup/Type"));
+            string sg = a + "/StorageGroups/StorageGroup[1]";
+            Assert.Equal("SG_host01", Text(xml, sg + "/Name"));
+            Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, sg + "/HBAUIDs/HBAUID/SP"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, sg + "/HLUALUs/HLUALU/ALU"));
+            // An iSCSI initiator (iqn UID) in a storage group joins it and gets its LUN.
+            Assert.Equal(new[] { "SG_host01", "SG_host01", "SG_app02" }, Values(xml, a + "/LUNs/LUN/StorageGroups/*"));
+            Assert.Equal("apphost02", Text(xml, a + "/StorageGroups/StorageGroup[Name='SG_app02']/Hosts/Host/ServerName"));
+            Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, "/SAN/HOSTS/HOST[ServerName='apphost02']/ArrayLuns/*"));
+            // Enclosures of any kind with their fans, power supplies and standby power
+            // supplies; the PROM info gives each its serial number and service tag; the
+            // drives' sizes are summed per enclosure.
+            Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1", "Bus 1 Enclosure 0" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+            Assert.Equal(new[] { "SPE3 (Storage Processor Enclosure)", "DAE3P (Disk Array Enclosure)", "DAE2P (Disk Array Enclosure)" }, Values(xml, a + "/Enclosures/Enclosure/EnclosureType"));
+            Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/Fans/*/State"));
+            Assert.Equal(new[] { "A", "B" }, Values(xml, a + "/Enclosures/Enclosure[2]/PowerSupplies/*/Name"));
+            Assert.Equal(new[] { "Present", "Faulted" }, Values(xml, a + "/Enclosures/Enclosure[1]/SPSs/*/State"));
+            Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702", "SVC-TAG-0703" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
+            Assert.Equal("1x292;1x997;", Text(xml, a + "/Enclosures/Enclosure[1]/SizeOfDrives"));
+            // Meta LUNs and their component LUNs from the metalun info.
+            Assert.Equal("2", Text(xml, a + "/MetaLuns/NumMetaLuns"));
+            Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*[1]/Components/*/*/Name"));
+            // Pools, thin pools and disk pools from the array configuration.
+            Assert.Equal(new[] { "Pool 0", "Pool 1" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Name"));
+            Assert.Equal(new[] { "OK", "Faulted" }, Values(xml, a + "/PoolProvisioning/*/Pools/*/Status"));
+            Assert.Equal("240", Text(xml, a + "/PoolProvisioning/*/Pools/*[1]/RAIDGroups/*/ID"));
+            Assert.Equal("Thin Pool 5", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/Name"));
+            Assert.Equal("TLU 1", Text(xml, a + "/ThinProvisioning/*/ThinPools/*/ThinLUs/*/Name"));
+            Assert.Equal("Disk Pool 0", Text(xml, a + "/Diskpools/*/Name"));
+            // Hosts from the HBA section: joined to the storage group by HBA UID and given its
+            // LUNs; a SAN Copy initiator goes to the array initiators; SP ports per SP.
+            string host = "/SAN/HOSTS/HOST[ServerName='dbhost01']";
+            Assert.Equal(new[] { "apphost02", "dbhost01" }, Values(xml, "/SAN/HOSTS/HOST/ServerName"));
+            Assert.Equal("10.7.7.21", Text(xml, host + "/ServerIPAddress"));
+            Assert.Equal("LPe11002", Text(xml, host + "/HBAs/HBA/ModelDescription"));
+            Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, host + "/HBAs/HBA/Ports/*/SP"));
+            Assert.Equal(new[] { "YES", "NO" }, Values(xml, host + "/HBAs/HBA/Ports/*/LoggedIn"));
+            Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:10;CX3-Lab", "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11;CX3-Lab" }, Values(xml, host + "/ArrayLuns/*"));
+            Assert.Equal("dbhost01", Text(xml, a + "/StorageGroups/StorageGroup/Hosts/Host/ServerName"));
+            Assert.Equal("CX3-Remote", Text(xml, "/SAN/ArrayInitiators/Host/ServerName"));
+            Assert.Equal("1Gbps, 2Gbps, 4Gbps", Text(xml, a + "/SPA/SPPorts/SPPort/AvailableSpeeds"));
+            Assert.Equal("Down", Text(xml, a + "/SPB/SPPorts/SPPort/LinkStatus"));
+            // Each SP's reserved LUN pool, its LUN lists joined to the array's LUNs; the
+            // getall's resume information names the enclosures' assemblies.
+            Assert.Equal("10.000", Text(xml, a + "/ReservedLUNPoolA/UnallocatedGB"));
+            Assert.Equal("2", Text(xml, a + "/ReservedLUNPoolB/TotalLUNCount"));
+            Assert.Equal(new[] { "LUN 0" }, Values(xml, a + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/ReservedLUNPoolB/UnallocatedLUNs/*/Name"));
+            Assert.Equal(0, xml.SelectNodes(a + "/ReservedLUNPoolB/AllocatedLUNs/*").Count);
+            Assert.Equal(new[] { "CX3-20c DPE Chassis", "DAE3P Chassis", "DAE2P Chassis" }, Values(xml, a + "/Enclosures/Enclosure/AssemblyName"));
+            // Replication: MirrorView (sync) with its mirrorable LUNs, write intent log, mirrored
+            // systems and images, SAN Copy sessions, SnapView sessions and snapshots (reserved
+            // ones too), clone groups.
+            string mv = a + "/MirrorViewsList/*";
+            Assert.Equal("Sync", Text(xml, mv + "/ConfigType"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsPrimaryMirrored/*/Name"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, mv + "/LunsMirrorable/*/Name"));
+            Assert.Equal("21", Text(xml, mv + "/LUN2"));
+            Assert.Equal("SP B", Text(xml, mv + "/SP2"));
+            Assert.Equal(new[] { "Enabled", "Disabled" }, Values(xml, mv + "/MirroredUIDs/*/Status"));
+            Assert.Equal(new[] { "MV_SQL", "MV_LOG" }, Values(xml, mv + "/MirrorViewList/*/Name"));
+            Assert.Equal(new[] { "1", "2" }, Values(xml, mv + "/MirrorViewList/*[1]/MirrorImages/*/IsPrimary"));
+            Assert.Equal(new[] { "N/A", "Synchronized", "N/A" }, Values(xml, mv + "/MirrorViewList/*/MirrorImages/*/ImageState"));
+            Assert.Equal("8", Text(xml, a + "/SanCopies/*/MaxCurrentSessions"));
+            Assert.Equal(new[] { "SC_DB_nightly", "SC_LOG_hourly" }, Values(xml, a + "/SanCopies/*/Sessions/*/Name"));
+            Assert.Equal(new[] { "100", "42" }, Values(xml, a + "/SanCopies/*/Sessions/*/PCTComplete"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/SnapableLuns/*"));
+            Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
+            Assert.Equal(new[] { "Active", "Inactive" }, Values(xml, a + "/Snap/Snapshots/*/State"));
+            Assert.Equal(new[] { "MV_SQL_Reserved", "SC_LOG_Reserved" }, Values(xml, a + "/Snap/RsrvdSessions/*/RsrvdName"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/Snap/RsrvdSnapshots/*/TrgtLU"));
+            Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
+            Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
+            Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
         }
 
         [Fact]
         public void SPCfgInfoStandsInForAMissingGetAll()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                // SP A's getall is missing: SP A is read from its cfg info, SP B from its getall.
-                string top = Path.Combine(temp, "top");
-                SPZips("clariion", "APM00071234567", temp, top, "APM00071234567_spa_navi_getall.txt");
-                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "cfg_collection.zip")));
+            // SP A's getall is missing: SP A is read from its cfg info, SP B from its getall.
+            string top = Path.Combine(temp, "top");
+            SPZips("clariion", "APM00071234567", temp, top, "APM00071234567_spa_navi_getall.txt");
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "cfg_collection.zip")));
 
-                Assert.NotNull(xml);
-                string a = "/SAN/ARRAYS/ARRAY";
-                Assert.Equal(1, xml.SelectNodes(a).Count);
-                Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
-                Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
-                Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
-                Assert.Equal("1234567", Text(xml, a + "/SPA/SPSignature"));
-                Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
-                Assert.Equal("spa-lab", Text(xml, a + "/SPA/NetName"));
-                Assert.Equal("8", Text(xml, a + "/SPA/CachePagingSize"));
-                Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
-                Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
-                Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
-                Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1", "Bus 1 Enclosure 0" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
-                Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
-                Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
-                Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
-                Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
-                Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/StorageGroups/StorageGroup[1]/HLUALUs/HLUALU/HLU"));
-                Assert.Equal("apphost02", Text(xml, a + "/StorageGroups/StorageGroup[Name='SG_app02']/Hosts/Host/ServerName"));
-                // The cfg info's HBAs and SP ports; each SP port takes its settings block (section
-                // 21) by position, and an iSCSI port (iqn UID) its address from the isc.zip's
-                // iSCSI_info block of the same SP and port ID.
-                string h = "/SAN/HOSTS/HOST[ServerName='apphost02']/HBAs/HBA";
-                Assert.Equal("iqn.1991-05.com.microsoft:apphost02", Text(xml, h + "/HBAUID"));
-                Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, h + "/Ports/*/SP"));
-                Assert.Equal(new[] { "YES", "NO" }, Values(xml, h + "/Ports/*/LoggedIn"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/SPA/SPPorts/SPPort/ID"));
-                Assert.Equal(new[] { "4Gbps", "1Gbps" }, Values(xml, a + "/SPA/SPPorts/SPPort/Speed"));
-                Assert.Equal(new[] { "Unknown", "10.9.9.10" }, Values(xml, a + "/SPA/SPPorts/SPPort/IPAddress"));
-                Assert.Equal("1234567.a1", Text(xml, a + "/SPA/SPPorts/SPPort[2]/iSCSIAlias"));
-                string b = a + "/SPB/SPPorts/SPPort";
-                Assert.Equal("Faulted", Text(xml, b + "/SFPState"));
-                Assert.Equal("10.9.9.11", Text(xml, b + "/IPAddress"));
-                Assert.Equal("255.255.254.0", Text(xml, b + "/SubnetMask"));
-                Assert.Equal("10.9.8.1", Text(xml, b + "/GatewayAddress"));
-                Assert.Equal("true", Text(xml, b + "/InitiatorAuthentication"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            Assert.NotNull(xml);
+            string a = "/SAN/ARRAYS/ARRAY";
+            Assert.Equal(1, xml.SelectNodes(a).Count);
+            Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
+            Assert.Equal("50:06:01:60:C1:E0:12:34", Text(xml, a + "/UniqueID"));
+            Assert.Equal("A", Text(xml, a + "/SPA/SPID"));
+            Assert.Equal("1234567", Text(xml, a + "/SPA/SPSignature"));
+            Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+            Assert.Equal("spa-lab", Text(xml, a + "/SPA/NetName"));
+            Assert.Equal("8", Text(xml, a + "/SPA/CachePagingSize"));
+            Assert.Equal("2014.3.3", Text(xml, "/SAN/Version"));
+            Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
+            Assert.Equal(new[] { "Base", "Navisphere" }, Values(xml, a + "/NDUCollection/*/Software"));
+            Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1", "Bus 1 Enclosure 0" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+            Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
+            Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, a + "/Disks/Disk/DriveType"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
+            Assert.Equal(new[] { "Bus 0 Enclosure 0 Disk 0", "Bus 0 Enclosure 0 Disk 1" }, Values(xml, a + "/LUNs/LUN[2]/Disks/*"));
+            Assert.Equal(new[] { "0", "0" }, Values(xml, a + "/Disks/Disk/RaidGroup"));
+            Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/StorageGroups/StorageGroup[1]/HLUALUs/HLUALU/HLU"));
+            Assert.Equal("apphost02", Text(xml, a + "/StorageGroups/StorageGroup[Name='SG_app02']/Hosts/Host/ServerName"));
+            // The cfg info's HBAs and SP ports; each SP port takes its settings block (section
+            // 21) by position, and an iSCSI port (iqn UID) its address from the isc.zip's
+            // iSCSI_info block of the same SP and port ID.
+            string h = "/SAN/HOSTS/HOST[ServerName='apphost02']/HBAs/HBA";
+            Assert.Equal("iqn.1991-05.com.microsoft:apphost02", Text(xml, h + "/HBAUID"));
+            Assert.Equal(new[] { "SP A", "SP B" }, Values(xml, h + "/Ports/*/SP"));
+            Assert.Equal(new[] { "YES", "NO" }, Values(xml, h + "/Ports/*/LoggedIn"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, a + "/SPA/SPPorts/SPPort/ID"));
+            Assert.Equal(new[] { "4Gbps", "1Gbps" }, Values(xml, a + "/SPA/SPPorts/SPPort/Speed"));
+            Assert.Equal(new[] { "Unknown", "10.9.9.10" }, Values(xml, a + "/SPA/SPPorts/SPPort/IPAddress"));
+            Assert.Equal("1234567.a1", Text(xml, a + "/SPA/SPPorts/SPPort[2]/iSCSIAlias"));
+            string b = a + "/SPB/SPPorts/SPPort";
+            Assert.Equal("Faulted", Text(xml, b + "/SFPState"));
+            Assert.Equal("10.9.9.11", Text(xml, b + "/IPAddress"));
+            Assert.Equal("255.255.254.0", Text(xml, b + "/SubnetMask"));
+            Assert.Equal("10.9.8.1", Text(xml, b + "/GatewayAddress"));
+            Assert.Equal("true", Text(xml, b + "/InitiatorAuthentication"));
         }
 
         [Fact]
         public void CelerraSPCollectIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                // The Celerra's back-end SP collections come inside an SPCOLLECT zip.
-                string spcollect = Path.Combine(temp, "spcollect");
-                SPZips("celerra", "APM00083300123", temp, spcollect);
-                // A CLARiiON collected beside it keeps its own parts.
-                string top = Path.Combine(temp, "top");
-                SPZips("clariion", "APM00071234567", Path.Combine(temp, "clariion"), top);
-                ParserTestHelper.ZipFolder(spcollect, Path.Combine(top, "NS20-SPCOLLECT.zip"));
-                XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "celerra_collection.zip")));
+            // The Celerra's back-end SP collections come inside an SPCOLLECT zip.
+            string spcollect = Path.Combine(temp, "spcollect");
+            SPZips("celerra", "APM00083300123", temp, spcollect);
+            // A CLARiiON collected beside it keeps its own parts.
+            string top = Path.Combine(temp, "top");
+            SPZips("clariion", "APM00071234567", Path.Combine(temp, "clariion"), top);
+            ParserTestHelper.ZipFolder(spcollect, Path.Combine(top, "NS20-SPCOLLECT.zip"));
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "celerra_collection.zip")));
 
-                Assert.NotNull(xml);
-                Assert.Equal(new[] { "CX3-Lab" }, Values(xml, "/SAN/ARRAYS/ARRAY/Name"));
-                string c = "/SAN/CelerraCollection/Celerra";
-                Assert.Equal(1, xml.SelectNodes(c).Count);
-                Assert.Equal("NS20-Backend", Text(xml, c + "/Name"));
-                Assert.Equal("10.6.6.10", Text(xml, c + "/SPA/IpAddress"));
-                Assert.Equal("10.6.6.11", Text(xml, c + "/SPB/IpAddress"));
-                Assert.Equal("spb-ns20", Text(xml, c + "/SPB/NetName"));
-                Assert.Equal("CX3-10c", Text(xml, c + "/SPA/Model"));
-                Assert.Equal(new[] { "9QK7CD01", "9QK7CD02" }, Values(xml, c + "/Disks/*/SerialNumber"));
-                Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, c + "/Disks/*/DriveType"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, c + "/LUNs/*/Name"));
-                Assert.Equal("0", Text(xml, c + "/RaidGroups/*/ID"));
-                Assert.Equal("Celerra_SG", Text(xml, c + "/StorageGroups/*/Name"));
-                Assert.Equal(new[] { "0", "1" }, Values(xml, c + "/StorageGroups/*/HLUALUs/*/HLU"));
-                // Disks and LUNs join each other and their RAID group; the reserved LUN pool,
-                // resume, PROM, metaLUN and replication parts reach the Celerra, not the CLARiiON.
-                Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11" }, Values(xml, c + "/Disks/*[2]/LUNs/*"));
-                Assert.Equal(new[] { "0", "0" }, Values(xml, c + "/LUNs/*/RaidGroup"));
-                Assert.Equal(new[] { "0", "0" }, Values(xml, c + "/Disks/*/RaidGroup"));
-                Assert.Equal(new[] { "LUN 1" }, Values(xml, c + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
-                Assert.Equal("NS20 DPE3 Chassis", Text(xml, c + "/Enclosures/*/AssemblyName"));
-                Assert.Equal("SVC-TAG-0831", Text(xml, c + "/Enclosures/*/ServiceTag"));
-                Assert.Equal(new[] { "META_NAS_FS1", "META_NAS_FS2" }, Values(xml, c + "/MetaLuns/MetaLunCollection/*/Name"));
-                Assert.Equal(new[] { "NAS_Ckpt1", "NAS_Ckpt2" }, Values(xml, c + "/Snap/SnapSessions/*/Name"));
-                Assert.Equal(new[] { "SC_NAS_fs1", "SC_NAS_fs2" }, Values(xml, c + "/SanCopies/*/Sessions/*/Name"));
-                Assert.Equal(new[] { "CG_NAS1", "CG_NAS2" }, Values(xml, c + "/CloneInfo/CloneGroups/*/Name"));
-                Assert.Equal(new[] { "MV_NAS1", "MV_NAS2" }, Values(xml, c + "/MirrorViewsList/*/MirrorViewList/*/Name"));
-                string a = "/SAN/ARRAYS/ARRAY";
-                Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
-                Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
-                Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702", "SVC-TAG-0703" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            Assert.NotNull(xml);
+            Assert.Equal(new[] { "CX3-Lab" }, Values(xml, "/SAN/ARRAYS/ARRAY/Name"));
+            string c = "/SAN/CelerraCollection/Celerra";
+            Assert.Equal(1, xml.SelectNodes(c).Count);
+            Assert.Equal("NS20-Backend", Text(xml, c + "/Name"));
+            Assert.Equal("10.6.6.10", Text(xml, c + "/SPA/IpAddress"));
+            Assert.Equal("10.6.6.11", Text(xml, c + "/SPB/IpAddress"));
+            Assert.Equal("spb-ns20", Text(xml, c + "/SPB/NetName"));
+            Assert.Equal("CX3-10c", Text(xml, c + "/SPA/Model"));
+            Assert.Equal(new[] { "9QK7CD01", "9QK7CD02" }, Values(xml, c + "/Disks/*/SerialNumber"));
+            Assert.Equal(new[] { "FC", "SATA II" }, Values(xml, c + "/Disks/*/DriveType"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, c + "/LUNs/*/Name"));
+            Assert.Equal("0", Text(xml, c + "/RaidGroups/*/ID"));
+            Assert.Equal("Celerra_SG", Text(xml, c + "/StorageGroups/*/Name"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, c + "/StorageGroups/*/HLUALUs/*/HLU"));
+            // Disks and LUNs join each other and their RAID group; the reserved LUN pool,
+            // resume, PROM, metaLUN and replication parts reach the Celerra, not the CLARiiON.
+            Assert.Equal(new[] { "60:06:01:60:A0:B1:1C:00:00:00:00:00:00:00:00:11" }, Values(xml, c + "/Disks/*[2]/LUNs/*"));
+            Assert.Equal(new[] { "0", "0" }, Values(xml, c + "/LUNs/*/RaidGroup"));
+            Assert.Equal(new[] { "0", "0" }, Values(xml, c + "/Disks/*/RaidGroup"));
+            Assert.Equal(new[] { "LUN 1" }, Values(xml, c + "/ReservedLUNPoolA/AllocatedLUNs/*/Name"));
+            Assert.Equal("NS20 DPE3 Chassis", Text(xml, c + "/Enclosures/*/AssemblyName"));
+            Assert.Equal("SVC-TAG-0831", Text(xml, c + "/Enclosures/*/ServiceTag"));
+            Assert.Equal(new[] { "META_NAS_FS1", "META_NAS_FS2" }, Values(xml, c + "/MetaLuns/MetaLunCollection/*/Name"));
+            Assert.Equal(new[] { "NAS_Ckpt1", "NAS_Ckpt2" }, Values(xml, c + "/Snap/SnapSessions/*/Name"));
+            Assert.Equal(new[] { "SC_NAS_fs1", "SC_NAS_fs2" }, Values(xml, c + "/SanCopies/*/Sessions/*/Name"));
+            Assert.Equal(new[] { "CG_NAS1", "CG_NAS2" }, Values(xml, c + "/CloneInfo/CloneGroups/*/Name"));
+            Assert.Equal(new[] { "MV_NAS1", "MV_NAS2" }, Values(xml, c + "/MirrorViewsList/*/MirrorViewList/*/Name"));
+            string a = "/SAN/ARRAYS/ARRAY";
+            Assert.Equal(new[] { "META_SQL", "META_LOG" }, Values(xml, a + "/MetaLuns/MetaLunCollection/*/Name"));
+            Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
+            Assert.Equal(new[] { "SVC-TAG-0701", "SVC-TAG-0702", "SVC-TAG-0703" }, Values(xml, a + "/Enclosures/Enclosure/ServiceTag"));
         }
 
         [Fact]
         public void PlainSPGetAllFileIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
-            try
-            {
-                string getall = Path.Combine(temp, "spa_getall.txt");
-                File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
+            string getall = Path.Combine(temp, "spa_getall.txt");
+            File.Copy(Path.Combine(Data("clariion"), "spa", "sus", "APM00071234567_spa_navi_getall.txt"), getall);
 
-                XmlDocument xml = Parse(getall);
+            XmlDocument xml = Parse(getall);
 
-                Assert.NotNull(xml);
-                string a = "/SAN/ARRAYS/ARRAY";
-                Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
-                Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
-                Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
-                Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
-                Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
-            }
-            finally
-            {
-                Directory.Delete(temp, true);
-            }
+            Assert.NotNull(xml);
+            string a = "/SAN/ARRAYS/ARRAY";
+            Assert.Equal("CX3-Lab", Text(xml, a + "/Name"));
+            Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+            Assert.Equal(new[] { "3LN1AB01", "3LN1AB02" }, Values(xml, a + "/Disks/Disk/SerialNumber"));
+            Assert.Equal(new[] { "LUN 0", "LUN 1" }, Values(xml, a + "/LUNs/LUN/Name"));
+            Assert.Equal("SG_host01", Text(xml, a + "/StorageGroups/StorageGroup/Name"));
         }
 
         private static void AssertMDSample(XmlDocument xml)

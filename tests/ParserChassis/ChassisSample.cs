@@ -46,13 +46,10 @@ namespace Program.Tests.ParserChassis
             return zip;
         }
 
-        /// <summary>Parses the collection and returns the SAN XML it wrote; the collection's and the run's folders are removed.</summary>
+        /// <summary>Parses the collection and returns the SAN XML it wrote.</summary>
         public static XmlDocument Parse(string collection, string stripIps = "0")
         {
             var result = ParserTestHelper.Parse(collection, stripIps);
-            Directory.Delete(Path.GetDirectoryName(collection), true);
-            // The run's output and temp folders share one parent folder.
-            Directory.Delete(Path.GetDirectoryName(result.OutputFolder), true);
             if (result.Xml == null)
                 throw new InvalidOperationException("no XML written: " + result.Output);
             return result.Xml;

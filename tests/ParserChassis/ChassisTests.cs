@@ -125,7 +125,6 @@ namespace Program.Tests.ParserChassis
                 File.Copy(file, Path.Combine(newer, Path.GetFileName(file)));
             File.WriteAllText(Path.Combine(newer, "Lasso.cfg"), "Build Version : 4.5.0\r\n");
             string zip = ChassisSample.Zip(newer);
-            Directory.Delete(newer, true);
 
             XmlDocument xml45 = ChassisSample.Parse(zip);
             chassis = xml45.SelectSingleNode("/SAN/TorritixM1000eChassisCollection/TorritixM1000eChassis");

@@ -23,7 +23,6 @@ namespace Program.Tests.ParserChassis
             HostSamples.CopyFolder(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "galvevik"), folder);
             HostSamples.CopyFolder(ChassisSample.Data("tapelibrary"), folder);
             string zip = HostSamples.Pack(folder);
-            Directory.Delete(folder, true);
 
             XmlDocument xml = ChassisSample.Parse(zip, "1");
             // The switch's and the SPs' addresses are gone everywhere; a host loses its own address

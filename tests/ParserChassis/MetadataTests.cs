@@ -49,7 +49,6 @@ namespace Program.Tests.ParserChassis
             File.Copy(Path.Combine(ChassisSample.Data("metadata_ini"), "collect.ini"), Path.Combine(both, "collect.ini"));
             File.Copy(Path.Combine(ChassisSample.Data("metadata_lasso"), "Lasso_Acme_Collect_20261201_1030.xml"), Path.Combine(both, "Lasso_Acme_Collect_20261201_1030.xml"));
             string zip = ChassisSample.Zip(both);
-            Directory.Delete(both, true);
 
             profile = ChassisSample.Parse(zip).SelectSingleNode("/SAN/ClientProfile");
             Assert.Equal("Acme Storage Lab", profile.Text("Name"));

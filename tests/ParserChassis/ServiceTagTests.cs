@@ -27,7 +27,6 @@ namespace Program.Tests.ParserChassis
                 File.Delete(file);
             HostSamples.CopyFolder(ChassisSample.Data("servicetags"), folder);
             string zip = HostSamples.Pack(folder);
-            Directory.Delete(folder, true);
 
             XmlNode host = ChassisSample.Parse(zip).SelectSingleNode("/SAN/HOSTS/*[ServerName='WIN01']");
             Assert.NotEqual("10.20.5.21", host.Text("ServerIPAddress"));
@@ -45,7 +44,6 @@ namespace Program.Tests.ParserChassis
                     Path.Combine(folder, "APM00071234567_" + sp + "_20140303.zip", "APM00071234567_" + sp + "_sus.zip"));
             HostSamples.CopyFolder(ChassisSample.Data("resume"), folder);
             string zip = HostSamples.Pack(folder);
-            Directory.Delete(folder, true);
 
             XmlNode array = ChassisSample.Parse(zip).SelectSingleNode("/SAN/ARRAYS/ARRAY[SPA/IpAddress='10.5.5.10']");
             XmlNode spe = array.SelectSingleNode("Enclosures/Enclosure[Name='Bus 0 Enclosure 0']");

@@ -103,7 +103,6 @@ namespace Program.Tests.ParserChassis
             string folder = ProgramRunner.NewTempFolder();
             File.Copy(Path.Combine(ChassisSample.Data("tl2k4k"), "TapeLibrary_TL2000_10.0.0.9-snc.txt"), Path.Combine(folder, "10.0.0.10-snc.txt"));
             string zip = ChassisSample.Zip(folder);
-            Directory.Delete(folder, true);
 
             XmlDocument xml = ChassisSample.Parse(zip);
             Assert.Equal(0, xml.Count("/SAN/TAPELIBRARIES/TAPELIBRARY"));

@@ -248,8 +248,6 @@ namespace Program.Tests.ParserSwitches
                     foreach (string file in order)
                         System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(archive, file, Path.GetFileName(file));
                 ParserRun run = ParserTestHelper.Parse(zip);
-                Directory.Delete(dir, true);
-                Directory.Delete(Path.GetDirectoryName(run.OutputFolder), true);
                 XmlNodeList fabrics = run.Xml.SelectNodes("/SAN/FABRICS/FABRIC[SwitchBlades/SwitchBlade/Name='blade-a']");
                 Assert.Equal(1, fabrics.Count);
                 Assert.Equal(1, fabrics[0].SelectNodes("SWITCHES/SWITCH[Name='edge-mc1']").Count);

@@ -128,7 +128,6 @@ namespace Program.Tests.StorageCenter
 
             Assert.Equal(exitCode, run.ExitCode);
             Assert.Contains(message, run.Output);
-            Directory.Delete(dir, true);
         }
     }
 }
