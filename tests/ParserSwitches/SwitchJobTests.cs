@@ -253,7 +253,7 @@ namespace Program.Tests.ParserSwitches
                 Assert.Equal(1, fabrics[0].SelectNodes("SWITCHES/SWITCH[Name='edge-mc1']").Count);
             }
         }
-            [Fact]
+        [Fact]
         public void CiscoNexusFCoESwitchGivesInterfacesVlansVsansAndZones()
         {
             XmlDocument xml = ParseSample("ciscofcoe").Xml;
@@ -301,7 +301,7 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("50", Text(sw, "PolicyMap/QueuingPolicyMaps/QueuingPolicyMap/ClassTypes/ClassType[Type='class-default']/Bandwidth"));
             Assert.Equal("1500", Text(sw, "PolicyMap/NetworkPolicyMaps/NetworkPolicyMap/ClassTypes/ClassType[Type='class-default']/MTU"));
         }
-            [Fact]
+        [Fact]
         public void PowerConnectEthernetStackMapsPortsToVlansPerUnit()
         {
             XmlDocument xml = ParseSample("pcethernet").Xml;

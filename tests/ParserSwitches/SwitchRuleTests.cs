@@ -103,7 +103,7 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("Not Available", ParserTestHelper.Text(controllers[0], "ControllerProperties/Temperature"));
             Assert.Empty(controllers[0].SelectNodes("GlobalFirewallPolicies/FirewallPolicy"));
         }
-            [Fact]
+        [Fact]
         public void GalvevikPortsCanComeFromThePortTableWithNpivAndDeviceDetails()
         {
             string galvevik = Sample("galvevik");
