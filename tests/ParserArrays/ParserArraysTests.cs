@@ -99,8 +99,8 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "Yes", "No" }, Values(xml, g + "/Licenses/License/Enabled"));
             Assert.Equal("NA", Values(xml, g + "/Licenses/License/Expiry")[1]);
             // Enclosure names lose their ";"-suffix; condition flags read Yes/No.
-            Assert.Equal(new[] { "Enclosure - 1", "Enclosure - 2" }, Values(xml, g + "/Enclosures/Enclosure/Name"));
-            Assert.Equal(new[] { "No", "Yes" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
+            Assert.Equal(new[] { "Enclosure - 1", "Enclosure - 2", "Enclosure - 7" }, Values(xml, g + "/Enclosures/Enclosure/Name"));
+            Assert.Equal(new[] { "No", "Yes", "No" }, Values(xml, g + "/Enclosures/Enclosure/CriticalCondition"));
             Assert.Equal(new[] { "PowerSupplyDown", "PortDown" }, Values(xml, g + "/Alerts/Alert/Name"));
             Assert.Equal(new[] { "Down", "Degraded" }, Values(xml, g + "/Alerts/Alert/Status"));
 
@@ -110,6 +110,9 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "1-1", "1-2" }, Values(xml, g + "/Enclosures/Enclosure[1]/PowerSupplies/PowerSupply/Name"));
             Assert.Equal(new[] { "SEAGATE", "TOSHIBA" }, Values(xml, g + "/Enclosures/Enclosure[1]/Disks/Disk/Vendor"));
             Assert.Equal(new[] { "1-A", "1-B" }, Values(xml, g + "/Enclosures/Enclosure[1]/IOModules/IOModule/Name"));
+            // An SBOD shelf keeps its power supplies and disks as a JBOD shelf does.
+            Assert.Equal(new[] { "7-1", "7-2" }, Values(xml, g + "/Enclosures/Enclosure[3]/PowerSupplies/PowerSupply/Name"));
+            Assert.Equal(new[] { "0" }, Values(xml, g + "/Enclosures/Enclosure[3]/Disks/Disk/Disk"));
         }
 
         [Fact]

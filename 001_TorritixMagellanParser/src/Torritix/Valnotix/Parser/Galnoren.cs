@@ -646,7 +646,7 @@ namespace Torritix.Magellan.Parser
                 contNode = GetNodeWithSpecificChildNode(xPath, "Disks");
                 if (contNode != null)
                 {
-                    ParseEnclosureDisks(contNode);
+                    ParseEnclosureDisks(contNode, "Jbod");
                 }
 
                 contNode = GetNodeWithSpecificChildNode(xPath, "SasExpander");
@@ -679,7 +679,7 @@ namespace Torritix.Magellan.Parser
                 contNode = GetNodeWithSpecificChildNode(xPath, "Disks");
                 if (contNode != null)
                 {
-                    ParseEnclosureDisks(contNode);
+                    ParseEnclosureDisks(contNode, "Sbod");
                 }
 
                 contNode = GetNodeWithSpecificChildNode(xPath, "SasExpander");
@@ -921,11 +921,11 @@ namespace Torritix.Magellan.Parser
                                     encName = row[node.InnerText].ToString();
                                     break;
                                 case "MappingString":
-                                    // Builds a key in the form "PowerSupply <jbod> <n>" that is
+                                    // Builds a key in the form "PowerSupply <enclosure> <n>" that is
                                     // compared with the enclosure MasterObject entries when the
                                     // name does not match.
                                     mapString = "PowerSupply ";
-                                    mapString = mapString + row["Jbod"].ToString() + " ";
+                                    mapString = mapString + row[enclosureType].ToString() + " ";
                                     if (index == "0")
                                     {
                                         mapString += "1";
@@ -1070,7 +1070,7 @@ namespace Torritix.Magellan.Parser
         /// Builds enclosure disk entries. Vendor and product come from the DiskManager Disk table,
         /// joined on the SCSI device named after '=' in MasterObject.
         /// </summary>
-        private void ParseEnclosureDisks(XmlNode eNode)
+        private void ParseEnclosureDisks(XmlNode eNode, string enclosureType)
         {
             DebugLogger.WriteToLog("Parsing Galnoren Array Enclosure Disks Info.....");
             try
@@ -1186,10 +1186,10 @@ namespace Torritix.Magellan.Parser
                                 encName = row[node.InnerText].ToString();
                                 break;
                             case "MappingString":
-                                // Key in the form "Disks <jbod> <disk>", used as a fallback match
+                                // Key in the form "Disks <enclosure> <disk>", used as a fallback match
                                 // against the enclosure MasterObject entries.
                                 mapString = "Disks ";
-                                mapString = mapString + row["Jbod"].ToString() + " ";
+                                mapString = mapString + row[enclosureType].ToString() + " ";
                                 mapString += row["Disk"].ToString();
                                 break;
                             default:
