@@ -505,6 +505,9 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("Discarding", Text(spanningTree, "MSTPs/MSTP[MSTID='0']/Interfaces/Interface[Name='TenGigabitEthernet 0/1']/Status"));
             Assert.Equal("4106", Text(spanningTree, "PVSTs/PVST[VLANID='10']/BasicAttributes/RootIdPriority"));
             Assert.Equal("BLK", Text(spanningTree, "STP/Interfaces/Interface[Name='Te 1/0']/Status"));
+            // The brief STP output names the ids "Root ID    Priority ..." and "Bridge ID  Priority ...".
+            Assert.Equal("0001.e800.0a5c", Text(spanningTree, "STP/BasicAttributes/RootIdAddress"));
+            Assert.Equal("8192", Text(spanningTree, "STP/BasicAttributes/BridgeIdPriority"));
         }
 
         /// <summary>
