@@ -129,6 +129,15 @@ namespace Program.Tests.ParserArrays
             File.Copy(Path.Combine(Data("mdseries"), "StorageArray_MD Series_10.0.0.5.txt"), profile);
             XmlDocument xml = Parse(profile);
             AssertMDSample(xml);
+
+            // A profile without host groups lists each host once, with its own mapping.
+            string plain = Path.Combine(temp, "md_profile_nogroups.txt");
+            File.Copy(Path.Combine(Data("mdseries_nogroups"), "StorageArray_MD Series_10.0.0.7.txt"), plain);
+            xml = Parse(plain);
+            string md = "/SAN/MD3000V2Collection/MD3000V2";
+            Assert.Equal(new[] { "web01", "mail01", "backup01" }, Values(xml, md + "/Hosts/*/HostName"));
+            Assert.Single(Values(xml, md + "/Hosts/*[Initiator='21:00:00:e0:8b:11:22:02']"));
+            Assert.Equal(new[] { "0", "1" }, Values(xml, md + "/Hosts/*/V2HostGroupsInfo/Controller/*"));
         }
 
         [Fact]
