@@ -948,11 +948,11 @@ namespace Torritix.Magellan.Parser
                                 }
 
                             }
-                            else if (!inetDTO.InetAddress.Equals("127.0.0.1"))
+                            else if (!inetDTO.InetAddress.Equals("127.0.0.1") && !ipAddressesList.Contains(inetDTO.InetAddress))
                             {
-                                // The inner loop runs once for every iscsiadm address, so an
-                                // address that matches none of them can be added several times.
-                                // removeDuplicates at the end collapses those repeats.
+                                // Only an address that matches none of the iscsiadm addresses is
+                                // non-iSCSI. The inner loop runs once for every iscsiadm address,
+                                // so it is added several times; removeDuplicates collapses them.
                                 tmpNicDTO.NonIscsiInetDTO.Add(inetDTO);
                                 if (!noniSCSIIFaceNameList.Contains(inetDTO.InterfaceName))
                                 {

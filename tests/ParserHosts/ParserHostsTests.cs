@@ -161,10 +161,12 @@ namespace Program.Tests.ParserHosts
             // network_info.txt: the ifconfig interfaces whose addresses iscsiadm logs in from are
             // the iSCSI ones, each with its ethtool driver, lspci brand and IDs; eth0 is not.
             XmlNode nic = host.SelectSingleNode("NIC");
-            Assert.Equal(2, nic.SelectNodes("Initiators/Initiator").Count);
+            Assert.Equal(4, nic.SelectNodes("Initiators/Initiator").Count);
             Assert.Equal("9000", Text(nic, "Initiators/Initiator[InterfaceName='eth2']/MaximumTransmitUnit"));
             Assert.Equal("PCIe Slot 2", Text(nic, "NICSlot/InstalledSlot"));
-            Assert.Equal("2", Text(nic, "NICSlot/NumberOfPhysicalNICs"));
+            Assert.Equal("4", Text(nic, "NICSlot/NumberOfPhysicalNICs"));
+            // eth1, eth2, eth4 and eth5 each match one iscsiadm address; only eth0 matches none.
+            Assert.Equal("1", Text(nic, "NICSlot/NumberOfNoniSCSIPhysicalNICs"));
             XmlNode eth2 = nic.SelectSingleNode("NICDrivers/NICDriver[IfaceName='eth2']");
             Assert.Equal("ixgbe", Text(eth2, "DriverName"));
             Assert.Equal("7a12", Text(eth2, "SubDeviceID"));
