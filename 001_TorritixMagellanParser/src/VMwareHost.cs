@@ -1581,10 +1581,8 @@ namespace Torritix.Magellan.Parser
                                 VMWareiSCSIHBADTO iSCSIDTO = new VMWareiSCSIHBADTO();
                                 foreach (XmlNode hostChild in node.ChildNodes[0].ChildNodes)
                                 {
-                                    // Adapter n takes ports n*(n+1) and n*(n+1)+1: 0 and 1 for n =
-                                    // 0, then 2 and 3 for n = 1. For n = 2 this gives 6 and 7, not
-                                    // 4 and 5, so a third adapter reads out of step.
-                                    iSCSIDTO = parseiSCSIHBAInfo(hostChild, hbaBuilder, iSCSIDTO, index * (index + 1));
+                                    // Adapter n takes ports 2n and 2n+1.
+                                    iSCSIDTO = parseiSCSIHBAInfo(hostChild, hbaBuilder, iSCSIDTO, index * 2);
                                 }
 
                                 eVMHost.iSCSIHBA.Add(iSCSIDTO);

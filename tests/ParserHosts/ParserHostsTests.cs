@@ -268,9 +268,12 @@ namespace Program.Tests.ParserHosts
             XmlNode esx35 = xml.SelectSingleNode("/SAN/HostCollection/VMwareHosts/VMwareHost[Server/HostName='esx02.lab.local']");
             Assert.NotNull(esx35);
             XmlNodeList hbas = esx35.SelectNodes("VMwareiSCSIHBAs/VMwareiSCSIHBA");
-            Assert.Equal(2, hbas.Count);
+            Assert.Equal(3, hbas.Count);
             Assert.Equal("5.01.03.04", Text(hbas[0], "Driverversion"));
             Assert.Equal("10.10.6.32", Text(hbas[1], "Ports/Port[2]/IPAddress"));
+            // The third adapter takes port sections 4 and 5.
+            Assert.Equal("10.10.5.33", Text(hbas[2], "Ports/Port[1]/IPAddress"));
+            Assert.Equal("10.10.6.33", Text(hbas[2], "Ports/Port[2]/IPAddress"));
             Assert.Equal("iscsi_vmk", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/AdapterDriver"));
             Assert.Equal("Not Applicable", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/DelayedAck"));
             Assert.Equal("/dev/sdc1", Text(esx35, "VMiSCSI/VMFSiSCSIDTO/VMFSiSCSI[2]/FileSystemPath"));
