@@ -161,10 +161,12 @@ namespace Program.Tests.ParserHosts
             // network_info.txt: the ifconfig interfaces whose addresses iscsiadm logs in from are
             // the iSCSI ones, each with its ethtool driver, lspci brand and IDs; eth0 is not.
             XmlNode nic = host.SelectSingleNode("NIC");
-            Assert.Equal(2, nic.SelectNodes("Initiators/Initiator").Count);
+            Assert.Equal(4, nic.SelectNodes("Initiators/Initiator").Count);
             Assert.Equal("9000", Text(nic, "Initiators/Initiator[InterfaceName='eth2']/MaximumTransmitUnit"));
             Assert.Equal("PCIe Slot 2", Text(nic, "NICSlot/InstalledSlot"));
-            Assert.Equal("2", Text(nic, "NICSlot/NumberOfPhysicalNICs"));
+            Assert.Equal("4", Text(nic, "NICSlot/NumberOfPhysicalNICs"));
+            // eth1, eth2, eth4 and eth5 each match one iscsiadm address; only eth0 matches none.
+            Assert.Equal("1", Text(nic, "NICSlot/NumberOfNoniSCSIPhysicalNICs"));
             XmlNode eth2 = nic.SelectSingleNode("NICDrivers/NICDriver[IfaceName='eth2']");
             Assert.Equal("ixgbe", Text(eth2, "DriverName"));
             Assert.Equal("7a12", Text(eth2, "SubDeviceID"));
@@ -266,9 +268,12 @@ namespace Program.Tests.ParserHosts
             XmlNode esx35 = xml.SelectSingleNode("/SAN/HostCollection/VMwareHosts/VMwareHost[Server/HostName='esx02.lab.local']");
             Assert.NotNull(esx35);
             XmlNodeList hbas = esx35.SelectNodes("VMwareiSCSIHBAs/VMwareiSCSIHBA");
-            Assert.Equal(2, hbas.Count);
+            Assert.Equal(3, hbas.Count);
             Assert.Equal("5.01.03.04", Text(hbas[0], "Driverversion"));
             Assert.Equal("10.10.6.32", Text(hbas[1], "Ports/Port[2]/IPAddress"));
+            // The third adapter takes port sections 4 and 5.
+            Assert.Equal("10.10.5.33", Text(hbas[2], "Ports/Port[1]/IPAddress"));
+            Assert.Equal("10.10.6.33", Text(hbas[2], "Ports/Port[2]/IPAddress"));
             Assert.Equal("iscsi_vmk", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/AdapterDriver"));
             Assert.Equal("Not Applicable", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/DelayedAck"));
             Assert.Equal("/dev/sdc1", Text(esx35, "VMiSCSI/VMFSiSCSIDTO/VMFSiSCSI[2]/FileSystemPath"));
