@@ -384,6 +384,14 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("1", Text(dcb, "COSTrafficClassGroup/COSTrafficClassGroup[COSTrafficClass='2']/COSTrafficClassGroup"));
             Assert.Equal("60", Text(dcb, "TrafficClassGroup/TrafficClassGroup[TrafficClassGroup='1']/Weight"));
             Assert.Equal("Inactive", Text(dcb, "PriorityFlowControl/PriorityFlowControl[Port='Te1/0/2']/OperationalStatus"));
+            // An N-series unit: its number from show switch 1 after the summary table of show switch,
+            // the mode from the one-line spanning-tree header, and the instance of the root switch.
+            XmlNode n3024 = xml.SelectSingleNode(string.Format(path, "CN0N3024A"));
+            Assert.Equal("1", Text(n3024, "UnitNo"));
+            Assert.Equal("mstp", Text(n3024, "SpanningMode"));
+            Assert.Equal("001E.C970.8132", Text(n3024, "SpanningTrees/SpanningTree[MSTID='0']/RootIDAddress"));
+            // A 55xx stack whose show version is a table, one row per unit.
+            Assert.Equal("00.00.03", Text(xml, string.Format(path, "CN0P5548A") + "/HWVersion"));
             // A 5448: uptime, main power supply and fans from its system lines; g ports.
             XmlNode pc5448 = xml.SelectSingleNode(string.Format(path, "CN0PC5448A"));
             Assert.Equal("5 days 10 hrs 20 mins 30 secs", Text(pc5448, "UpTime"));
