@@ -351,7 +351,7 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("10G SFP+ Module", Text(master, "SlotInformation/Slot[SlotName='1/1']/CCMI"));
             Assert.Equal("Disabled", Text(master, "BPDUFlooding"));
 
-            // The other files of the folder are switches of the other families, one file each.
+            // The other files of the folder are switches of the other families and layouts, one file each.
             string path = "/SAN/STACKMEMBERS/STACKMEMBER/ETHERNETSWITCHES/ETHERNETSWITCH[SerialNumber='{0}']";
             // A 55xx stack: units, models, health and serial numbers come from its own tables.
             XmlNode pc5524 = xml.SelectSingleNode(string.Format(path, "CN0P5524A"));
@@ -373,6 +373,9 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("1,20", Text(group, "GroupVLAN"));
             Assert.Equal("storage-b", Text(group, "Interfaces/Interface[PortName='Te1/0/2']/Description"));
             Assert.Equal("Down", Text(group, "Interfaces/Interface[PortName='Te1/0/2']/LinkState"));
+            // The description is free text: several words, or none.
+            Assert.Equal("esx4 vmnic4", Text(group, "Interfaces/Interface[PortName='Te1/0/3']/Description"));
+            Assert.Equal("Up", Text(group, "Interfaces/Interface[PortName='Te1/0/4']/LinkState"));
             Assert.Equal("No", Text(m8024, "LldpTlvPorts/LldpTlvPort[InterfaceName='Te1/0/2']/ETSConfig"));
             Assert.Equal("IEEE", Text(m8024, "LldpRemotePorts/LldpRemotePort[LocalInterfaceName='Te1/0/2']/PeerDCBxVersion"));
             Assert.Equal("mstp", Text(m8024, "SpanningMode"));
@@ -397,6 +400,12 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("10000", Text(xg1, "Speed"));
             Assert.Equal("Inactive", Text(xg1, "FlowControl"));
             Assert.Equal("Down", Text(xml, string.Format(path, "CN0PC7024A") + "/PortChannels/PortChannel/Interfaces/Interface[PortName='1/0/2']/LinkState"));
+            // A 62xx whose Type column reads "Gigabit - Level".
+            XmlNode levelPort = xml.SelectSingleNode(string.Format(path, "CN0PC6224A") + "/VLANs/VLAN[VLANID='20']/Interfaces/Interface[PortName='1/g2']");
+            Assert.Equal("Half", Text(levelPort, "Duplex"));
+            Assert.Equal("100", Text(levelPort, "Speed"));
+            Assert.Equal("Down", Text(levelPort, "LinkState"));
+            Assert.Equal("Inactive", Text(levelPort, "FlowControl"));
         }
 
         [Fact]
