@@ -393,6 +393,9 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("1", Text(n3024, "UnitNo"));
             Assert.Equal("mstp", Text(n3024, "SpanningMode"));
             Assert.Equal("001E.C970.8132", Text(n3024, "SpanningTrees/SpanningTree[MSTID='0']/RootIDAddress"));
+            // Its show vlan has no Authorization column; its port descriptions are blank or several words.
+            Assert.Equal("esx-b14 vmnic4", Text(n3024, "VLANs/VLAN[VLANID='20']/Interfaces/Interface[PortName='Gi1/0/2']/Description"));
+            Assert.Equal("Down", Text(n3024, "VLANs/VLAN[VLANID='20']/Interfaces/Interface[PortName='Gi1/0/3']/LinkState"));
             // A 55xx stack whose show version is a table, one row per unit.
             Assert.Equal("00.00.03", Text(xml, string.Format(path, "CN0P5548A") + "/HWVersion"));
             // A 5448: uptime, main power supply and fans from its system lines; g ports.
