@@ -313,6 +313,8 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("4X1ABC2", Text(master, "ServiceTag"));
             Assert.Equal("1", Text(master, "UnitNo"));
             Assert.Equal("A02", Text(master, "HWVersion"));
+            Assert.Equal("PCT6248", Text(master, "Model"));
+            // The one-line spanning-tree header gives only the state.
             Assert.Equal("Enabled", Text(master, "SpanningTree"));
             Assert.Equal("Root", Text(master, "RootPort/Role"));
             Assert.Equal("CN0PC6248B", Text(master, "Members/Member"));
@@ -379,6 +381,8 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("No", Text(m8024, "LldpTlvPorts/LldpTlvPort[InterfaceName='Te1/0/2']/ETSConfig"));
             Assert.Equal("IEEE", Text(m8024, "LldpRemotePorts/LldpRemotePort[LocalInterfaceName='Te1/0/2']/PeerDCBxVersion"));
             Assert.Equal("mstp", Text(m8024, "SpanningMode"));
+            // Its header is the two-line form.
+            Assert.Equal("Enabled", Text(m8024, "SpanningTree"));
             XmlNode mst1 = m8024.SelectSingleNode("SpanningTrees/SpanningTree[MSTID='1']");
             Assert.Equal("Te1/0/1", Text(mst1, "RootIDRootPort"));
             Assert.Equal("Altn", Text(mst1, "SpanningTreePorts/SpanningTreePort[Name='Te1/0/2']/Role"));
@@ -391,6 +395,7 @@ namespace Program.Tests.ParserSwitches
             // the mode from the one-line spanning-tree header, and the instance of the root switch.
             XmlNode n3024 = xml.SelectSingleNode(string.Format(path, "CN0N3024A"));
             Assert.Equal("1", Text(n3024, "UnitNo"));
+            Assert.Equal("N3024", Text(n3024, "Model"));
             Assert.Equal("mstp", Text(n3024, "SpanningMode"));
             Assert.Equal("001E.C970.8132", Text(n3024, "SpanningTrees/SpanningTree[MSTID='0']/RootIDAddress"));
             // Its show vlan has no Authorization column; its port descriptions are blank or several words.
