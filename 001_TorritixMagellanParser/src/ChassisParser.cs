@@ -741,7 +741,7 @@ namespace Torritix.Magellan.Parser
             if (subSection2 == null) { return false; }
             //Parse logs of second chunk pattern matching
 
-            string criticalContent = Utils.ExtractValue<string>(content, @"Critical\s+Alerts([^}]*?\n)(?:Non-Critical|Informational)");
+            string criticalContent = Utils.ExtractValue<string>(content, @"(?<![-\w])Critical\s+Alerts([^}]*?\n)(?:Non-Critical|Informational)");
             if (!string.IsNullOrEmpty(criticalContent))
             {
                 MatchCollection matchesCritical = Utils.ExtractMatches(criticalContent, Utils.GetAttributeValue(subSection2, "pattern"));
