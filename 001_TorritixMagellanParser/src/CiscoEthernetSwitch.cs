@@ -733,7 +733,7 @@ namespace Torritix.Magellan.Parser
             Regex regex2 = new Regex(range_end, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
             Match match1 = regex1.Match(m_bldrEntireFile.ToString());
-            Match match2 = regex2.Match(m_bldrEntireFile.ToString());
+            Match match2 = regex2.Match(m_bldrEntireFile.ToString(), match1.Index);
 
             if (!match1.Success || !match2.Success)
             {
@@ -901,7 +901,7 @@ namespace Torritix.Magellan.Parser
                 }
                 catch
                 {
-                    pInfo.SetValue(dataObj, 0, null);
+                    pInfo.SetValue(dataObj, (ulong)0, null);
                 }
             }
             else if (pInfo.PropertyType.ToString() == "System.Boolean")
