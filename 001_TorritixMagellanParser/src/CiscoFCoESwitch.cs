@@ -422,10 +422,12 @@ namespace Torritix.Magellan.Parser
                     {
                         // Get the existing interface dto and assign the status and duplex
                         CiscoFCoEInterfaceDTO accessInterface = m_objInterfaceDTOs.Find(x => x.Port == interfaceDTO.Port);
-                        // The port must already exist from section4. Otherwise Find returns null
-                        // and the exception abandons the rest of this section.
-                        accessInterface.Status = interfaceDTO.Status;
-                        accessInterface.Duplex = interfaceDTO.Duplex;
+                        // Ports not created by section4 are skipped.
+                        if (accessInterface != null)
+                        {
+                            accessInterface.Status = interfaceDTO.Status;
+                            accessInterface.Duplex = interfaceDTO.Duplex;
+                        }
                     }
                     else //section9
                     {
@@ -684,7 +686,7 @@ namespace Torritix.Magellan.Parser
 
                 // Create a regex.
                 MatchCollection portChannelMatches = Regex.Matches(sectionContent,
-                                            @"(\d+)\s+(Po\d+)\(\w+\)\s+(\S+)\s+(\S+)\s+(?:(Eth\d/\d+\(\w\))\s+)+",
+                                            @"(\d+)\s+(Po\d+)\(\w+\)\s+(\S+)\s+(\S+)\s+(?:(Eth\d/\d+\(\w\))\s+)*",
                                                 RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
                 // Add the Port Channels to the switch component
@@ -701,8 +703,7 @@ namespace Torritix.Magellan.Parser
                     // Get the ports list
                     List<String> ports = new List<string>();
                     // Captures.Count is the number of member ports on this channel. A channel with
-                    // no member ports does not match the regex at all, so it never reaches this
-                    // loop.
+                    // no member ports has zero captures.
                     for (int j = 0, total = portChannelMatches[i].Groups[5].Captures.Count; j < total; j++)
                     {
                         ports.Add(portChannelMatches[i].Groups[5].Captures[j].ToString());
