@@ -183,9 +183,21 @@ namespace Torritix.Magellan.Parser.Host
 
                 {
                     // When only one adapter chunk exists, every port reads its PCI data from that
-                    // chunk. Otherwise the port index is reused as the adapter index, which
-                    // assumes the two lists line up.
-                    string opRom = this.m_adapterData.Count == 1 ? this.m_adapterData[0] : this.m_adapterData[index];
+                    // chunk. Otherwise the chunk of the adapter whose ADNumber matches this port's
+                    // adapter id is used; adapters were added in the same order as their chunks.
+                    int adapterIndex = this.m_adapterData.Count == 1 ? 0 : -1;
+                    for (int k = 0; adapterIndex < 0 && k < ConvergedNetworkAdapters.GalvevikAdapters.Count; k++)
+                    {
+                        if (ConvergedNetworkAdapters.GalvevikAdapters[k].ADNumber.ToString() == adapterPortDTO.AdapterId)
+                        {
+                            adapterIndex = k;
+                        }
+                    }
+                    if (adapterIndex < 0)
+                    {
+                        return;
+                    }
+                    string opRom = this.m_adapterData[adapterIndex];
                     sectionContent = Utils.GetContent(opRom, sectionNode);
                     Utils.SetDTOValues(sectionNode, sectionContent, adapterPortDTO.CardManufacturer);
                 }
