@@ -326,9 +326,13 @@ namespace Torritix.Magellan.Parser.Host
                                 Utils.SetDTOValue(node.Attributes["property"].Value, matchValue.Trim(), fcHBAPortMediaInfoDTO);
                             }                            
                         }
-                        // Find returns null when no port has this name, and the assignment then
-                        // throws. That ends media parsing for every remaining match.
-                        oFibreChannelHBADTO.Ports.Find(hbaPort => hbaPort.GeneralInformation.PortName == PortName).MediaInformation = fcHBAPortMediaInfoDTO;
+                        // Find returns null when no port has this name, and that entry is then
+                        // skipped.
+                        FcHBAPortsDTO matchedPort = oFibreChannelHBADTO.Ports.Find(hbaPort => hbaPort.GeneralInformation.PortName == PortName);
+                        if (matchedPort != null)
+                        {
+                            matchedPort.MediaInformation = fcHBAPortMediaInfoDTO;
+                        }
                     }
                 }
                 DebugLogger.WriteToLog("Media Information for QLogic HBA Ports parsed successfully.");
