@@ -436,9 +436,10 @@ namespace Torritix.Magellan.Parser
 
 
                 // SFPs are parsed before the controllers so that they can be split by slot
-                // afterwards. If ParseSFPsInfo returns null, this line throws and no controllers
-                // are parsed.
-                List<MD3kV2SFPDTO> m_oSFPInfoList = ParseSFPsInfo("SFPs").SFPsInfo;
+                // afterwards. If ParseSFPsInfo returns null, an empty list is used and the
+                // controllers get no SFPs.
+                MD3kV2SFPsInfoDTO sfpsInfo = ParseSFPsInfo("SFPs");
+                List<MD3kV2SFPDTO> m_oSFPInfoList = sfpsInfo != null ? sfpsInfo.SFPsInfo : new List<MD3kV2SFPDTO>();
                 foreach (XmlNode childNode in listChildNodes)
                 {
                     if (childNode.Name == "loop")
