@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -1176,7 +1177,11 @@ namespace Torritix.Magellan.Parser.NetworkAttachedStorage
             MatchCollection SmbdMatches = this.giveAllMatches(processInfoContent, valueNode.FirstChild.Value);
             foreach (Match m in SmbdMatches)
             {
-                cpuValue = cpuValue + (Convert.ToDouble(Regex.Match(Regex.Match(processInfoContent, @"\n([^}]*?)\s+" + m.Value, RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.RightToLeft).Value, @"(\d+.\d+)\s+\d+.\d+\s+\d+:\d+.\d+").Groups[1].Value.ToString()));
+                double cpuSample;
+                if (double.TryParse(Regex.Match(Regex.Match(processInfoContent, @"\n([^}]*?)\s+" + m.Value, RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.RightToLeft).Value, @"(\d+.\d+)\s+\d+.\d+\s+\d+:\d+.\d+").Groups[1].Value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out cpuSample))
+                {
+                    cpuValue = cpuValue + cpuSample;
+                }
             }
             // count is the number of regex matches for the process pattern, not a count of
             // distinct PIDs.
@@ -1230,8 +1235,8 @@ namespace Torritix.Magellan.Parser.NetworkAttachedStorage
                                     // next number is used as transmitted.
                                     Match minute = Regex.Match(ms.Value.ToString(), @"\w+\s+(\d+.\d+)\s+\d+.\d+\s+\d+.\d+");
                                     Match minTtrans = Regex.Match(ms.Value.ToString(), @"\w+\s+\d+.\d+\s+(\d+.\d+)\s+\d+.\d+");
-                                    throughtputReceived = throughtputReceived + Convert.ToDouble(minute.Groups[1].Value);
-                                    throughtputTransmitted = throughtputTransmitted + Convert.ToDouble(minTtrans.Groups[1].Value);
+                                    throughtputReceived = throughtputReceived + Convert.ToDouble(minute.Groups[1].Value, CultureInfo.InvariantCulture);
+                                    throughtputTransmitted = throughtputTransmitted + Convert.ToDouble(minTtrans.Groups[1].Value, CultureInfo.InvariantCulture);
                                     c = c + 1;
                                 }
 
@@ -1618,7 +1623,7 @@ namespace Torritix.Magellan.Parser.NetworkAttachedStorage
                                     // Only the last path segment is kept, so files from nested
                                     // subfolders of a node all land flat in that node's folder.
                                     // Files with the same name overwrite each other.
-                                    string fileLocation = parentNodeDirs[parentNodeDirs.Length - 1];
+                                    string fileLocation = Path.GetFileName(parentNodeDirs[parentNodeDirs.Length - 1]);
 
                                     // A file is written only when its node folder was registered
                                     // by a directory entry earlier in the archive. A file whose
