@@ -533,7 +533,7 @@ namespace Torritix.Magellan.Parser
         {
             // The unit number is the leading digits before the first slash. For example "Gi1/0/5"
             // gives 1 and "1/g3" gives 1.
-            return Utils.ExtractValue<int>(portName, @"(?:\w+)?(\d+)\/\S+(?:\/\S+)?");
+            return Utils.ExtractValue<int>(portName, @"(?:[A-Za-z]+)?(\d+)\/\S+(?:\/\S+)?");
         }
 
         /// <summary>
@@ -1836,7 +1836,7 @@ namespace Torritix.Magellan.Parser
                                     foreach (String portName in portChannelDetails.Ports)
                                     {
                                         //Check if portName is present in the channel group details of the switch with same unit Id
-                                        PCEthernetInterfaceDTO portDetails = portsDictionary[portName];
+                                        PCEthernetInterfaceDTO portDetails = GetInterfaceObject(portName, false);
                                         if (portDetails != null && !portChannelDetails.Interfaces.Exists(x => x.PortName == portName))
                                         {
                                             portChannelDetails.Interfaces.Add((PCEthernetInterfaceDTO)portDetails.Clone());
