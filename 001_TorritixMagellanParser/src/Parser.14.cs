@@ -619,25 +619,16 @@ namespace Torritix.Magellan.Parser
 					
 					Regex resReg;
                     Match resMatch;
-                    string resourceName ="";
 					// This relies on groups and resources already filled by
 					// ParseClusterResourceInfo. Resources with no matching line keep their Node
 					// and Status unchanged.
 					foreach (ClusteredGroupDTO clusteredGroup in m_objHost.ClusterInfo.ClusteredGroups) {
 						foreach (ClusteredGroupResourceDTO resource in clusteredGroup.Resources) {
-							if(System.Text.RegularExpressions.Regex.Match(resource.Name, @"(|)", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Success == true ){
-                                // Parentheses in resource names are escaped so that they match
-                                // literally inside the built pattern.
-                                resourceName = resource.Name.Replace("(", "\\(");
-                                resourceName = resourceName.Replace(")", "\\)");
-                            }else{
-	                            resourceName = resource.Name;
-                            }
 							// The pattern expects the resource name, then the group name, then the
 							// owning node as a run of whitespace-terminated words, then the status
 							// as the last token. Group 1 becomes Node and group 2 becomes Status.
-							resReg = new Regex(resourceName + @"\s+" 
-										+ (clusteredGroup.Name + @"\s+((?:\S+\s)+)\s+(\S+)"), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+							resReg = new Regex(Regex.Escape(resource.Name) + @"\s+" 
+										+ (Regex.Escape(clusteredGroup.Name) + @"\s+((?:\S+\s)+)\s+(\S+)"), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 							resMatch = resReg.Match(bldrClusterResources.ToString());
 							if (resMatch.Success) {
 								resource.Node = resMatch.Groups[1].Value;
