@@ -418,15 +418,16 @@ namespace Torritix.Magellan.Parser
                                         strWWN = wwn.Trim();
                                     }
 
-                                    // Only the first QLogic block is read, because of the break at
-                                    // the end. portExp is built but its result is not used, so the
-                                    // values come from that first block whatever WWN it holds.
+                                    // Only the first QLogic block whose port matches this WWN is
+                                    // read, because of the break at the end.
+                                    qLogicModelDescription = qLogicBIOS = qLogicFirmwareVersion = qLogicDriverVersion = "Unknown";
                                     for (int j = 0; j < qLogicMatches.Count; j++)
                                     {
                                         StringBuilder qLogicSb = (StringBuilder)qLogicMatches[j];
 
                                         portExp = new Regex(qLogicPortExpr + @"[ ]{0,}" + strWWN, RegexOptions.IgnoreCase);
-                                        portExp.Match(qLogicSb.ToString());
+                                        if (!portExp.Match(qLogicSb.ToString()).Success)
+                                            continue;
                                         qLogicModelDescription = ExtractValue(ref qLogicSb, qLogicModelExpr);
                                         strHBAWWN = ExtractValue(ref qLogicSb, qLogicNodeExpr);
                                         qLogicBIOS = ExtractValue(ref qLogicSb, qLogicBIOSExpr);
