@@ -734,7 +734,7 @@ namespace Torritix.Magellan.Parser
                                                                             // A member is attached only to the pool it names.
                                                                             // Members whose Pool field matches no pool are
                                                                             // parsed but never stored.
-                                                                            if ((pool.PoolName == objMember.Pool) && !isMemberParseComplete)
+                                                                            if ((pool.PoolName == objMember.Pool) && !isMemberParseComplete && !pool.Members.Contains(objMember))
                                                                             {
                                                                                 pool.Members.Add(objMember);
                                                                             }
@@ -760,7 +760,7 @@ namespace Torritix.Magellan.Parser
                                                         // For a merged group, the pool was either reused
                                                         // from the group or is a new one. In either case it
                                                         // is not added again.
-                                                        if (!isMemberParseComplete)
+                                                        if (!isMemberParseComplete && !objGroup.Pools.Contains(pool))
                                                         {
                                                             objGroup.Pools.Add(pool);
                                                         }
