@@ -59,14 +59,17 @@ namespace Torritix.Magellan.Parser
                                         foreach (SwitchLoginServerDTO sls in stdo.SwitchLoginServers)
                                         {
                                             //Remove spaces on hBAUID.
+                                            if (hbaData.HBAUID.Trim().Length < 23)
+                                            {
+                                                break;
+                                            }
                                             hbaData.HBAUID.Trim().ToUpper().Substring(0, 23);
                                             sls.NodeName.Trim().ToUpper();
                                             // The adapter UID holds two WWNs. The first 23
                                             // characters are compared with the login server's node
                                             // name. For example, in "20:00:..:01 21:00:..:01" the
                                             // part before the separator at index 23 is used. A UID
-                                            // shorter than 23 characters throws here, and the
-                                            // catch ends the whole pass.
+                                            // shorter than 23 characters is not matched.
                                             if (hbaData.HBAUID.Trim().ToUpper().Substring(0, 23) == sls.NodeName.Trim().ToUpper())
                                             {
                                                 foreach (SwitchPortDTO spdto in stdo.SwitchPorts)
@@ -127,11 +130,11 @@ namespace Torritix.Magellan.Parser
                                     {
                                         // Without login-server data, the characters from index 24
                                         // onward, 23 of them, are taken as the port WWN. The UID
-                                        // must therefore be at least 47 characters long, or
-                                        // Substring throws.
+                                        // must therefore be at least 47 characters long, or it
+                                        // is not matched.
                                         foreach (SwitchPortDTO spdto in stdo.SwitchPorts)
                                         {
-                                            if (spdto.Wwn.Trim().ToUpper() == hbaData.HBAUID.Trim().ToUpper().Substring(24, 23))
+                                            if (hbaData.HBAUID.Trim().Length > 46 && spdto.Wwn.Trim().ToUpper() == hbaData.HBAUID.Trim().ToUpper().Substring(24, 23))
                                             {
                                                 spdto.AttachedPort = hbaData.Name;
                                                 foreach (SwitchCfgDTO dto in stdo.Cfgs)
@@ -193,7 +196,7 @@ namespace Torritix.Magellan.Parser
                                             // upper-cased. The node name is upper-cased without
                                             // trimming, so surrounding spaces in it prevent a
                                             // match.
-                                            if (SpPrt.WWN.Trim().ToUpper().Substring(0, 23) == sls.NodeName.ToUpper())
+                                            if (SpPrt.WWN.Trim().Length > 22 && SpPrt.WWN.Trim().ToUpper().Substring(0, 23) == sls.NodeName.ToUpper())
                                             {
                                                 foreach (SwitchPortDTO spdto in stdo.SwitchPorts)
                                                 {
