@@ -122,10 +122,8 @@ namespace Torritix.Magellan.Parser
                             if (objZipArray.SPACfgInfo.Length != 0)
                             {
                                 // Nothing is added if SPACfgInfo is empty. If the list was also
-                                // cleared just before, it is left empty, and reading
-                                // m_listBldrSPLogs[0] further down throws
-                                // ArgumentOutOfRangeException. The per-array catch turns that into
-                                // a warning.
+                                // cleared just before, it is left empty, and the check further
+                                // down then treats SP B as not yet parsed.
                                 m_listBldrSPLogs.Add(objZipArray.SPACfgInfo);
                             }
                             // Parse SPA's getAll
@@ -145,7 +143,7 @@ namespace Torritix.Magellan.Parser
                             // only when SP A was empty and SP B was parsed above. In that case SP
                             // B must not be parsed again, and the else branch swaps the SP objects
                             // instead.
-                            if (m_listBldrSPLogs[0] != objZipArray.SPBCfgInfo)     //If first element in the list of logs is not SPBConfig
+                            if (m_listBldrSPLogs.Count == 0 || m_listBldrSPLogs[0] != objZipArray.SPBCfgInfo)     //If first element in the list of logs is not SPBConfig
                             {
                                 // This is the usual path with SP A present: SP B is parsed after
                                 // SP A from its own getAll and log. It runs only when SP B has
@@ -760,7 +758,7 @@ namespace Torritix.Magellan.Parser
                             // This is a reference comparison, as in the array loop. The first
                             // entry is SPBCfgInfo only when SP B was parsed first because SP A was
                             // empty.
-                            if (m_listBldrCelSPLogs[0] != objZipCelerra.SPBCfgInfo)     //If first element in the list of logs is not SPBConfig
+                            if (m_listBldrCelSPLogs.Count == 0 || m_listBldrCelSPLogs[0] != objZipCelerra.SPBCfgInfo)     //If first element in the list of logs is not SPBConfig
                             {
                                 if ((objZipCelerra.SPB.Length != 0) || (objZipCelerra.SPBCfgInfo.Length != 0))
                                 {
@@ -963,12 +961,12 @@ namespace Torritix.Magellan.Parser
                     try
                     {
                         // Only the first EQL entry is ever parsed, because of the break at the end
-                        // of the loop body. It is appended to m_bldrEntireFile, not assigned, so
-                        // any earlier text already in that builder stays in front of it.
+                        // of the loop body. It is placed in a new builder assigned to
+                        // m_bldrEntireFile, so no earlier text is kept in front of it.
                         for (int intEQL = 0; intEQL < m_oUnzipper.EQLCollection.Count; intEQL++)
                         {
                             SetProgressMaximum(140);
-                            m_bldrEntireFile.Append(m_oUnzipper.EQLCollection[intEQL].ToString());
+                            m_bldrEntireFile = new StringBuilder(m_oUnzipper.EQLCollection[intEQL].ToString());
                             m_enumCurrentFile = FileType.EQL;
                             this.GetEQLDefs();
                             this.ParseFile();
