@@ -50,10 +50,9 @@ namespace Torritix.Magellan.Parser
 								try
 								{
 									// Tests only the first 100 characters of the candidate section
-									// against the captured name, so a section shorter than 100
-									// characters throws here; the empty catch below then skips
-									// that pairing silently and no enclosure is added for it.
-									if (System.Text.RegularExpressions.Regex.Match(paths[i].ToString().Substring(0, 100), oMatch.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
+									// (or the whole section when it is shorter) against the
+									// captured name.
+									if (System.Text.RegularExpressions.Regex.Match(paths[i].ToString().Substring(0, Math.Min(100, paths[i].ToString().Length)), oMatch.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
 									{
 										StringBuilder textToMatchInner = (StringBuilder)paths[i];
 
@@ -112,7 +111,7 @@ namespace Torritix.Magellan.Parser
 																	// Name is the text before the first space; a line
 																	// with no space makes IndexOf return -1 and
 																	// Substring throws, dropping the whole enclosure
-																	// through the empty catch.
+																	// through the catch, which logs a warning.
 																	propertyInfo.SetValue(fan, line.Substring(0, line.IndexOf(' ')).Trim(), null);
 																	propertyInfo = fan.GetType().GetProperty("State");
 																	// Everything after "State: " is the state; the 7 is
@@ -162,7 +161,10 @@ namespace Torritix.Magellan.Parser
 										m_objCelerra.Enclosures.Add((EnclosureDTO)child);
 									}
 								}
-								catch { }
+								catch (Exception ex)
+								{
+									WriteToListView(ParserEventArgs.MessageTypes.Warning, "An enclosure could not be parsed. " + ex.Message, COLLECTIONPATH);
+								}
 							}
 						}
 					}
@@ -476,12 +478,16 @@ namespace Torritix.Magellan.Parser
 								{
 									// A string assignment fails for an integer-typed property, and
 									// the retry converts the value; a value that is not numeric
-									// then throws and aborts the whole section.
+									// is reported and the property left unset.
 									propertyInfo.SetValue(spPort, propertyValue, null);
 								}
 								catch
 								{
-									propertyInfo.SetValue(spPort, Convert.ToInt32(propertyValue), null);
+									int intValue;
+									if (int.TryParse(propertyValue, out intValue))
+										propertyInfo.SetValue(spPort, intValue, null);
+									else
+										WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + propertyInfo.Name + ",  Value = " + propertyValue, COLLECTIONPATH);
 								}
 							}
 						}
