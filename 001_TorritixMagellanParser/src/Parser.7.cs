@@ -180,11 +180,11 @@ namespace Torritix.Magellan.Parser
 								if (!HBAwwn)
 								{
 									// The server name is looked up from the collected host files
-									// by finding the IP anywhere in the OS text, then reading the
+									// by finding the IP, not within a longer number, in the OS text, then reading the
 									// token after "Host Name :".
 									foreach (ZipHost loopZipHost in m_oUnzipper.Hosts) 
 									{ 
-										if(loopZipHost.OS.ToString().Contains(objHost.ServerIPAddress) ) 
+										if(Regex.IsMatch(loopZipHost.OS.ToString(), @"(?<!\d)" + Regex.Escape(objHost.ServerIPAddress) + @"(?!\d)") ) 
 										{ 
 											Regex hostnameRegex = new Regex(@"(?<=Host\sName\s+:\s+)\S+",RegexOptions.IgnoreCase); 
 											objHost.ServerName = hostnameRegex.Match(loopZipHost.OS.ToString()).Value; 
