@@ -128,12 +128,10 @@ namespace Torritix.Magellan.Parser
           //Physical Disks
           foreach (SCVMMHostDiskInfoDTO diskInfo in diskInfoList)
           {
-            // Substring match: the host name only has to contain the disk's VMHost, so a short
-            // VMHost value can attach one disk to several hosts.
-            if (!diskInfo.VMHost.Equals(string.Empty) && vmHost.Name.IndexOf(diskInfo.VMHost) != -1)
+            // The disk's VMHost has to equal the host name or be its first dotted label.
+            if (!diskInfo.VMHost.Equals(string.Empty) && HostNameMatches(vmHost.Name, diskInfo.VMHost))
             {
-              // Capacity is rewritten in place. A disk matched by two hosts is converted twice,
-              // and the second call fails to parse "x Gb", logs, and gives "0.00 Gb".
+              // Capacity is rewritten in place, so a disk must match one host only.
               diskInfo.Capacity = ConvertBytes(diskInfo.Capacity);
               vmHost.PhysicalDisks.Add(diskInfo);
             }
@@ -188,6 +186,16 @@ namespace Torritix.Magellan.Parser
         DebugLogger.WriteToLog("Can't convert String to Long. " + ex.Message);
       }
       return retString;
+    }
+
+    /// <summary>
+    /// True when the value equals the host name or is its first dotted label.
+    /// </summary>
+    private static bool HostNameMatches(string hostName, string value)
+    {
+      string name = hostName.Trim();
+      string other = value.Trim();
+      return name.Equals(other) || name.StartsWith(other + ".", StringComparison.Ordinal);
     }
 
     /// <summary>
@@ -328,13 +336,12 @@ namespace Torritix.Magellan.Parser
       {
         foreach (SCVMMVMInfo vmInfo in VMInfoList)
         {
-          if (!vmInfo.VMHost.Equals(string.Empty) && VmHost.Name.IndexOf(vmInfo.VMHost) != -1)
+          if (!vmInfo.VMHost.Equals(string.Empty) && HostNameMatches(VmHost.Name, vmInfo.VMHost))
           {
             //Add Mb at the end of memory
             if (!vmInfo.MemoryAssignedMB.Equals(string.Empty))
             {
-              // Changes the shared VM object in place, so a VM that matches two hosts gets the
-              // suffix twice.
+              // Changes the shared VM object in place, so a VM must match one host only.
               vmInfo.MemoryAssignedMB = vmInfo.MemoryAssignedMB + " Mb";
             }
             if (!vmInfo.CPUUtilization.Equals(string.Empty))
@@ -462,8 +469,7 @@ namespace Torritix.Magellan.Parser
     {
       DebugLogger.WriteToLog("Parsing SCVMM Virtual Network Adapter List....");
       
-      // Keyed by VM name. Dictionary.Add throws on a duplicate name, which ends the loop; the
-      // catch then returns only the entries added before it.
+      // Keyed by VM name. Entries for a repeated VM name are merged into one list.
       Dictionary<string, List<SCVMMVirtualAdaptersVMMapDTO>> virtualAdtBridgeList = new Dictionary<string, List<SCVMMVirtualAdaptersVMMapDTO>>();
         
       try
@@ -493,7 +499,10 @@ namespace Torritix.Magellan.Parser
               vAdtBridge = vAdtBridge.Replace(" ", string.Empty).Replace("\r\n", string.Empty);
             }
 
-            virtualAdtBridgeList.Add(vAdtBridge, FillAllVAdapterValues(loopSectionNode, buffer));
+            if (virtualAdtBridgeList.ContainsKey(vAdtBridge))
+              virtualAdtBridgeList[vAdtBridge].AddRange(FillAllVAdapterValues(loopSectionNode, buffer));
+            else
+              virtualAdtBridgeList.Add(vAdtBridge, FillAllVAdapterValues(loopSectionNode, buffer));
           }
         }
         DebugLogger.WriteToLog("Virtual Network Adapters Info section parsed successfully.");
@@ -586,9 +595,9 @@ namespace Torritix.Magellan.Parser
       catch (Exception ex)
       {
         DebugLogger.WriteToLog("An error occured while parsing the Network Adapters section. " + ex.Message);
-        // Null when the split threw, but a list of the adapters converted so far when a bandwidth
-        // value failed. A null then throws in the ParseData loop.
-        return naList;
+        // An empty list when the split threw, but a list of the adapters converted so far when a
+        // bandwidth value failed.
+        return naList ?? ndto;
       }
     }
 
