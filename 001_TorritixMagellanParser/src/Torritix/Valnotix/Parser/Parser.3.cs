@@ -538,9 +538,14 @@ namespace Torritix.Magellan.Parser
                                             }
 
                                             int currEnclosure = -1;
-                                            // If the first line is not a number, TryParse sets
-                                            // currEnclosure to 0, not -1, so such pieces are
-                                            // merged into enclosure 0.
+                                            // A piece whose first line does not start with a
+                                            // number is not enclosure output and is skipped. A
+                                            // resume header such as "0 LCC A" is not a number
+                                            // alone, so TryParse sets currEnclosure to 0.
+                                            if (!Regex.IsMatch(lines[0], @"^\s*\d"))
+                                            {
+                                                continue;
+                                            }
                                             int.TryParse(lines[0].Trim(), out currEnclosure);
                                             bool addNewEncl = false;
                                             // Despite its name, addNewEncl is true when the
@@ -609,12 +614,15 @@ namespace Torritix.Magellan.Parser
                                                 }
                                             }
 
-                                            // Enclosures is indexed by enclosure number, which is
-                                            // only right when the numbers run 0, 1, 2… in order. A
-                                            // gap or a number out of order throws or files the
-                                            // entry under the wrong enclosure, and the section
-                                            // catch logs it.
-                                            objNX4.Enclosures[currEnclosure].EnclosureResumes.Add(objResume);
+                                            // The resume is filed under the entry whose
+                                            // enclosure number matches this piece.
+                                            foreach (EnclosureInventoryDTO objEncInv in objNX4.Enclosures)
+                                            {
+                                                if (objEncInv.EnclosureNumber == currEnclosure)
+                                                {
+                                                    objEncInv.EnclosureResumes.Add(objResume);
+                                                }
+                                            }
                                         }
                                     }
 
@@ -1589,11 +1597,10 @@ namespace Torritix.Magellan.Parser
                                                                     {
                                                                         OptionsDTO objOptions = new OptionsDTO();
                                                                         // Each option is split at the first '='. An option
-                                                                        // without '=' makes IndexOf return -1 and Substring
-                                                                        // throws.
+                                                                        // without '=' is stored whole with an empty value.
                                                                         int substringIndex = optionsChildNode.InnerText.IndexOf('=');
-                                                                        objOptions.Option = optionsChildNode.InnerText.Substring(0, substringIndex);
-                                                                        objOptions.value = optionsChildNode.InnerText.Substring(substringIndex + 1);
+                                                                        objOptions.Option = substringIndex < 0 ? optionsChildNode.InnerText : optionsChildNode.InnerText.Substring(0, substringIndex);
+                                                                        objOptions.value = substringIndex < 0 ? string.Empty : optionsChildNode.InnerText.Substring(substringIndex + 1);
                                                                         objExport.Options.Add(objOptions);
                                                                     }
                                                                     break;
@@ -2427,7 +2434,10 @@ namespace Torritix.Magellan.Parser
                             MatchCollection mcInit = rgxTargetInitiator.Matches(str);
                             foreach (Match m in mcInit)
                             {
-                                objData.Initiators.Add(m.Value);
+                                if (m.Groups[1].Value != objData.TargetName)
+                                {
+                                    objData.Initiators.Add(m.Value);
+                                }
                             }
                             if (objNX4.Servers.Count > 0 && objNX4.Servers[0].ServerName == ServerName)
                             {
