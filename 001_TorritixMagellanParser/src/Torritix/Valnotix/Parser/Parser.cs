@@ -836,9 +836,8 @@ namespace Torritix.Magellan.Parser
                                 try
                                 {
                                     // The enclosure name is used as a regular expression. A row
-                                    // shorter than 100 characters makes Substring throw, and the
-                                    // empty catch below skips that pairing.
-                                    if (Regex.Match(((StringBuilder)rows[j]).ToString().Substring(0, 100), m.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
+                                    // shorter than 100 characters is searched whole.
+                                    if (Regex.Match(((StringBuilder)rows[j]).ToString().Substring(0, Math.Min(100, ((StringBuilder)rows[j]).Length)), m.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
                                     {
                                         StringBuilder bldrRows = (StringBuilder)rows[j];
                                         EnclosureDTO objEnclosure = new EnclosureDTO();
