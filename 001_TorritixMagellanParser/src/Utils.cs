@@ -93,14 +93,17 @@ namespace Torritix.Magellan.Parser
                 }
                 catch
                 {
-                    pInfo.SetValue(dataObj, 0, null);
+                    pInfo.SetValue(dataObj, (ulong)0, null);
                 }
             }
             else if (pInfo.PropertyType.ToString().Equals("System.Boolean"))
             {
-                // Boolean text is converted without a catch, so text other than "True" or "False"
+                // Boolean text is converted without a catch, so non-empty text other than "True" or "False"
                 // (in any case) throws from Convert.ToBoolean.
-                pInfo.SetValue(dataObj, Convert.ToBoolean(strData), null);
+                if (!strData.Equals(""))
+                {
+                    pInfo.SetValue(dataObj, Convert.ToBoolean(strData), null);
+                }
             }
             else
             {
