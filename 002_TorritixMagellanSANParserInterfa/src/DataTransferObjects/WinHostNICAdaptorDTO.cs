@@ -192,8 +192,8 @@ public sealed class WinHostNICAdaptorDTO : IWinHostNICAdaptorDTO, IDTOObject
     [XmlIgnore]
     public string NICSize
     {
-        set { m_sSpeed = value; }
-        get { return m_sSpeed; }
+        set { m_sNICSize = value; }
+        get { return m_sNICSize; }
     }
 
     public string LinkStatus
