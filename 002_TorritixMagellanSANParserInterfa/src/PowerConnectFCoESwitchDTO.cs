@@ -77,11 +77,11 @@ namespace Torritix.Magellan.SANParserInterface
             }
         }
         /// <summary>
-        /// The new Members hides the base property. XmlIgnore excludes it, so members stored here
-        /// are never sent. XmlSerializer still writes the base Members list under Members/Member.
+        /// The new Members hides the base property and reads and writes the base list. XmlIgnore
+        /// excludes it, and XmlSerializer writes the base Members list under Members/Member.
         /// </summary>
         [XmlIgnore]
-        public new List<string> Members { get => members; set => members = value; }
+        public new List<string> Members { get => base.Members; set => base.Members = value; }
 
         /// <summary>  
         /// List of interfaces.
