@@ -408,8 +408,12 @@ namespace Torritix.Magellan.SANParserInterface
                 else                
                     return null;
             }
-            // The value read from the XML is stored in m_byteSAN, not turned back into BmpSAN.
-            set { m_byteSAN = value; }
+            // The value read from the XML is stored in m_byteSAN and turned back into BmpSAN.
+            set
+            {
+                m_byteSAN = value;
+                m_bmpSAN = (value != null) ? TypeDescriptor.GetConverter(typeof(Bitmap)).ConvertFrom(value) as Bitmap : null;
+            }
         }
 
         /// <summary>
