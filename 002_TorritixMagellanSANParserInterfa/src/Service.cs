@@ -783,6 +783,8 @@ namespace Torritix.Magellan.SANParserInterface
             PCEthernetVLANDTO clone = new PCEthernetVLANDTO();
             clone.VLANID = VLANID;
             clone.VLANName = VLANName;
+            clone.VLANType = VLANType;
+            clone.PortList = (m_portList == null) ? null : new List<string>(m_portList);
             return clone;
         }
     }
