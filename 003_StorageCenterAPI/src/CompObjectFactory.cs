@@ -356,7 +356,7 @@ namespace StorageCenterAPI
             {
                 RunCommandThread runthread = new RunCommandThread(iSCCom,
                     iTableName, iAttributes, iMethod, iCommandName, iSubType,
-                    iAsyncName, iExtra, iFilter, RetryCommands.Contains(iMethod));
+                    iAsyncName, iExtra, iFilter, RetryCommands.Contains(iCommandName));
 
                 runthread.Run();
                 XMLResult result = runthread.CommandResult;
