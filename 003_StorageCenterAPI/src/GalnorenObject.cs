@@ -498,7 +498,7 @@ namespace StorageCenterAPI
         protected static DateTime TimestampToDate(string iDateString)
         {
             // 11/21/2007  9:50:09 AM
-            string regex = @"(?<Month>\d{2})/(?<Day>\d{2})/(?<Year>\d{4}).(?<Hour>\d{1,2}):(?<Minute>\d{1,2}):(?<Second>\d{1,2}).(?<AP>\w{2})";
+            string regex = @"(?<Month>\d{2})/(?<Day>\d{2})/(?<Year>\d{4})\s+(?<Hour>\d{1,2}):(?<Minute>\d{1,2}):(?<Second>\d{1,2}).(?<AP>\w{2})";
 
             // Regex.Match never returns null; the null check only guards the Success test.
             Match m = Regex.Match(iDateString, regex);
@@ -597,13 +597,22 @@ namespace StorageCenterAPI
                 if (kvp.Value.HasChanged && kvp.Value.Value != null)
                 {
                     atts.Add(kvp.Key, kvp.Value.Value);
-                    // The flag is cleared before the call is made, so a failed modify leaves
-                    // nothing marked dirty and the same change is not retried.
-                    kvp.Value.HasChanged = false;
                 }
             }
 
-            return (CompObjectFactory.ModifyObject(iSystemCom, this.GetObjectType(), atts, this.GetObjectSubtype()).ErrorCode == ErrorCode.NoError);
+            bool success = (CompObjectFactory.ModifyObject(iSystemCom, this.GetObjectType(), atts, this.GetObjectSubtype()).ErrorCode == ErrorCode.NoError);
+            if (success)
+            {
+                // Flags are cleared only once the modify succeeded, so a failed modify can be retried.
+                foreach (KeyValuePair<string, AttributeValue> kvp in this.attributes)
+                {
+                    if (kvp.Value.HasChanged && kvp.Value.Value != null)
+                    {
+                        kvp.Value.HasChanged = false;
+                    }
+                }
+            }
+            return success;
         }
 
         protected bool RunMethod(StorageCenter iSystemCom, string iMethod, Dictionary<string, string> iArguments, bool iAsync)
@@ -720,9 +729,9 @@ namespace StorageCenterAPI
                 asyncKey = iSubMethod;
             }
 
-            // A null reply from CallSubMethod throws here; RunMethodResult guards against it but
-            // this path does not.
-            return (CompObjectFactory.CallSubMethod(iSystemCom, this.GetObjectType(), atts, iSubMethod, this.GetObjectSubtype(), asyncKey).ErrorCode == ErrorCode.NoError);
+            // A null reply from CallSubMethod is treated as a failure.
+            XMLResult result = CompObjectFactory.CallSubMethod(iSystemCom, this.GetObjectType(), atts, iSubMethod, this.GetObjectSubtype(), asyncKey);
+            return (result != null && result.ErrorCode == ErrorCode.NoError);
         }
 
         protected bool RunSubMethod(StorageCenter iSystemCom, string iSubMethod, bool iAsync)
