@@ -106,8 +106,8 @@ namespace StorageCenterAPI.MC
         {
             Dictionary<String, String> attributes = new Dictionary<String, String>(2);
             attributes.Add(ATTRIBUTE_ServerName, iIPAddress);
-            // Sends Boolean.ToString ("False") here, while the ServiceSSL property writes 1 or 0.
-            attributes.Add(ATTRIBUTE_ServiceSSL, Convert.ToString(false));
+            // Sends 0 here, the same 1 or 0 form the ServiceSSL property writes.
+            attributes.Add(ATTRIBUTE_ServiceSSL, Convert.ToString(0));
             XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
             MCExtSoapObject retObj = null;
             if(result != null && (ErrorCode)result.ErrorCode == ErrorCode.NoError)
