@@ -139,8 +139,8 @@ namespace StorageCenterAPI.Platform
         {
             uint address = 0;
 
-            // If any step here throws, the exception is swallowed and address stays 0, and that 0
-            // is still passed to Create.
+            // If any step here throws, nothing is sent to the array. The caller sees null, and the
+            // failure is recorded on the StorageCenter as code 999.
             try
             {
                 byte[] bytes = iIPAddress.GetAddressBytes();
@@ -159,6 +159,10 @@ namespace StorageCenterAPI.Platform
             }
             catch
             {
+                iSystemCom.ErrorCode = 999;
+                iSystemCom.ErrorString = "Invalid IP address passed to PlatformUPSObject create";
+
+                return null;
             }
 
             return Create(iSystemCom, address);
