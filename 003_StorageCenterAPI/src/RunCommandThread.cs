@@ -55,6 +55,11 @@ namespace StorageCenterAPI
                     if (!t.Join(CompObjectFactory.timeout))
                     {
                         t.Abort();
+                        t.Join();
+                        if (doRetries)
+                        {
+                            commandResult = null;
+                        }
                     }
 
                     if (doRetries && commandResult == null)
