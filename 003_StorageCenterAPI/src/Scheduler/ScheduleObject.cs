@@ -180,7 +180,7 @@ namespace StorageCenterAPI.Scheduler
 			attributes.Add(ATTRIBUTE_IntervalValue, Convert.ToString(iIntervalValue));
 			attributes.Add(ATTRIBUTE_StartDate, iStartDate);
 			attributes.Add(ATTRIBUTE_EndTime, iEndTime);
-			attributes.Add(ATTRIBUTE_NoDelete, Convert.ToString(iNoDelete));
+			attributes.Add(ATTRIBUTE_NoDelete, iNoDelete ? "1" : "0");
 
 
 			XMLResult res = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
