@@ -311,10 +311,10 @@ namespace StorageCenterAPI
         /// <param name="iSystemCom"></param>
         public StorageCenter(StorageCenter iSystemCom)
         {
-            // The secure-connection flag, retry count, error state and cached controller list are
-            // not copied, so the copy starts with defaults for those and queries the version
-            // again.
+            // The retry count, error state and cached controller list are not copied, so the
+            // copy starts with defaults for those and queries the version again.
             host = iSystemCom.host;
+            useSSL = iSystemCom.useSSL;
             port = iSystemCom.port;
             user = iSystemCom.user;
             password = iSystemCom.password;
