@@ -155,8 +155,8 @@ namespace StorageCenterAPI.StorageSystem
         }
 
         /// <summary>
-        /// Same pattern as Shutdown, but it waits only 500 ms before pinging, which leaves less
-        /// time for the reset to take the system off the network.
+        /// Same pattern as Shutdown, including the two-second wait before pinging, which gives
+        /// the reset time to take the system off the network.
         /// </summary>
         public bool Reset(StorageCenter iSystemCom)
         {
@@ -164,7 +164,7 @@ namespace StorageCenterAPI.StorageSystem
             try
             {
                 RunMethod(iSystemCom, METHOD_ShutdownReset, null, true);
-                Thread.Sleep(500);
+                Thread.Sleep(2000);
                 if (this.Ping())
                 {
                     iSystemCom.ErrorCode = 9999;
