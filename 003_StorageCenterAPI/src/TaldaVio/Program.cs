@@ -209,9 +209,9 @@ namespace TaldaVio
             {
                 if (!PhoneHome.PhoneHomeAllTables(ssp))
                 {
-                    // An early return here leaves the array pointing at the local web server,
-                    // because the restore below is skipped.
+                    // The original settings are put back before returning.
                     Console.WriteLine("Status=Failed");
+                    ResetMCValues( scIP, username, password, bSaveUseAltPhHomeIPAddr, strSavePhHomeIPAddr, nSavePhHomeIPPort, bSaveUsePhHomeProxy);
                     return 4;
                 }
 
@@ -223,6 +223,7 @@ namespace TaldaVio
                 if (!PhoneHome.PhoneHomeLog(ssp))
                 {
                     Console.WriteLine("Status=Failed");
+                    ResetMCValues( scIP, username, password, bSaveUseAltPhHomeIPAddr, strSavePhHomeIPAddr, nSavePhHomeIPPort, bSaveUsePhHomeProxy);
                     return 5;
                 }
                 
@@ -233,8 +234,13 @@ namespace TaldaVio
             // Gives the upload a fixed five seconds before the original settings are put back.
             System.Threading.Thread.Sleep(5000);
             
-            // Its result is ignored, so a failed restore still exits with 0.
-            ResetMCValues( scIP, username, password, bSaveUseAltPhHomeIPAddr, strSavePhHomeIPAddr, nSavePhHomeIPPort, bSaveUsePhHomeProxy);
+            // A failed restore is reported through its own return code.
+            int nResetResult = ResetMCValues( scIP, username, password, bSaveUseAltPhHomeIPAddr, strSavePhHomeIPAddr, nSavePhHomeIPPort, bSaveUsePhHomeProxy);
+            if (nResetResult != 0)
+            {
+                log.WriteLog("Restoring MCValues FAILED.");
+                return nResetResult;
+            }
 
             log.WriteLog("InitPH return");
 
