@@ -256,7 +256,7 @@ namespace StorageCenterAPI.Virtualization
             // describing the new object.
             XMLResult lXmlResult = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, lAttributes);
             PagepoolObject lStorageObject = null;
-            if ((lXmlResult != null) && (lXmlResult.ErrorCode != 0))
+            if ((lXmlResult != null) && (lXmlResult.ErrorCode == 0))
             {
                 List<XmlNodeList> lObjectNodes = lXmlResult.GetChildNodes(OBJECT_XML_KEY);
                 // When the reply holds no PagePool node, or no result came back, null is returned
