@@ -247,8 +247,8 @@ namespace StorageCenterAPI.Volume
     #region Create
     /// <summary>
     /// The controller ID is written to both Instance and MibDevice, so those two key attributes
-    /// start out equal. WriteProtect is sent as Convert.ToString of a bool, which gives "True" or
-    /// "False". Null is returned when the result is missing, the error code is nonzero, or the
+    /// start out equal. WriteProtect is sent as "1" or "0", the same encoding the WriteProtect
+    /// property uses. Null is returned when the result is missing, the error code is nonzero, or the
     /// reply contains no node.
     /// </summary>
     public static MappingObject Create(StorageCenter iSystemCom, uint iServerID, uint iVolumeID, byte iLUN, 
@@ -262,7 +262,7 @@ namespace StorageCenterAPI.Volume
       attrs.Add(ATTRIBUTE_RemotePort, iRemotePort);
       attrs.Add(ATTRIBUTE_Instance, Convert.ToString(iControllerID));
       attrs.Add(ATTRIBUTE_MibDevice, Convert.ToString(iControllerID));
-      attrs.Add(ATTRIBUTE_WriteProtect, Convert.ToString(iReadOnly));
+      attrs.Add(ATTRIBUTE_WriteProtect, iReadOnly ? "1" : "0");
 
       XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attrs);
 
