@@ -180,8 +180,14 @@ namespace StorageCenterAPI.XML
             }
             if (xmlResult == null)
             {
-                xmlResult = ProcessResponse(stream);
-                stream.Close();
+                try
+                {
+                    xmlResult = ProcessResponse(stream);
+                }
+                finally
+                {
+                    stream.Close();
+                }
             }
             else
             {
