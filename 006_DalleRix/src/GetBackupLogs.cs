@@ -168,9 +168,9 @@ namespace DalleRix
             try
             {
                 debugLog.WriteToLog("current directory is-" + curDir);
-                // Arguments are the log name and the target .EVT path, passed unquoted. A path
-                // containing spaces would split across several arguments.
-                Util.executeCommand(curDir + "\\" + "BackupEventLog.exe", "", "system " + curDir + @"\" + DalleRix.resultFolderName + @"\" + "SystemLog.EVT", systemEventWriter);
+                // Arguments are the log name and the target .EVT path, passed quoted so a path
+                // containing spaces stays one argument.
+                Util.executeCommand(curDir + "\\" + "BackupEventLog.exe", "", "system \"" + curDir + @"\" + DalleRix.resultFolderName + @"\" + "SystemLog.EVT\"", systemEventWriter);
                 systemEventWriter.WriteLine("System Event Logs gathered successfully in the file SystemLog.EVT.");
                 systemEventWriter.WriteLine();
                 systemEventWriter.WriteLine();
@@ -194,7 +194,7 @@ namespace DalleRix
             debugLog.WriteToLog(System.Threading.Thread.CurrentThread.Name + " collection started...");
             try
             {
-                Util.executeCommand(curDir + "\\" + "BackupEventLog.exe", "", "application " + curDir + @"\" + DalleRix.resultFolderName + @"\" + "ApplicationLog.EVT", applicationEventWriter);
+                Util.executeCommand(curDir + "\\" + "BackupEventLog.exe", "", "application \"" + curDir + @"\" + DalleRix.resultFolderName + @"\" + "ApplicationLog.EVT\"", applicationEventWriter);
                 applicationEventWriter.WriteLine("Application Event Logs gathered successfully in the file ApplicationLog.EVT");
                 applicationEventWriter.WriteLine();
                 applicationEventWriter.WriteLine();
@@ -219,7 +219,7 @@ namespace DalleRix
             debugLog.WriteToLog(System.Threading.Thread.CurrentThread.Name + " collection started...");
             try
             {
-                Util.executeCommand(curDir + "\\" + "BackupEventLog.exe", "", "security " + curDir + @"\" + DalleRix.resultFolderName + @"\" + "SecurityLog.EVT", securityEventWriter);
+                Util.executeCommand(curDir + "\\" + "BackupEventLog.exe", "", "security \"" + curDir + @"\" + DalleRix.resultFolderName + @"\" + "SecurityLog.EVT\"", securityEventWriter);
                 // Unlike the other two logs, the blank separator lines are written only on failure
                 // here.
                 securityEventWriter.WriteLine("Security Event Logs gathered successfully in the file SecurityLog.EVT");
