@@ -109,7 +109,7 @@ namespace DalleRix
                 processCommand = processCommand + "\\" + "msinfo32.exe";
                 // Full path to MsInfo32.nfo inside the results folder under curDir, preceded by a
                 // space so it can be appended to the command.
-                arguments = " /nfo " + curDir + "\\" + DalleRix.resultFolderName + "\\MsInfo32.nfo";
+                arguments = " /nfo \"" + curDir + "\\" + DalleRix.resultFolderName + "\\MsInfo32.nfo\"";
                 Util.executeCommand(processCommand, "", arguments, "System Information", msInfo32Writer);
                 msInfo32Writer.WriteLine();
             }
