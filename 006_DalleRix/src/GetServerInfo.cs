@@ -107,9 +107,9 @@ namespace DalleRix
         private void createServerData()
         {
             debugLog.WriteToLog("Inside CreateServerData() function.");
-            // OpenOrCreate does not truncate, so a shorter report written over an older file
-            // leaves the old tail at its end.
-            serverInfoWriter = Util.writeToFile("./"+ DalleRix.resultFolderName +"/Server_Data.txt", FileMode.OpenOrCreate);
+            // Create truncates an existing file, so a shorter report written over an older file
+            // leaves no old tail at its end.
+            serverInfoWriter = Util.writeToFile("./"+ DalleRix.resultFolderName +"/Server_Data.txt", FileMode.Create);
             debugLog.WriteToLog("Created file Server_Data.txt");
             
         }
