@@ -222,9 +222,9 @@ namespace DalleRix
                     // A zero DWORD is written as "null", so zero and a missing value look the same
                     // in the report.
                     if(dwordKeyValue == 0)
-						writer.WriteLine(attributeName + " : {0}", "null");
+						writer.WriteLine("{0} : {1}", attributeName, "null");
 					else
-						writer.WriteLine(attributeName + " : {0}", dwordKeyValue);
+						writer.WriteLine("{0} : {1}", attributeName, dwordKeyValue);
                     break;
                 case Microsoft.Win32.RegistryValueKind.ExpandString:
                     convertToString(attributeName, regKey, writer);                    
@@ -264,9 +264,9 @@ namespace DalleRix
 				// check below never sees a null; the catch writes the error instead.
 				string strKeyValue = regKey.GetValue(attributeName).ToString();
 				if(strKeyValue == null)
-					writer.WriteLine(attributeName + " : {0}", "null");
+					writer.WriteLine("{0} : {1}", attributeName, "null");
 				else
-					writer.WriteLine(attributeName + " : {0}", strKeyValue);
+					writer.WriteLine("{0} : {1}", attributeName, strKeyValue);
 			}
 			catch(Exception e)
 			{
