@@ -88,7 +88,7 @@ namespace zipper
 
 					System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(curDir);
 					// The parent path is set only after the zip is written; if an earlier step
-					// throws, it stays null and the move below goes to a wrong path.
+					// throws, it stays null and the move below is skipped.
 					parentName = di.Parent.FullName;
 
 					zipOut.Finish();
@@ -135,10 +135,15 @@ namespace zipper
                     fs.Close();
                 }
                 // The finished zip is moved up one level, out of the folder it archives; an
-                // existing file of that name makes File.Move throw from this finally.
-                File.Move(curDir + "\\" + fileName, parentName + "\\" + fileName);
-                debugLog.WriteToLog("Copy Torritix collection from " + curDir + "\\" + fileName + " to "
-                    + parentName + "\\" + fileName);
+                // existing file of that name there is replaced.
+                if (fileName != null && parentName != null)
+                {
+                    if (File.Exists(parentName + "\\" + fileName))
+                        File.Delete(parentName + "\\" + fileName);
+                    File.Move(curDir + "\\" + fileName, parentName + "\\" + fileName);
+                    debugLog.WriteToLog("Copy Torritix collection from " + curDir + "\\" + fileName + " to "
+                        + parentName + "\\" + fileName);
+                }
 			}
 		
 		}
