@@ -149,8 +149,10 @@ namespace SANHQCollector
 		                status = (SANHQProcess.HasExited && SANHQProcess.ExitCode == 0) ? true : false; //return true if exited and exit value is 0.
 		                if(status)
 			                debugLogger.WriteToLog("SANHQ Client Process Exited.");
-		                else
+		                else if (SANHQProcess.HasExited)
 		                	debugLogger.WriteToLog("SANHQ Client Process Exited with errorcode " + SANHQProcess.ExitCode);
+		                else
+		                	debugLogger.WriteToLog("SANHQ Client Process is still running.");
 		            }
 		            finally
 		            {
@@ -159,8 +161,8 @@ namespace SANHQCollector
 		            }
 	            }
 
-	            // The polling below has no time limit, so it keeps polling until a .grpx file
-	            // appears in the directory, even when the client failed or timed out.
+	            // The polling below is bounded by TIMEOUT_VALUE, so it stops when a .grpx file
+	            // appears in the directory or when that limit passes.
 	            WaitTillGrpxProcessCompletes(); //This is a hack to check if the grpx file is created. Then add that file into zip.
             }
             else
@@ -186,13 +188,14 @@ namespace SANHQCollector
         {
             DirectoryInfo targetDirectoryInfo = new DirectoryInfo(SANHQConstants.LASSO_GRPx_ABSOLUTE_DIR_PATH);
             FileInfo[] grpxFilesCollection;
+            Stopwatch waitTimer = Stopwatch.StartNew();
             
             do
             {
 	            // The directory is polled without a pause between reads.
 	            grpxFilesCollection = targetDirectoryInfo.GetFiles("*" + SANHQConstants.SANHQ_GRPX_EXTN); //Get all .grpx files
             }
-            while (grpxFilesCollection.Length == 0); //Wait till we get the grpx file and reading of file is over
+            while (grpxFilesCollection.Length == 0 && waitTimer.ElapsedMilliseconds < SANHQConstants.TIMEOUT_VALUE); //Wait till we get the grpx file and reading of file is over
 
             // A file can appear before the client has finished writing it, so this fixed
             // five-second pause gives it time to finish before zipping.
