@@ -42,9 +42,9 @@ namespace SANHQCollector
 					status = true;
 				}
 			}
-			// When the key is missing, SANHQRegKey is null here and Close throws, which the caller
-			// catches.
-			SANHQRegKey.Close();
+			// When the key is missing, SANHQRegKey is null here and there is nothing to close.
+			if (SANHQRegKey != null)
+				SANHQRegKey.Close();
 
 			return status;
 		}
