@@ -128,18 +128,20 @@ namespace SANHQCollector
                 // The move and log update run in finally, even when zipping failed.
                 Thread.Sleep(5000); //Wait a while :<. Riskier though.
 
+                // The move runs only when the zip was created and the parent directory is known.
+                if (CurrentToParentDir != null && ZippedFileName != null && File.Exists(CurrentDir + "\\" + ZippedFileName))
+                {
                 if(File.Exists(CurrentToParentDir + "\\" + ZippedFileName))
                 {
                     File.Delete(CurrentToParentDir + "\\" + ZippedFileName);
                 }
-                // This move throws if the zip was never created, and that exception leaves
-                // CreateZip.
                 File.Move(CurrentDir + "\\" + ZippedFileName, CurrentToParentDir + "\\" + ZippedFileName);
                 // The log is added after the move, so it holds the log written up to this call.
                 AddFileToZip(CurrentToParentDir); //Add sanhq collector log file to zip.
                 // Once the move succeeds, the result is true even if some entries were skipped.
                 status = true;
                 debugLogger.WriteToLog("Move SAN HQ collection from " +  CurrentDir + "\\" + ZippedFileName + " to " + CurrentToParentDir + "\\" + ZippedFileName);
+                }
             }
             return status;
         }
