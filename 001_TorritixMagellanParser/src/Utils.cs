@@ -322,16 +322,15 @@ namespace Torritix.Magellan.Parser
             Regex r2 = new Regex(p2, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
             Match m = r1.Match(content);
-            Match m2 = r2.Match(content);
+            Match m2 = r2.Match(content, m.Index);
 
             if (!m.Success || !m2.Success)
             {
                 return new SectionRange();
             }
 
-            // The range ends one character before the second pattern's first match. Each pattern
-            // is searched independently from the start of the content, so End can come before
-            // Beginning.
+            // The range ends one character before the second pattern's first match after the
+            // start of the first.
             SectionRange originalRange = new SectionRange(m.Index, m2.Index - 1);
 
             return originalRange;
