@@ -184,7 +184,7 @@ namespace Torritix.Magellan.Parser
                 catch
                 {
                     // set to 0
-                    pInfo.SetValue(dataObj, 0, null);
+                    pInfo.SetValue(dataObj, (ulong)0, null);
                 }
             }
             else if (pInfo.PropertyType.ToString() == "System.Boolean")
