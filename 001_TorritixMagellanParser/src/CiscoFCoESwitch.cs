@@ -433,6 +433,8 @@ namespace Torritix.Magellan.Parser
                     {
                         // Update the existing interface dto with the new values
                         CiscoFCoEInterfaceDTO accessInterface = m_objInterfaceDTOs.Find(x => x.Port == interfaceDTO.Port.Replace("ernet", ""));
+                        if (accessInterface == null)
+                            continue;
                         accessInterface.SwitchPort = interfaceDTO.SwitchPort;
                         accessInterface.UnknownMulticastBlocked = interfaceDTO.UnknownMulticastBlocked;
                         accessInterface.UnknownUnicastBlocked = interfaceDTO.UnknownUnicastBlocked;
@@ -519,7 +521,8 @@ namespace Torritix.Magellan.Parser
 
                     // Update the corresponding interface with Transceiver info.
                     CiscoFCoEInterfaceDTO accessInterfaceDTO = m_objInterfaceDTOs.Find(x => x.Port == transceiverDTO.Port.Replace("ernet", ""));
-                    Utils.CopyPropertyValues(transceiverDTO, accessInterfaceDTO.Transceiver);
+                    if (accessInterfaceDTO != null)
+                        Utils.CopyPropertyValues(transceiverDTO, accessInterfaceDTO.Transceiver);
                 }
             }
             catch (Exception exp)
@@ -587,7 +590,8 @@ namespace Torritix.Magellan.Parser
 
                     // Update the corresponding interface with flow control info.
                     CiscoFCoEInterfaceDTO accessInterfaceDTO = m_objInterfaceDTOs.Find(x => x.Port == flowControl.Port);
-                    Utils.CopyPropertyValues(flowControl, accessInterfaceDTO.FlowControl);
+                    if (accessInterfaceDTO != null)
+                        Utils.CopyPropertyValues(flowControl, accessInterfaceDTO.FlowControl);
                 }
             }
             catch (Exception exp)
@@ -629,7 +633,8 @@ namespace Torritix.Magellan.Parser
 
                     // Update the corresponding interface with priority flow control info.
                     CiscoFCoEInterfaceDTO interfaceDT0 = m_objInterfaceDTOs.Find(x => x.Port == priorityFlowControl.Port.Replace("ernet", ""));
-                    Utils.CopyPropertyValues(priorityFlowControl, interfaceDT0.PriorityFlowCOntrol);
+                    if (interfaceDT0 != null)
+                        Utils.CopyPropertyValues(priorityFlowControl, interfaceDT0.PriorityFlowCOntrol);
                 }
             }
             catch (Exception exp)
