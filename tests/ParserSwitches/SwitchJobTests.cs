@@ -301,6 +301,50 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("50", Text(sw, "PolicyMap/QueuingPolicyMaps/QueuingPolicyMap/ClassTypes/ClassType[Type='class-default']/Bandwidth"));
             Assert.Equal("1500", Text(sw, "PolicyMap/NetworkPolicyMaps/NetworkPolicyMap/ClassTypes/ClassType[Type='class-default']/MTU"));
         }
+        /// <summary>Parses the Cisco Nexus FCoE sample with one text replacement, as ParseSample does.</summary>
+        static XmlNode ParseCiscoFCoE(string oldText, string newText)
+        {
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "ciscofcoe");
+            Directory.CreateDirectory(folder);
+            string sample = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "ciscofcoe"))[0];
+            string text = File.ReadAllText(sample);
+            Assert.Contains(oldText, text);
+            File.WriteAllText(Path.Combine(folder, Path.GetFileName(sample)), text.Replace(oldText, newText));
+            XmlDocument xml = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, folder + ".zip")).Xml;
+            return xml.SelectSingleNode("/SAN/CiscoFCoESwitches/CiscoFCoESwitch");
+        }
+
+        [Fact]
+        public void CiscoNexusFCoERoutedPortKeepsTheLaterPortsDetails()
+        {
+            // A routed port has no VLAN in show interface brief, so it is no interface of its own,
+            // while the status, flow control and switchport tables still list it first.
+            XmlNode sw = ParseCiscoFCoE("Eth1/1        1       eth  access up      none                       10G(D) --",
+                                        "Eth1/1        --      eth  routed up      none                       10G(D) --");
+            XmlNode port = sw.SelectSingleNode("Vlans/Vlan[VlanID='100']/Interfaces/Interface[Port='Eth1/2']");
+            Assert.Equal("auto", Text(port, "Duplex"));
+            Assert.Equal("12", Text(port, "FlowControl/RxPause"));
+            Assert.Equal("enabled", Text(port, "UnknownUnicastBlocked"));
+        }
+
+        [Fact]
+        public void CiscoNexusFCoEPortChannelWithoutMembersKeepsTheNextChannelsPorts()
+        {
+            XmlNode sw = ParseCiscoFCoE("10    Po10(SU)    Eth      LACP      Eth1/1(P)    Eth1/2(D)\r\n",
+                "5     Po5(SD)     Eth      NONE      --\r\n" +
+                "10    Po10(SU)    Eth      LACP      Eth1/1(P)    Eth1/2(D)\r\n" +
+                "nx5k-a# show interface port-channel5\r\n" +
+                "port-channel5 is down\r\n" +
+                "  MTU 1500 bytes\r\n" +
+                "  auto-duplex, auto-speed\r\n" +
+                "  Port mode is access\r\n");
+            Assert.Equal(0, sw.SelectNodes("PortChannels/PortChannel[PortChannelName='Po5']/Interfaces/Interface").Count);
+            Assert.Equal("access", Text(sw, "PortChannels/PortChannel[PortChannelName='Po5']/PortMode"));
+            XmlNode channel = sw.SelectSingleNode("PortChannels/PortChannel[PortChannelName='Po10']");
+            Assert.Equal("trunk", Text(channel, "PortMode"));
+            Assert.Equal(2, channel.SelectNodes("Interfaces/Interface").Count);
+        }
+
         [Fact]
         public void PowerConnectEthernetStackMapsPortsToVlansPerUnit()
         {
