@@ -133,5 +133,26 @@ namespace Program.Tests.ParserChassis
             Assert.Equal("OK", chassis.Text("TemperatureSensors/TemperatureSensor[SensorName='Ambient_Temp']/Status"));
             Assert.Equal("Fan redundancy is lost.", chassis.Text("ActiveErrors/ActiveError[ModuleId='Switch-1']/Message"));
         }
+
+        /// <summary>
+        /// Without critical alerts, getactiveerrors has no Critical Alerts heading; the Non-Critical
+        /// Alerts heading does not start one.
+        /// </summary>
+        [Fact]
+        public void NonCriticalAlertsWithoutCriticalHeadingAreNotCritical()
+        {
+            string folder = ProgramRunner.NewTempFolder();
+            foreach (string file in Directory.GetFiles(ChassisSample.Data("m1000e43")))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            string chassisFile = Path.Combine(folder, "Chassis_M1000e_10.0.0.6.txt");
+            string text = File.ReadAllText(chassisFile);
+            Assert.Contains("Critical Alerts\r\nServer-2      The system board voltage is outside of range.\r\nNon-Critical", text);
+            File.WriteAllText(chassisFile, text.Replace("Critical Alerts\r\nServer-2      The system board voltage is outside of range.\r\nNon-Critical", "Non-Critical"));
+
+            XmlNode chassis = ChassisSample.Parse(ChassisSample.Zip(folder)).SelectSingleNode("/SAN/TorritixM1000eChassisCollection/TorritixM1000eChassis");
+            Assert.Equal(3, chassis.Count("ActiveErrors/ActiveError"));
+            Assert.Equal(0, chassis.Count("ActiveErrors/ActiveError[Severity='Critical']"));
+            Assert.Equal("NonCritical", chassis.Text("ActiveErrors/ActiveError[ModuleId='Switch-1']/Severity"));
+        }
     }
 }
