@@ -348,11 +348,11 @@ namespace Torritix.Magellan.Parser
 									foreach (ZipHost oHst in this.m_oUnzipper.Hosts)
 									{
 										// An existing host is looked up in the zip hosts by its IP
-										// appearing anywhere in the OS text, reading the "Host
+										// appearing, not within a longer number, in the OS text, reading the "Host
 										// Name" field. A new host, further down, needs the IP
 										// followed by a space and reads "System Name", which
 										// avoids matching an IP that is only a prefix of another.
-										if (oHst.OS.ToString().Contains(host.ServerIPAddress))
+										if (Regex.IsMatch(oHst.OS.ToString(), @"(?<!\d)" + Regex.Escape(host.ServerIPAddress) + @"(?!\d)"))
 										{
 											Regex regHostName = new Regex(@"(?<=Host\sName\s+:\s+)\S+", RegexOptions.IgnoreCase);
 											// Only the new host object's name is set here; the
