@@ -427,6 +427,7 @@ namespace Torritix.Magellan.Parser
 							{
 								//if available speed attr
 								MatchCollection mCollection = Utils.ExtractMatches(ref textToMatchB, sChild.InnerText);
+								propertyValue = "";
 
 								foreach (Match mxTch in mCollection)
 								{
@@ -467,9 +468,8 @@ namespace Torritix.Magellan.Parser
 								spPort.SP = "B";
 								bSPAPorts = false;
 							}
-							// propertyValue carries over from the previous XML node, so an
-							// available-speeds node with no match writes the prior field's value
-							// again.
+							// An available-speeds node with no match leaves propertyValue empty,
+							// so nothing is written.
 							if (Equals(propertyValue, "") == false && propertyValue.ToUpper() != "SP A" && propertyValue.ToUpper() != "SP B")
 							{
 								propertyInfo = spPort.GetType().GetProperty(sChild.Attributes["property"].Value);
