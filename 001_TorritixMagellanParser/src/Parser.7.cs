@@ -266,6 +266,7 @@ namespace Torritix.Magellan.Parser
 							{
 								MatchCollection tempMatches;
 								tempMatches = Utils.ExtractMatches(ref sbSPPort, childNode2.InnerText.ToString());
+								value = "";
 								foreach (Match tempMatch in tempMatches)
 								{
 									if (tempMatch.Groups.Count > 0)
