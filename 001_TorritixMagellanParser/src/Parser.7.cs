@@ -316,9 +316,12 @@ namespace Torritix.Magellan.Parser
 								catch
 								{
 									// A string that cannot be assigned is retried as an Int32. A
-									// non-numeric value then throws into the outer catch and ends
-									// the section.
-									obj.SetValue(objSPPort, Convert.ToInt32(value), null); 
+									// non-numeric value is reported and the property left unset.
+									int intValue;
+									if (int.TryParse(value, out intValue))
+										obj.SetValue(objSPPort, intValue, null);
+									else
+										WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + obj.Name + ",  Value = " + value, COLLECTIONPATH);
 								}
 							}
 						}
