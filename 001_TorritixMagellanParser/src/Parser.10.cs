@@ -372,12 +372,15 @@ namespace Torritix.Magellan.Parser
                             {
                                 prop = spPortDTO.GetType().GetProperty(xnHbaPort.Attributes["property"].Value);
 
-                                // Unlike the HBA port loop, there is no local catch here. A
-                                // non-numeric value for an Int32 property sends the exception to
-                                // the outer handler, and the remaining SP ports are not added.
+                                // A non-numeric value for an Int32 property is reported and the
+                                // property left unset.
                                 if (prop.PropertyType.ToString() == "System.Int32")
                                 {
-                                    prop.SetValue(spPortDTO, Convert.ToInt32(strValue), null);
+                                    int intValue;
+                                    if (int.TryParse(strValue, out intValue))
+                                        prop.SetValue(spPortDTO, intValue, null);
+                                    else
+                                        WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + prop.Name + ",  Value = " + strValue, COLLECTIONPATH);
                                     continue;
                                 }
                                 prop.SetValue(spPortDTO, strValue, null);
@@ -751,11 +754,14 @@ namespace Torritix.Magellan.Parser
                             {
                                 prop = spPortDTO.GetType().GetProperty(xnHbaPort.Attributes["property"].Value);
 
-                                // A conversion failure here goes to the outer catch and ends the
-                                // section.
+                                // A non-numeric value is reported and the property left unset.
                                 if (prop.PropertyType.ToString() == "System.Int32")
                                 {
-                                    prop.SetValue(spPortDTO, Convert.ToInt32(strValue), null);
+                                    int intValue;
+                                    if (int.TryParse(strValue, out intValue))
+                                        prop.SetValue(spPortDTO, intValue, null);
+                                    else
+                                        WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + prop.Name + ",  Value = " + strValue, COLLECTIONPATH);
                                     continue;
                                 }
                                 prop.SetValue(spPortDTO, strValue, null);
