@@ -306,7 +306,7 @@ namespace Torritix.Magellan.Parser
                                     {
                                         foreach (SwitchLoginServerDTO sls in stdo.SwitchLoginServers)
                                         {
-                                            if (SpPrt.WWN.Trim().ToUpper().Substring(0, 23) == sls.NodeName.ToUpper())
+                                            if (SpPrt.WWN.Trim().Length > 22 && SpPrt.WWN.Trim().ToUpper().Substring(0, 23) == sls.NodeName.ToUpper())
                                             {
                                                 foreach (SwitchPortDTO spdto in stdo.SwitchPorts)
                                                 {
