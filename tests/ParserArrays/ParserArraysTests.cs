@@ -543,6 +543,22 @@ namespace Program.Tests.ParserArrays
         }
 
         [Fact]
+        public void SPBIsParsedWhenSPACfgInfoIsMissing()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            // SP A has its getall but no cfg info: SP B and the later sections are still read.
+            string top = Path.Combine(temp, "top");
+            SPZips("clariion", "APM00071234567", temp, top, "SPA_cfg_info.txt");
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "nocfg_collection.zip")));
+
+            Assert.NotNull(xml);
+            string a = "/SAN/ARRAYS/ARRAY";
+            Assert.Equal("10.5.5.10", Text(xml, a + "/SPA/IpAddress"));
+            Assert.Equal("10.5.5.11", Text(xml, a + "/SPB/IpAddress"));
+            Assert.Equal(new[] { "SQL_Backup", "LOG_Backup" }, Values(xml, a + "/Snap/SnapSessions/*/Name"));
+        }
+
+        [Fact]
         public void CelerraSPCollectIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
