@@ -559,6 +559,27 @@ namespace Program.Tests.ParserArrays
         }
 
         [Fact]
+        public void SPPortWithoutAvailableSpeedsKeepsItsDefault()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            // A copy of the sample whose SP B port lists no speeds (Port Status is the line before).
+            string data = Path.Combine(temp, "clariion");
+            foreach (string dir in Directory.GetDirectories(Data("clariion"), "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(dir.Replace(Data("clariion"), data));
+            foreach (string file in Directory.GetFiles(Data("clariion"), "*", SearchOption.AllDirectories))
+                File.WriteAllText(file.Replace(Data("clariion"), data), File.ReadAllText(file).Replace("Available Speeds:    2Gbps 4Gbps\n", ""));
+            string top = Path.Combine(temp, "top");
+            SPZips(data, "APM00071234567", temp, top);
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "speeds_collection.zip")));
+
+            Assert.NotNull(xml);
+            string a = "/SAN/ARRAYS/ARRAY";
+            Assert.Equal("1Gbps, 2Gbps, 4Gbps", Text(xml, a + "/SPA/SPPorts/SPPort/AvailableSpeeds"));
+            Assert.Equal("Disabled", Text(xml, a + "/SPB/SPPorts/SPPort/PortStatus"));
+            Assert.Equal("Unknown", Text(xml, a + "/SPB/SPPorts/SPPort/AvailableSpeeds"));
+        }
+
+        [Fact]
         public void CelerraSPCollectIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
