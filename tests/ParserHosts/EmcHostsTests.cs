@@ -109,6 +109,29 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
+        public void ClusterGroupWithParenthesesInItsNameGivesItsResourcesNodeAndStatus()
+        {
+            // The SQL Server setup names its cluster group after the instance.
+            XmlDocument xml = ParseWithArray("emcwindows", "0", folder =>
+            {
+                string report = Path.Combine(folder, "hosts", "EMCRPT_win01.zip");
+                string mps = Path.Combine(report, "win01_mps_information.txt");
+                File.WriteAllText(mps, File.ReadAllText(mps).Replace("Group: SQL Group", "Group: SQL Server (MSSQLSERVER)"));
+                File.WriteAllText(Path.Combine(report, "win01_cluster_resources.txt"),
+                    "Resource                    Group                     Node     Status\r\n" +
+                    "--------------------------- ------------------------- -------- ------\r\n" +
+                    "Cluster IP Address          Cluster Group             WIN01    Online\r\n" +
+                    "Cluster Name                Cluster Group             WIN01    Online\r\n" +
+                    "Disk E:                     SQL Server (MSSQLSERVER)  WIN02    Online\r\n" +
+                    "SQL Server (MSSQLSERVER)    SQL Server (MSSQLSERVER)  WIN02    Failed\r\n");
+            });
+
+            XmlNode sql = Host(xml, "WIN01").SelectSingleNode("ClusterInfo/ClusteredGroups/ClusteredGroup[Name='SQL Server (MSSQLSERVER)']/Resources/ClusteredGroupResource[Name='SQL Server (MSSQLSERVER)']");
+            Assert.Equal("WIN02", Text(sql, "Node").Trim());
+            Assert.Equal("Failed", Text(sql, "Status"));
+        }
+
+        [Fact]
         public void EmcUnixHostGrabFillsTheArraysHost()
         {
             XmlDocument xml = ParseWithArray("emcunix");
