@@ -146,7 +146,7 @@ namespace Torritix.Magellan.Parser
           //VM Network Adapters
           foreach (SCVMMAdaptersDTO adapterInfo in networkAdapters)
           {
-            if (!adapterInfo.VMHost.Equals(string.Empty) && vmHost.Name.IndexOf(adapterInfo.VMHost) != -1)
+            if (!adapterInfo.VMHost.Equals(string.Empty) && HostNameMatches(vmHost.Name, adapterInfo.VMHost))
             {
               vmHost.NetworkAdapters.Add(adapterInfo);
             }
@@ -390,7 +390,7 @@ namespace Torritix.Magellan.Parser
       {
         foreach (SCVMMVMAdaptersDTO vmAdapterInfo in VMAdaptersList)
         {
-          if (!vmAdapterInfo.VMHost.Equals(string.Empty) && VmHost.Name.IndexOf(vmAdapterInfo.VMHost) != -1)
+          if (!vmAdapterInfo.VMHost.Equals(string.Empty) && HostNameMatches(VmHost.Name, vmAdapterInfo.VMHost))
           {
             string vmAName = vmAdapterInfo.Name.Trim();
             if (vmAName.Contains("\r\n"))
