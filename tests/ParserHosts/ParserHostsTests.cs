@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Xml;
 using Program.Tests.Parser;
@@ -97,6 +98,44 @@ namespace Program.Tests.ParserHosts
             Assert.Equal("1 Gbps", Text(hosts[1], "HostAdapters/HostAdapter/MaxBandwidth"));
             // Both guests' MAC addresses are gathered under the virtual network they share.
             Assert.Equal("00:1D:D8:B7:1C:10, 00:1D:D8:B7:1C:11", Text(hosts[0], "VMAdapters/VMAdapter/GuestMACAddresses"));
+        }
+
+        /// <summary>Parses the SCVMM sample with its report changed by edit.</summary>
+        static XmlDocument ParseScvmm(Func<string, string> edit)
+        {
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "scvmm");
+            HostSamples.CopyFolder(HostSamples.Data("scvmm"), folder);
+            string report = Directory.GetFiles(folder)[0];
+            File.WriteAllText(report, edit(File.ReadAllText(report)));
+            var run = ParserTestHelper.Parse(HostSamples.Pack(folder));
+            Assert.True(run.Xml != null, run.Output);
+            return run.Xml;
+        }
+
+        [Fact]
+        public void ScvmmVmsAndDisksStayOnTheirHostWhenAnotherHostsNameStartsWithIt()
+        {
+            XmlDocument xml = ParseScvmm(report => report.Replace("hv01", "hv1").Replace("hv02", "hv10"));
+
+            XmlNodeList hosts = xml.SelectNodes("/SAN/ManagementAndMonitoringSoftware/SCVMMCollection/SCVMM/VMHosts/VMHost");
+            Assert.Equal("hv10.lab.local", Text(hosts[1], "Name"));
+            Assert.Equal("1", Text(hosts[1], "NoOfVMs"));
+            Assert.Equal(1, hosts[1].SelectNodes("PhysicalDisksInfo/Disk").Count);
+            Assert.Equal("4096 Mb", Text(hosts[0], "VirtualMachines/VirtualMachine/MemoryAssignedMB"));
+            Assert.Equal("500 GB", Text(hosts[0], "PhysicalDisksInfo/Disk/Capacity"));
+        }
+
+        [Fact]
+        public void ScvmmVmListedOncePerAdapterKeepsTheNextVmsNetworks()
+        {
+            // The report lists web01 twice, once for each of its adapters.
+            XmlDocument xml = ParseScvmm(report => report.Replace("VM : web02",
+                "VM : web01\nVirtualNetwork   : VMNet-Backup\nMACAddress       : 00:1D:D8:B7:1C:12\nVLANEnabled      : False\n" +
+                "VLANID           : 0\nComplianceStatus : Compliant\n\nVM : web02"));
+
+            XmlNodeList hosts = xml.SelectNodes("/SAN/ManagementAndMonitoringSoftware/SCVMMCollection/SCVMM/VMHosts/VMHost");
+            Assert.Equal("00:1D:D8:B7:1C:11", Text(hosts[1], "VirtualMachines/VirtualMachine/VirtualNetworks/VirtualNetwork/MACAddress"));
+            Assert.Equal(2, hosts[0].SelectNodes("VirtualMachines/VirtualMachine/VirtualNetworks/VirtualNetwork").Count);
         }
 
         [Fact]
