@@ -132,6 +132,30 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
+        public void EachHbaOfTheReportMeetsTheQLogicBlockOfItsOwnPort()
+        {
+            XmlDocument xml = ParseWithArray("emcwindows", "0", folder =>
+            {
+                string block = "--------------------------------------------------\r\n" +
+                    "Host Name           : win01\r\n" +
+                    "Adapter Type        : QLE2562\r\n" +
+                    "Node Name           : 20-00-00-00-C9-AA-BB-0{0}\r\n" +
+                    "Port Name           : 10-00-00-00-C9-AA-BB-0{0}\r\n" +
+                    "Serial Number       : RFC0901B00{0}\r\n" +
+                    "Driver Version      : 9.1.8.19\r\n" +
+                    "BIOS Version        : 2.16\r\n" +
+                    "Firmware Version    : 4.03.01\r\n";
+                File.WriteAllText(Path.Combine(folder, "hosts", "EMCRPT_win01.zip", "qlogic_info.txt"),
+                    string.Format(block, 1) + string.Format(block, 2));
+            });
+
+            // Each adapter of hba_info.txt fills its own HBA, not the first QLogic block's.
+            XmlNode host = Host(xml, "WIN01");
+            Assert.Equal("VM12340001", Text(host, "HBAs/HBA[HBAUID='20:00:00:00:C9:AA:BB:01:10:00:00:00:C9:AA:BB:01']/SerialNumber"));
+            Assert.Equal("VM12340002", Text(host, "HBAs/HBA[HBAUID='20:00:00:00:C9:AA:BB:02:10:00:00:00:C9:AA:BB:02']/SerialNumber"));
+        }
+
+        [Fact]
         public void EmcUnixHostGrabFillsTheArraysHost()
         {
             XmlDocument xml = ParseWithArray("emcunix");
