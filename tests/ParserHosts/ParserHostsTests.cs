@@ -378,6 +378,23 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
+        public void PortsOfASecondGalvevikAdapterTakeTheirOwnAdaptersPCIData()
+        {
+            XmlDocument xml = ParseSample("windows_twocna");
+
+            XmlNode host = xml.SelectSingleNode("/SAN/HostCollection/WindowsHosts/WindowsHost");
+            XmlNodeList adapters = host.SelectNodes("ConvergedNwkAdapters/GalvevikAdapters/Adapter");
+            Assert.Equal(2, adapters.Count);
+            // Port 1/1 reads its subsystem IDs from adapter 1's PCI block, not adapter 2's.
+            Assert.Equal("0016", Text(adapters[0], "Ports/Port[2]/FCoEAndEthernetInfo/ETHSubSystemID"));
+            // Port 2/0, the third fabric-stats block, is joined to adapter 2's only port.
+            XmlNode port = adapters[1].SelectSingleNode("Ports/Port");
+            Assert.Equal("4G", Text(port, "Speed"));
+            Assert.Equal("2000", Text(port, "FCoEAndEthernetInfo/VLan"));
+            Assert.Equal("0026", Text(port, "FCoEAndEthernetInfo/ETHSubSystemID"));
+        }
+
+        [Fact]
         public void LinuxHostsGoToTheListOfTheStorageTheyWereCollectedFor()
         {
             string folder = Path.Combine(ProgramRunner.NewTempFolder(), "routing");
