@@ -67,6 +67,34 @@ namespace Program.Tests.ParserArrays
         }
 
         [Fact]
+        public void NX4ExportOptionsWithoutAValueKeepTheirServer()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            string folder = Path.Combine(temp, "nx4");
+            Directory.CreateDirectory(folder);
+            // Data mover server_2 exports /fs1 read-only ("ro") and with root access for one host.
+            string text = File.ReadAllText(Path.Combine(Data("nx4"), "log_config.txt")).Replace("</CelerraSYR_XMLData>",
+                "  <ServerData>\n    <server>\n      <id>1</id>\n      <name>server_2</name>\n      <slot>2</slot>\n    </server>\n  </ServerData>\n" +
+                "  <ExportData>\n    <serverExport>\n      <serverName>server_2</serverName>\n      <export>\n        <path>/fs1</path>\n" +
+                "        <options>\n          <option>ro</option>\n          <option>root=10.20.30.50</option>\n        </options>\n      </export>\n" +
+                "    </serverExport>\n  </ExportData>\n</CelerraSYR_XMLData>");
+            using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
+            using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
+            {
+                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(text);
+                gzip.Write(bytes, 0, bytes.Length);
+            }
+
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nx4_collection.zip")));
+
+            Assert.NotNull(xml);
+            string server = "/SAN/NX4Collection/NX4/Servers/*[1]";
+            Assert.Equal("server_2", Text(xml, server + "/ServerName"));
+            Assert.Equal(new[] { "ro", "root" }, Values(xml, server + "/Exports/*/Options/*/Option"));
+            Assert.Equal(new[] { "", "10.20.30.50" }, Values(xml, server + "/Exports/*/Options/*/value"));
+        }
+
+        [Fact]
         public void GalnorenAllTablesIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
@@ -490,6 +518,26 @@ namespace Program.Tests.ParserArrays
             Assert.Equal("Yes", Text(xml, a + "/CloneInfo/CanCreate"));
             Assert.Equal(new[] { "CG_SQL", "CG_LOG" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Name"));
             Assert.Equal(new[] { "Consistent", "Synchronizing" }, Values(xml, a + "/CloneInfo/CloneGroups/*/Clones/*/CloneState"));
+        }
+
+        [Fact]
+        public void AnEnclosureWithOnlyAStateLineIsKept()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            // A missing DAE shows only its header and state line in the getall of both SPs.
+            string data = Path.Combine(temp, "clariion");
+            Program.Tests.ParserHosts.HostSamples.CopyFolder(Data("clariion"), data);
+            foreach (string getall in Directory.GetFiles(data, "*_navi_getall.txt", SearchOption.AllDirectories))
+                File.WriteAllText(getall, File.ReadAllText(getall).Replace("DAE2P Bus 1 Enclosure 0",
+                    "DAE2P Bus 1 Enclosure 1  (Disk Array Enclosure)\r\nBus 1 Enclosure 1 State:              Missing\r\n\r\nDAE2P Bus 1 Enclosure 0"));
+            string top = Path.Combine(temp, "top");
+            SPZips(data, "APM00071234567", temp, top);
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(top, Path.Combine(temp, "clariion_collection.zip")));
+
+            Assert.NotNull(xml);
+            string a = "/SAN/ARRAYS/ARRAY";
+            Assert.Equal(new[] { "Bus 0 Enclosure 0", "Bus 0 Enclosure 1", "Bus 1 Enclosure 1", "Bus 1 Enclosure 0" }, Values(xml, a + "/Enclosures/Enclosure/Name"));
+            Assert.Equal("Missing", Text(xml, a + "/Enclosures/Enclosure[Name='Bus 1 Enclosure 1']/StateA"));
         }
 
         [Fact]
