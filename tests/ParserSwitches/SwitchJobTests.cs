@@ -469,6 +469,18 @@ namespace Program.Tests.ParserSwitches
         }
 
         [Fact]
+        public void PowerConnectEthernetStackMemberVlanKeepsTypeAndPorts()
+        {
+            XmlDocument xml = ParseSample("pcethernet", "EthernetSwitch_PowerConnect_10.100.0.6.txt").Xml;
+
+            XmlNode member = xml.SelectSingleNode("/SAN/STACKMEMBERS/STACKMEMBER/ETHERNETSWITCHES/ETHERNETSWITCH[SerialNumber='CN0PC6248B']");
+            // The member's copy of VLAN 10 keeps the type and port list of show vlan, and only its own port.
+            Assert.Equal("Static", Text(member, "VLANs/VLAN[VLANID='10']/VLANType"));
+            Assert.Equal("1/g2,2/g2,1/xg1", Text(member, "VLANs/VLAN[VLANID='10']/Ports/Port"));
+            Assert.Single(member.SelectNodes("VLANs/VLAN[VLANID='10']/Interfaces/Interface"));
+        }
+
+        [Fact]
         public void Force10StackGivesOneSwitchPerOnlineUnit()
         {
             XmlDocument xml = ParseSample("force10").Xml;
