@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using StorageCenterAPI.Disk;
 using StorageCenterAPI.Server;
 using StorageCenterAPI.StorageSystem;
+using StorageCenterAPI.Virtualization;
 using StorageCenterAPI.Volume;
 using StorageCenterAPI.XML;
 using Xunit;
@@ -84,6 +86,54 @@ namespace Program.Tests.StorageCenter
                 Assert.Equal("Unknown object type TYPE_DISK", ssp.ErrorString);
 
                 Assert.Null(SC.Connect(array.Host, "Admin", "Secret2"));
+            }
+        }
+
+        [Fact]
+        public void APagepoolCreatedOnTheArrayIsReturned()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+
+                PagepoolObject pool = PagepoolObject.Create(ssp, "Tier2", 2097152, 1);
+
+                Assert.NotNull(pool);
+                Assert.Equal(2u, pool.Index);
+                Assert.Equal("Tier2", pool.Name);
+                Assert.Equal(2, array.Records("PagePool").Count);
+            }
+        }
+
+        [Fact]
+        public void AReadOnlyMappingIsWriteProtectedOnTheArray()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+
+                MappingObject mapping = MappingObject.Create(ssp, 3, 1, 1, "21000024FF3A5B10", "5000D31000ABCD05", 1, true);
+
+                Assert.NotNull(mapping);
+                Assert.True(mapping.WriteProtect);
+                Assert.Equal("1", array.Value("MapZones", "WriteProtect"));
+            }
+        }
+
+        /// <summary>
+        /// The array pads a one-digit hour with a second space: "11/21/2007  9:50:09 AM".
+        /// </summary>
+        [Fact]
+        public void ControllerBootTimesAreReadFromTheArraysTimestamps()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+
+                var controllers = ControllerObject.GetBulk(ssp);
+
+                Assert.Equal(new DateTime(2007, 11, 21, 9, 50, 9), controllers[0].LastBootTimeDate);
+                Assert.Equal(new DateTime(2007, 11, 21, 22, 14, 37), controllers[1].LastBootTimeDate);
             }
         }
 
