@@ -104,11 +104,10 @@ namespace Program.Tests.DalleRix
 
                 Assert.Contains("Backed up 2 events of the system log", host.Result("BackupLog_Events.txt"));
                 Assert.Contains("Security Event Logs gathered successfully", host.Result("BackupLog_Events.txt"));
-                Assert.Contains("Tcpip: The system detected an address conflict.",
-                    File.ReadAllText(host.Work + "NonRENRILIO_Attached_Windows_HostsSystemLog.EVT"));
-                Assert.Contains("with argument/s ::  /nfo " + host.Work + "\\NonRENRILIO_Attached_Windows_Hosts\\MsInfo32.nfo",
+                Assert.Contains("Tcpip: The system detected an address conflict.", host.Result("SystemLog.EVT"));
+                Assert.Contains("with argument/s ::  /nfo \"" + host.Work + "\\NonRENRILIO_Attached_Windows_Hosts\\MsInfo32.nfo\"",
                     host.Result("MsInfo32_Log.txt"));
-                Assert.Contains("<Value>WINHOST01</Value>", File.ReadAllText(host.Work + "NonRENRILIO_Attached_Windows_HostsMsInfo32.nfo"));
+                Assert.Contains("<Value>WINHOST01</Value>", host.Result("MsInfo32.nfo"));
                 Assert.Contains("<Name>PERC H810 Adapter</Name>", host.Result("SASHBA_Data.txt"));
                 Assert.False(File.Exists(Path.Combine(host.Work, "SASDevDiag.xml")));
                 Assert.Contains("Device Description:Intel(R) 82599 10 Gigabit Dual Port Network Connection\nLocationInformation:PCI bus 3, device 0, function 0",
@@ -120,7 +119,7 @@ namespace Program.Tests.DalleRix
                     var names = zip.Entries.Select(e => e.FullName).ToList();
                     foreach (string file in Directory.GetFiles(folder))
                         Assert.Contains("NonRENRILIO_Attached_Windows_Hosts/" + Path.GetFileName(file), names);
-                    Assert.Equal(13, names.Count);
+                    Assert.Equal(17, names.Count);
                     Assert.Single(names, n => n.StartsWith("NonRENRILIO_Attached_Windows_Hosts/DalleRix_DebugLog_"));
                     using (var reader = new StreamReader(zip.GetEntry("NonRENRILIO_Attached_Windows_Hosts/NIC_Data.txt").Open()))
                         Assert.Equal(host.Result("NIC_Data.txt"), reader.ReadToEnd());

@@ -121,10 +121,6 @@ namespace Program.Tests.DalleRix
             Match log = Regex.Match(run.Output, @"Log file path: (.*\.txt)");
             if (log.Success)
                 outside.Add(log.Groups[1].Value.Replace('\\', '/'));
-            // Mono drops the backslashes of a tool's arguments, so the files that msinfo32 and
-            // BackupEventLog are told to write land beside the working folder.
-            foreach (string name in new[] { "MsInfo32.nfo", "SystemLog.EVT", "ApplicationLog.EVT", "SecurityLog.EVT" })
-                outside.Add(Work + "NonRENRILIO_Attached_Windows_Hosts" + name);
             return run;
         }
 
