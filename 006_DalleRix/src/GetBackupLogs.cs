@@ -34,7 +34,7 @@ namespace DalleRix
         private void createBackupLogsData()
         {
             debugLog.WriteToLog("Inside createBackupLogsData() function.");
-            backupLogWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/BackupLog_Events.txt", FileMode.OpenOrCreate);
+            backupLogWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/BackupLog_Events.txt", FileMode.Create);
             debugLog.WriteToLog("Created file BackupLog_Events.txt");
         }
 
