@@ -29,7 +29,7 @@ namespace DalleRix
         {
             debugLog.WriteToLog("Inside createNICData() function.");
             string fileName = @"./" + DalleRix.resultFolderName + "/NIC_Data.txt";
-            nicInfoWriter = Util.writeToFile(fileName, FileMode.OpenOrCreate);
+            nicInfoWriter = Util.writeToFile(fileName, FileMode.Create);
             debugLog.WriteToLog("Created file NIC_Data.txt");
         }
 
