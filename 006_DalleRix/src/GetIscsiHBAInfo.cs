@@ -48,7 +48,7 @@ namespace DalleRix
             debugLog.WriteToLog("inside createIscsiHBALogs function. ");
 
             // Variable for file writer and file variables initialisation
-            iscsiHBAWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/iSCSI_HBA_Data.txt", System.IO.FileMode.OpenOrCreate);
+            iscsiHBAWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/iSCSI_HBA_Data.txt", System.IO.FileMode.Create);
 
             debugLog.WriteToLog("Created file iSCSI_HBA_Data.txt");
         } // End createIscsiHBALogs()
