@@ -25,7 +25,7 @@ namespace DalleRix
         private void createHyperVDataFile()
         {
             debugLog.WriteToLog("Inside createHyperVDataFile() function.");
-            hyperVWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/HyperV_Data.txt", FileMode.OpenOrCreate);
+            hyperVWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/HyperV_Data.txt", FileMode.Create);
             debugLog.WriteToLog("Created file HyperV_Data.txt.txt");
         }
 
