@@ -136,7 +136,7 @@ namespace DalleRix
             debugLog.WriteToLog("Inside CreateBCUDataFile() function.");
             // The path is relative to the working directory, so the result folder must already
             // exist there.
-            bcuInfoWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/BCU_Data.txt", FileMode.OpenOrCreate);
+            bcuInfoWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/BCU_Data.txt", FileMode.Create);
             debugLog.WriteToLog("Created file " + "BCU_Data.txt");
         }
         void GatherFCHBAInfo()
