@@ -91,9 +91,8 @@ namespace DalleRix
             debugLog.WriteToLog(DalleRix.statusKey + " " + threadContext.ToString() + " collection started...");
             try
             {
-                // OpenOrCreate does not truncate, so a longer file left from an earlier run keeps
-                // its trailing bytes past what this run writes.
-                createOrAppendFile("./" + DalleRix.resultFolderName + "/BASP_Data.txt", FileMode.OpenOrCreate);
+                // Create truncates a file left from an earlier run.
+                createOrAppendFile("./" + DalleRix.resultFolderName + "/BASP_Data.txt", FileMode.Create);
                 GetBroadcomHBAInfo();
                 debugLog.WriteToLog(DalleRix.statusKey + " " + threadContext.ToString() + "collection finished successfully...");
             }
@@ -354,7 +353,7 @@ namespace DalleRix
             {
                 // Per-target output goes to ISCSITargets_Info.txt in the current directory, not
                 // the result folder. The file is created only when at least one target is found.
-                StreamWriter ISCSITargetFileWriter = createHandlerToFile("./ISCSITargets_Info.txt", FileMode.OpenOrCreate);
+                StreamWriter ISCSITargetFileWriter = createHandlerToFile("./ISCSITargets_Info.txt", FileMode.Create);
                 foreach (Match index in iscsitargetsOutMatchColl)
                 {
                     writeToWriterAndLog(iscsiTargetsWriter, "****************************************************************************");
