@@ -38,7 +38,7 @@ namespace DalleRix
             debugLog.WriteToLog("Inside createiSCSIData() function.");
 
             // Variable for file writer and file variables initialisation
-            iscsiInfoWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/iSCSI_Data.txt", System.IO.FileMode.OpenOrCreate);
+            iscsiInfoWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/iSCSI_Data.txt", System.IO.FileMode.Create);
 
             debugLog.WriteToLog("Created file iSCSI_Data.txt");
 
