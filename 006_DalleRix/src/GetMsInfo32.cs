@@ -35,7 +35,7 @@ namespace DalleRix
         private void createMsInfo32LogsData()
         {
             debugLog.WriteToLog("Inside createMsInfo32LogsData() function.");
-            msInfo32Writer = Util.writeToFile(@"./" + DalleRix.resultFolderName + "/MsInfo32_Log.txt", FileMode.OpenOrCreate);
+            msInfo32Writer = Util.writeToFile(@"./" + DalleRix.resultFolderName + "/MsInfo32_Log.txt", FileMode.Create);
             debugLog.WriteToLog("MsInfo32_Log.txt file created");
         }
 
