@@ -177,7 +177,7 @@ namespace DalleRix
 
             // Runs on the main thread after the wait, so this file is not bound by the collector
             // timeout.
-            StreamWriter writer = Util.writeToFile("./" + resultFolderName + "/DeviceID.txt", FileMode.OpenOrCreate);
+            StreamWriter writer = Util.writeToFile("./" + resultFolderName + "/DeviceID.txt", FileMode.Create);
             //-----------Collect the Device ID Information using Registry tool ----------------
             detectVendorAndDeviceId(writer);
             // Util.writeToFile may return null. If it does, detectVendorAndDeviceId throws on its
