@@ -125,7 +125,7 @@ namespace DalleRix
         void CreateFCHBADataFile()
         {
             debugLog.WriteToLog("Inside CreateFCHBAData() function.");
-            fcHBAWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/FC_HBA_Data.txt", FileMode.OpenOrCreate);
+            fcHBAWriter = Util.writeToFile("./" + DalleRix.resultFolderName + "/FC_HBA_Data.txt", FileMode.Create);
             debugLog.WriteToLog("Created file " + "FC_HBA_Data.txt");
         }
         /// <summary>
