@@ -128,6 +128,41 @@ namespace Program.Tests.DalleRix
         }
 
         [Fact]
+        public void ARerunInTheSameFolderReplacesTheZipOfTheLastRun()
+        {
+            using (var host = new WindowsHost())
+            {
+                host.RunDalleRix();
+                File.Delete(Path.Combine(host.Work, "wmi", "root", "cimv2", "Win32_QuickFixEngineering.mof"));
+
+                var run = host.RunDalleRix();
+
+                Assert.True(run.ExitCode == 0, run.Output);
+                Assert.False(File.Exists(Path.Combine(host.Work, "NonRENRILIO_Attached_Windows_Hosts", "DalleRix.zip")));
+                using (var zip = ZipFile.OpenRead(Path.Combine(host.Work, "DalleRix.zip")))
+                using (var reader = new StreamReader(zip.GetEntry("NonRENRILIO_Attached_Windows_Hosts/Server_Data.txt").Open()))
+                    Assert.DoesNotContain("KB2919355", reader.ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void ARerunAfterAHotfixIsRemovedLeavesNoTailOfTheLastServerReport()
+        {
+            using (var host = new WindowsHost())
+            {
+                host.RunDalleRix();
+                File.Delete(Path.Combine(host.Work, "wmi", "root", "cimv2", "Win32_QuickFixEngineering.mof"));
+
+                var run = host.RunDalleRix();
+
+                Assert.True(run.ExitCode == 0, run.Output);
+                string server = host.Result("Server_Data.txt");
+                Assert.DoesNotContain("KB2919355", server);
+                Assert.Equal(1, Count(server, "Executing Command :: ServiceTag.exe"));
+            }
+        }
+
+        [Fact]
         public void AMissingToolOrWmiClassShowsInItsCollectorOnly()
         {
             using (var host = new WindowsHost())
