@@ -576,7 +576,7 @@ namespace Torritix.Magellan.Parser
                             // Each switch gets a progress maximum of 80. The parser for the switch
                             // is chosen by GetFileType, which examines the content. A failure on
                             // one switch is reported, and the loop moves on to the next.
-                            this.SetProgressMaximum(80);//Assigning large weight as the parsing of the switch file takes time.
+                            this.SetProgressMaximum(SWITCH_WEIGHT);//Assigning large weight as the parsing of the switch file takes time.
                             m_strSwitchIP = objZipSwitch.IPAddress;
                             m_bldrEntireFile = objZipSwitch.Content;
                             try
@@ -605,7 +605,7 @@ namespace Torritix.Magellan.Parser
                     {
                         for (int intTLCtr = 0; intTLCtr < m_oUnzipper.TapeLibraries.Count; intTLCtr++)
                         {
-                            SetProgressMaximum(30);
+                            SetProgressMaximum(TAPELIBRARY_WEIGHT);
                             m_bldrEntireFile = (StringBuilder)m_oUnzipper.TapeLibraries[intTLCtr];
                             this.GetFileType(m_bldrEntireFile);
                             this.ParseFile();
@@ -624,7 +624,7 @@ namespace Torritix.Magellan.Parser
                     {
                         for (int intTLCtr = 0; intTLCtr < m_oUnzipper.TL2k4k.Count; intTLCtr++)
                         {
-                            SetProgressMaximum(30);
+                            SetProgressMaximum(TAPELIBRARY_WEIGHT);
                             m_bldrEntireFile = (StringBuilder)m_oUnzipper.TL2k4k[intTLCtr];
                             m_enumCurrentFile = FileType.TL2k4k;
                             // TL2k4k content skips type detection. The type is set directly, and
@@ -649,7 +649,7 @@ namespace Torritix.Magellan.Parser
                     {
                         for (int intMD3kV2 = 0; intMD3kV2 < m_oUnzipper.MD3kV2Collection.Count; intMD3kV2++)
                         {
-                            SetProgressMaximum(140);
+                            SetProgressMaximum(MD3000_WEIGHT);
                             m_bldrEntireFile = m_oUnzipper.MD3kV2Collection[intMD3kV2].Profile;
                             m_enumCurrentFile = FileType.MD3000V2;
                             m_xmlMD3000V2Defs = Utils.GetDefsXML(ResourceProvider.ResourceType.MD3kV2Defs);
@@ -669,7 +669,7 @@ namespace Torritix.Magellan.Parser
                     {
                         for (int intNX4 = 0; intNX4 < m_oUnzipper.NX4Collection.Count; intNX4++)
                         {
-                            SetProgressMaximum(140);
+                            SetProgressMaximum(NX4_WEIGHT);
                             m_bldrEntireFile = m_oUnzipper.NX4Collection[intNX4].EventLog;
                             m_enumCurrentFile = FileType.NX4;
                             this.ParseFile();
@@ -965,7 +965,7 @@ namespace Torritix.Magellan.Parser
                         // m_bldrEntireFile, so no earlier text is kept in front of it.
                         for (int intEQL = 0; intEQL < m_oUnzipper.EQLCollection.Count; intEQL++)
                         {
-                            SetProgressMaximum(140);
+                            SetProgressMaximum(EQL_WEIGHT);
                             m_bldrEntireFile = new StringBuilder(m_oUnzipper.EQLCollection[intEQL].ToString());
                             m_enumCurrentFile = FileType.EQL;
                             this.GetEQLDefs();
@@ -1094,7 +1094,7 @@ namespace Torritix.Magellan.Parser
                         for (int intTLCtr = 0; intTLCtr < m_oUnzipper.ML6000s.Count; intTLCtr++)
                         {
                             
-                            SetProgressMaximum(30);
+                            SetProgressMaximum(TAPELIBRARY_WEIGHT);
                             m_bldrEntireFile = m_oUnzipper.ML6000s[intTLCtr].ML6000;
                             m_strML6000IPAddress = m_oUnzipper.ML6000s[intTLCtr].ML6000IP;
                             m_enumCurrentFile = FileType.ML6000;

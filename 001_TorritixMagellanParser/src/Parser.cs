@@ -953,8 +953,7 @@ namespace Torritix.Magellan.Parser
 
                 case FileType.B: m_isArray = true; ProcessFile(SPB_WEIGHT); break;
 
-                // ML6000 uses 30 directly, which matches TAPELIBRARY_WEIGHT.
-                case FileType.ML6000: ProcessFile(30); break;
+                case FileType.ML6000: ProcessFile(TAPELIBRARY_WEIGHT); break;
 
                 // A zip archive does not set a single maximum here. The flag is set before
                 // ZipController runs so that later steps can tell the files came from an archive.

@@ -49,7 +49,7 @@ namespace StorageCenterAPI.XML
 
         private string protocol = XMLCom.secureProtocol;
 
-        private int timeout = 300000;
+        private int timeout = defaultTimeout;
 
         private string requestKey;
 
