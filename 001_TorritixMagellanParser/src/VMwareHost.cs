@@ -279,7 +279,7 @@ namespace Torritix.Magellan.Parser
             System.Reflection.PropertyInfo pInfo = null;
             if (hostchild.Name.Equals("value"))
             {
-                string strData = ExtractValue(ref vmServerInfoBldr, (string)hostchild.InnerText);
+                string strData = ExtractValue(ref vmServerInfoBldr, hostchild.InnerText);
                 pInfo = serverInfod.GetType().GetProperty(hostchild.Attributes["property"].Value);
                 if (pInfo != null)
                 {
@@ -988,7 +988,7 @@ namespace Torritix.Magellan.Parser
             ArrayList PortInfo = new ArrayList();
             if (hostchild.Name.Equals("value"))
             {
-                string strData = ExtractValue(ref strbldrHBA, (string)hostchild.InnerText);
+                string strData = ExtractValue(ref strbldrHBA, hostchild.InnerText);
                 pInfo = iSCSIDTO.GetType().GetProperty(hostchild.Attributes["property"].Value);
                 if (hostchild.Attributes["property"].Value == "Driverversion")
                 {

@@ -162,7 +162,7 @@ namespace StorageCenterAPI.Ports {
                     GetAttributeString(ATTRIBUTE_IpAddress);
             }
             set {
-                SetAttributeString(ATTRIBUTE_IpAddress, (string)value);
+                SetAttributeString(ATTRIBUTE_IpAddress, value);
             }
         }
         #endregion
@@ -179,7 +179,7 @@ namespace StorageCenterAPI.Ports {
                     GetAttributeString(ATTRIBUTE_IpGateway);
             }
             set {
-                SetAttributeString(ATTRIBUTE_IpGateway, (string)value);
+                SetAttributeString(ATTRIBUTE_IpGateway, value);
             }
         }
         #endregion
@@ -196,7 +196,7 @@ namespace StorageCenterAPI.Ports {
                     GetAttributeString(ATTRIBUTE_IpSubnetMask);
             }
             set {
-                SetAttributeString(ATTRIBUTE_IpSubnetMask, (string)value);
+                SetAttributeString(ATTRIBUTE_IpSubnetMask, value);
             }
         }
         #endregion
@@ -214,7 +214,7 @@ namespace StorageCenterAPI.Ports {
                     GetAttributeString(ATTRIBUTE_Name);
             }
             set {
-                SetAttributeString(ATTRIBUTE_Name, (string)value);
+                SetAttributeString(ATTRIBUTE_Name, value);
             }
         }
         #endregion
@@ -231,7 +231,7 @@ namespace StorageCenterAPI.Ports {
                     GetAttributeString(ATTRIBUTE_Notes);
             }
             set {
-                SetAttributeString(ATTRIBUTE_Notes, (string)value);
+                SetAttributeString(ATTRIBUTE_Notes, value);
             }
         }
         #endregion
