@@ -209,18 +209,12 @@ namespace SANHQCollector
         
         private string GetSANHQClientExe()
         {
-	        String SANHQClientExePath;
-	        
-	        SANHQClientExePath = SANHQUtil.GetSANHQInstallDirPath() + "\\" + SANHQConstants.SANHQ_CLIENT_EXE;
-
-	        return SANHQClientExePath;
+	        return SANHQUtil.GetSANHQInstallDirPath() + "\\" + SANHQConstants.SANHQ_CLIENT_EXE;
         }
 
         public List<string> GetSANHQGroupIPs()
         {
-	        List<string> GroupIPList = GroupIPsList;
-
-	        return GroupIPList;
+	        return GroupIPsList;
         }
 
         public bool CreateSANHQCollectorZip(String CurrentDir)
