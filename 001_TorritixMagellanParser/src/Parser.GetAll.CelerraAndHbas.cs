@@ -52,7 +52,7 @@ namespace Torritix.Magellan.Parser
 									// Tests only the first 100 characters of the candidate section
 									// (or the whole section when it is shorter) against the
 									// captured name.
-									if (System.Text.RegularExpressions.Regex.Match(paths[i].ToString().Substring(0, Math.Min(100, paths[i].ToString().Length)), oMatch.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
+									if (System.Text.RegularExpressions.Regex.Match(BlockHeading((StringBuilder)paths[i]), oMatch.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
 									{
 										StringBuilder textToMatchInner = (StringBuilder)paths[i];
 
@@ -483,11 +483,7 @@ namespace Torritix.Magellan.Parser
 								}
 								catch
 								{
-									int intValue;
-									if (int.TryParse(propertyValue, out intValue))
-										propertyInfo.SetValue(spPort, intValue, null);
-									else
-										WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + propertyInfo.Name + ",  Value = " + propertyValue, COLLECTIONPATH);
+									SetPortInt32Value(propertyInfo, spPort, propertyValue);
 								}
 							}
 						}

@@ -317,11 +317,7 @@ namespace Torritix.Magellan.Parser
 								{
 									// A string that cannot be assigned is retried as an Int32. A
 									// non-numeric value is reported and the property left unset.
-									int intValue;
-									if (int.TryParse(value, out intValue))
-										obj.SetValue(objSPPort, intValue, null);
-									else
-										WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + obj.Name + ",  Value = " + value, COLLECTIONPATH);
+									SetPortInt32Value(obj, objSPPort, value);
 								}
 							}
 						}

@@ -837,7 +837,7 @@ namespace Torritix.Magellan.Parser
                                 {
                                     // The enclosure name is used as a regular expression. A row
                                     // shorter than 100 characters is searched whole.
-                                    if (Regex.Match(((StringBuilder)rows[j]).ToString().Substring(0, Math.Min(100, ((StringBuilder)rows[j]).Length)), m.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
+                                    if (Regex.Match(BlockHeading((StringBuilder)rows[j]), m.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success)
                                     {
                                         StringBuilder bldrRows = (StringBuilder)rows[j];
                                         EnclosureDTO objEnclosure = new EnclosureDTO();

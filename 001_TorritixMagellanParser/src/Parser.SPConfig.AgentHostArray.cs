@@ -473,7 +473,7 @@ namespace Torritix.Magellan.Parser
                                     // appears in the first 100 characters of the block, which is
                                     // its heading area. The name is used as a case-insensitive
                                     // regex pattern.
-                                    if ((Regex.Match(((StringBuilder)objList[intOuterLoop]).ToString().Substring(0, Math.Min(100, ((StringBuilder)objList[intOuterLoop]).Length)), objMatch.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success))
+                                    if ((Regex.Match(BlockHeading((StringBuilder)objList[intOuterLoop]), objMatch.Groups[2].Value.Trim(), RegexOptions.IgnoreCase).Success))
                                     {
                                         // From here on, values are read only from this enclosure's
                                         // block. objMatches and objList were built before this
@@ -643,7 +643,7 @@ namespace Torritix.Magellan.Parser
                                     // The enclosure name must appear in the block's first 100
                                     // characters for the block to be taken as that enclosure. The
                                     // match ignores case.
-                                    if ((Regex.Match(((StringBuilder)objList[intOuterLoop]).ToString().Substring(0, Math.Min(100, ((StringBuilder)objList[intOuterLoop]).Length)), matchString, RegexOptions.IgnoreCase).Success))
+                                    if ((Regex.Match(BlockHeading((StringBuilder)objList[intOuterLoop]), matchString, RegexOptions.IgnoreCase).Success))
                                     {
                                         // Later lookups read only from this enclosure's block.
                                         bldrArr = (StringBuilder)objList[intOuterLoop];

@@ -376,11 +376,7 @@ namespace Torritix.Magellan.Parser
                                 // property left unset.
                                 if (prop.PropertyType.ToString() == "System.Int32")
                                 {
-                                    int intValue;
-                                    if (int.TryParse(strValue, out intValue))
-                                        prop.SetValue(spPortDTO, intValue, null);
-                                    else
-                                        WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + prop.Name + ",  Value = " + strValue, COLLECTIONPATH);
+                                    SetPortInt32Value(prop, spPortDTO, strValue);
                                     continue;
                                 }
                                 prop.SetValue(spPortDTO, strValue, null);
@@ -757,11 +753,7 @@ namespace Torritix.Magellan.Parser
                                 // A non-numeric value is reported and the property left unset.
                                 if (prop.PropertyType.ToString() == "System.Int32")
                                 {
-                                    int intValue;
-                                    if (int.TryParse(strValue, out intValue))
-                                        prop.SetValue(spPortDTO, intValue, null);
-                                    else
-                                        WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + prop.Name + ",  Value = " + strValue, COLLECTIONPATH);
+                                    SetPortInt32Value(prop, spPortDTO, strValue);
                                     continue;
                                 }
                                 prop.SetValue(spPortDTO, strValue, null);

@@ -703,6 +703,28 @@ namespace Torritix.Magellan.Parser
         }
 
         /// <summary>
+        /// Sets an Int32 port property from its text. A value that is not a number is reported
+        /// and the property is left unset.
+        /// </summary>
+        private void SetPortInt32Value(PropertyInfo property, object port, string value)
+        {
+            int intValue;
+            if (int.TryParse(value, out intValue))
+                property.SetValue(port, intValue, null);
+            else
+                WriteToListView(ParserEventArgs.MessageTypes.Warning, "An invalid port value was skipped. Property Name = " + property.Name + ",  Value = " + value, COLLECTIONPATH);
+        }
+
+        /// <summary>
+        /// The first 100 characters of a block, or the whole block when it is shorter: the
+        /// heading area in which an enclosure's name is looked for.
+        /// </summary>
+        private static string BlockHeading(StringBuilder block)
+        {
+            return block.ToString(0, Math.Min(100, block.Length));
+        }
+
+        /// <summary>
 
         /// this is used to report status on the bottom textbox
 
