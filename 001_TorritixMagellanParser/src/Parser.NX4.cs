@@ -539,14 +539,14 @@ namespace Torritix.Magellan.Parser
 
                                             int currEnclosure = -1;
                                             // A piece whose first line does not start with a
-                                            // number is not enclosure output and is skipped. A
-                                            // resume header such as "0 LCC A" is not a number
-                                            // alone, so TryParse sets currEnclosure to 0.
+                                            // number is not enclosure output and is skipped. In a
+                                            // resume header such as "2  LCC A" the leading number
+                                            // is the enclosure number.
                                             if (!Regex.IsMatch(lines[0], @"^\s*\d"))
                                             {
                                                 continue;
                                             }
-                                            int.TryParse(lines[0].Trim(), out currEnclosure);
+                                            int.TryParse(Regex.Match(lines[0], @"\d+").Value, out currEnclosure);
                                             bool addNewEncl = false;
                                             // Despite its name, addNewEncl is true when the
                                             // enclosure already exists. A new entry is added only
