@@ -95,6 +95,33 @@ namespace Program.Tests.ParserArrays
         }
 
         [Fact]
+        public void NX4EnclosureResumeLandsUnderItsEnclosureNumber()
+        {
+            string temp = ProgramRunner.NewTempFolder();
+            string folder = Path.Combine(temp, "nx4");
+            Directory.CreateDirectory(folder);
+            // Resume output for enclosures 0 and 2; there is no enclosure 1.
+            string text = File.ReadAllText(Path.Combine(Data("nx4"), "log_config.txt")).Replace("<?xml",
+                "command: /nas/sbin/navicli -h spa getresume -all\n" +
+                "Bus 0 Enclosure 0  Chassis/Midplane\nRENRILIO Part Number:        100-562-712\n" +
+                "RENRILIO Serial Number:      FCNMM0833010\nAssembly Name:               NX4 DPE Chassis\n\n" +
+                "Bus 0 Enclosure 2  LCC A\nRENRILIO Part Number:        100-561-622\n" +
+                "RENRILIO Serial Number:      FCNBD0833012\nAssembly Name:               DAE LCC\n\n<?xml");
+            using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
+            using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
+            {
+                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(text);
+                gzip.Write(bytes, 0, bytes.Length);
+            }
+
+            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nx4_collection.zip")));
+
+            Assert.NotNull(xml);
+            string enclosure2 = "/SAN/NX4Collection/NX4/Enclosures/*[EnclosureNumber='2']";
+            Assert.Equal(new[] { "FCNBD0833012" }, Values(xml, enclosure2 + "/EnclosureResumes/*/VendorSerialNumber"));
+        }
+
+        [Fact]
         public void GalnorenAllTablesIsParsed()
         {
             string temp = ProgramRunner.NewTempFolder();
