@@ -446,8 +446,9 @@ namespace Torritix.Magellan.Parser
                                                                                 else
                                                                                 {
                                                                                     // A member with the same name already in the pool is
-                                                                                    // reused, so disks and ports from repeated member
-                                                                                    // blocks collect on one object.
+                                                                                    // reused, so a repeated member block is listed once.
+                                                                                    // Its disks and enclosures, read from buffers filtered
+                                                                                    // by member name, are not read again.
                                                                                     if (pool.Members.Exists(delegate(EQLMemberDTO item)
                                                                                     {
                                                                                         return item.MemberName == objMember.MemberName;
@@ -467,7 +468,7 @@ namespace Torritix.Magellan.Parser
                                                                                     // Disks are parsed only for a group seen for the
                                                                                     // first time. A repeated group keeps the disks from
                                                                                     // its first bundle.
-                                                                                    if (node4.Name == "DiskLoop" && !isMemberParseComplete)
+                                                                                    if (node4.Name == "DiskLoop" && !isMemberParseComplete && !pool.Members.Contains(objMember))
                                                                                     {
                                                                                         // Disk and enclosure patterns use IgnoreCase instead
                                                                                         // of the Multiline option the other loops use, so ^
@@ -675,7 +676,7 @@ namespace Torritix.Magellan.Parser
                                                                                     // Enclosures are parsed only for first-seen groups,
                                                                                     // which keeps a repeated group from getting
                                                                                     // duplicate enclosure entries.
-                                                                                    if (node4.Name == "EnclosureLoop" && !isMemberParseComplete)
+                                                                                    if (node4.Name == "EnclosureLoop" && !isMemberParseComplete && !pool.Members.Contains(objMember))
                                                                                     {
                                                                                         Regex regDrives = new Regex(node4.Attributes["pattern"].Value, RegexOptions.IgnoreCase);
                                                                                         string[] lstDrives = regDrives.Split(eqlNode.bldrEnclosure.ToString());
@@ -746,7 +747,7 @@ namespace Torritix.Magellan.Parser
                                                                 // This message is written for every nested pool
                                                                 // child, not only for volume sections.
                                                                 WriteToStatusBar("Extracting Volume Information...");
-                                                                if (node3.Name == "VolumeLoop" && !isMemberParseComplete)
+                                                                if (node3.Name == "VolumeLoop" && !isMemberParseComplete && !objGroup.Pools.Contains(pool))
                                                                 {
                                                                     // pool is passed by ref, so ParseEQLVolume may
                                                                     // replace the pool object that is added below. The
