@@ -213,7 +213,9 @@ namespace Program.Tests.ParserArrays
             string pool = g + "/Pools/*";
             Assert.Equal("default", Text(xml, pool + "/PoolName"));
             Assert.Equal("7.10TB", Text(xml, pool + "/FreeSpace"));
-            // Members join their pool by name; disks join their member by name.
+            // Members join their pool by name; disks join their member by name. The pool block
+            // and the member01 block are each listed twice; their disks, enclosures and volumes
+            // are read once.
             string members = pool + "/Members/*";
             Assert.Equal(new[] { "member01", "member02" }, Values(xml, members + "/MemberName"));
             Assert.Equal(new[] { "7XYZ001", "7XYZ002" }, Values(xml, members + "/ServiceTag"));
