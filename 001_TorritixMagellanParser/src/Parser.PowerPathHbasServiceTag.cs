@@ -380,9 +380,9 @@ namespace Torritix.Magellan.Parser
                                 if (strWWN != string.Empty)
                                 {
                                     // The WWN is normalised to dash-separated pairs. Colons become
-                                    // dashes. A plain hex string is cut into 7 pairs, for example
-                                    // "1000000011223344" becomes "10-00-00-00-11-22-33". A string
-                                    // shorter than 14 characters throws into the catch-all.
+                                    // dashes. A plain hex string is cut into 8 pairs, for example
+                                    // "1000000011223344" becomes "10-00-00-00-11-22-33-44". A string
+                                    // shorter than 16 characters throws into the catch-all.
                                     if (strWWN.IndexOf(":") > 0)
                                     {
                                         strWWN = strWWN.Replace(":", "-");
@@ -391,7 +391,7 @@ namespace Torritix.Magellan.Parser
                                     {
                                         ArrayList strBldr = new ArrayList();
                                         int count=0;
-                                        for (int j = 0; j < 7; j++)
+                                        for (int j = 0; j < 8; j++)
                                         {
                                             if (count == 0 && j == 0)
                                             {
