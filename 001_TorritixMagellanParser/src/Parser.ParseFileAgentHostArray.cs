@@ -895,7 +895,7 @@ namespace Torritix.Magellan.Parser
                                                                     // The name is the text up to the first space. A
                                                                     // value with no space makes IndexOf return -1 and
                                                                     // Substring throw. The catch then drops the whole
-                                                                    // enclosure.
+                                                                    // enclosure and logs a warning.
                                                                     objPropertyInfo.SetValue(fan, value.Substring(0, value.IndexOf(' ')).Trim(), null);
                                                                     objPropertyInfo = fan.GetType().GetProperty("State");
                                                                     // The state is everything after "State: " (7
@@ -940,12 +940,13 @@ namespace Torritix.Magellan.Parser
 
                                         // The enclosure is added only after all its elements
                                         // parse. Any exception above, including the Substring
-                                        // cases, drops it silently.
+                                        // cases, drops it with a warning.
                                         m_objArray.Enclosures.Add(objEnclosure);
                                     }
                                 }
-                                catch
+                                catch (Exception exc)
                                 {
+                                    this.WriteToListView(SANParserInterface.ParserEventArgs.MessageTypes.Warning, "An enclosure could not be parsed. " + exc.Message, COLLECTIONPATH);
                                 }
                             }
                         }
