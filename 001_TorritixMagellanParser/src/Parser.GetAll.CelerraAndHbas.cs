@@ -349,9 +349,9 @@ namespace Torritix.Magellan.Parser
 									{
 										// An existing host is looked up in the zip hosts by its IP
 										// appearing, not within a longer number, in the OS text, reading the "Host
-										// Name" field. A new host, further down, needs the IP
-										// followed by a space and reads "System Name", which
-										// avoids matching an IP that is only a prefix of another.
+										// Name" field. A new host, further down, needs the IP,
+										// not within a longer number, followed by a space and
+										// reads "System Name".
 										if (Regex.IsMatch(oHst.OS.ToString(), @"(?<!\d)" + Regex.Escape(host.ServerIPAddress) + @"(?!\d)"))
 										{
 											Regex regHostName = new Regex(@"(?<=Host\sName\s+:\s+)\S+", RegexOptions.IgnoreCase);
@@ -374,7 +374,7 @@ namespace Torritix.Magellan.Parser
 							host.ArrayType = "Clariion";
 							foreach (ZipHost oHst in this.m_oUnzipper.Hosts)
 							{
-								if (oHst.OS.ToString().Contains(host.ServerIPAddress + " "))
+								if (Regex.IsMatch(oHst.OS.ToString(), @"(?<!\d)" + Regex.Escape(host.ServerIPAddress) + " "))
 								{
 									Regex regHostName = new Regex(@"(?<=System\sName:\s+)\S+", RegexOptions.IgnoreCase);
 									host.ServerName = regHostName.Match(oHst.OS.ToString()).Value;

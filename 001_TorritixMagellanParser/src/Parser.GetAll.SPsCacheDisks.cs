@@ -208,7 +208,7 @@ namespace Torritix.Magellan.Parser
 							objHost.ArrayType = "Celerra"; 
 							foreach (ZipHost loopZipHost in m_oUnzipper.Hosts) 
 							{ 
-								if(loopZipHost.OS.ToString().Contains(objHost.ServerIPAddress + " "))
+								if(Regex.IsMatch(loopZipHost.OS.ToString(), @"(?<!\d)" + Regex.Escape(objHost.ServerIPAddress) + " "))
 								{ 
 									Regex hostnameRegex = new Regex(@"(?<=System\sName:\s+)\S+",RegexOptions.IgnoreCase); 
 									objHost.ServerName = hostnameRegex.Match(loopZipHost.OS.ToString()).Value; 
