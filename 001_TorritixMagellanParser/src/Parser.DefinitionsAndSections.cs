@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -387,10 +388,8 @@ namespace Torritix.Magellan.Parser
                 string tempBuildVersion = this.GetBuildVersion();
                 // This assumes the build version string has at least three characters and that
                 // they parse as a number, for example "4.3". A shorter or non-numeric string
-                // throws, is logged, and leaves m_xmlM1000eDefs unchanged. Parsing uses the
-                // current culture, so a locale that uses a comma as the decimal separator also
-                // fails.
-                double dblBuildVersion = double.Parse(tempBuildVersion.Substring(0, 3));
+                // throws, is logged, and leaves m_xmlM1000eDefs unchanged.
+                double dblBuildVersion = double.Parse(tempBuildVersion.Substring(0, 3), CultureInfo.InvariantCulture);
                 // Version 4.3 and older use the separate 4.3 definitions; anything newer uses the
                 // default set.
                 if (dblBuildVersion <= 4.3)
@@ -658,7 +657,7 @@ namespace Torritix.Magellan.Parser
                 // This differs from GetM1000eDefs in that a null version or the literal text
                 // "null" falls back to the default definitions instead of throwing. The version is
                 // still assumed to have at least three characters.
-                if (tempBuildVersion != null && !tempBuildVersion.Equals("null") && double.Parse(tempBuildVersion.Substring(0, 3)) <= 4.3)
+                if (tempBuildVersion != null && !tempBuildVersion.Equals("null") && double.Parse(tempBuildVersion.Substring(0, 3), CultureInfo.InvariantCulture) <= 4.3)
                     m_xmlForce10Defs = Utils.GetDefsXML(ResourceProvider.ResourceType.Force10Defs4_3);
                 else
                     m_xmlForce10Defs = Utils.GetDefsXML(ResourceProvider.ResourceType.Force10Defs);
