@@ -311,7 +311,7 @@ namespace Torritix.Magellan.Parser
                                                                         pi.SetValue(pool, val, null);
                                                                     }
                                                                     //for parse exception - When value for VolumePages set to "Not Available"
-                                                                    //need to set to -1 - 3669
+                                                                    //need to set to -1
 
                                                                 }
 
@@ -438,7 +438,7 @@ namespace Torritix.Magellan.Parser
                                                                                             pi.SetValue(objMember, val, null);
                                                                                         }
                                                                                         //for parse exception - When value for RAIDStatus/FreeSpace set to "Not Available"
-                                                                                        //need to set to "-1" - 3669
+                                                                                        //need to set to "-1"
 
                                                                                     }
 
@@ -511,7 +511,7 @@ namespace Torritix.Magellan.Parser
                                                                                                             }
                                                                                                             //for parse exception - When value for PowerOnHours/
                                                                                                             //CurrentTemperature set to "Not Available"
-                                                                                                            //need to set to "-1" - 3669
+                                                                                                            //need to set to "-1"
                                                                                                         }
                                                                                                     }
                                                                                                 }
@@ -590,7 +590,7 @@ namespace Torritix.Magellan.Parser
                                                                                                                         pi.SetValue(objConnectionInfo, val, null);
                                                                                                                     }
                                                                                                                     //for parse exception - When value for StackUnit set to "Not Available"
-                                                                                                                    //need to set to "-1" - 3669
+                                                                                                                    //need to set to "-1"
                                                                                                                 }
                                                                                                             }
 

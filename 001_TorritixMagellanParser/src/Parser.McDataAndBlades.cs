@@ -451,7 +451,7 @@ namespace Torritix.Magellan.Parser
                         if (oListFRUInfo.Count >= 7 && !key.Equals(""))
                         {
                             // Position 3 of the FRU list is not passed to the constructor.
-                            SwitchFRUDTO objSwitchFRUDTO = new SwitchFRUDTO(Convert.ToInt32(key), (string) oListFRUInfo[0], (string) oListFRUInfo[1], (string) oListFRUInfo[2],
+                            SwitchFRUDTO objSwitchFRUDTO = new SwitchFRUDTO(key, (string) oListFRUInfo[0], (string) oListFRUInfo[1], (string) oListFRUInfo[2],
                                                                             (string) oListFRUInfo[4], (string) oListFRUInfo[5], (string) oListFRUInfo[6], (string) oListFRUInfo[7]);
                             this.m_objSwitch.SwitchFRUs.Add(objSwitchFRUDTO);
                         }

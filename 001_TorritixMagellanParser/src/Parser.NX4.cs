@@ -547,18 +547,17 @@ namespace Torritix.Magellan.Parser
                                                 continue;
                                             }
                                             int.TryParse(Regex.Match(lines[0], @"\d+").Value, out currEnclosure);
-                                            bool addNewEncl = false;
-                                            // Despite its name, addNewEncl is true when the
-                                            // enclosure already exists. A new entry is added only
-                                            // when it stays false.
+                                            bool enclosureExists = false;
+                                            // A new entry is added only when no entry has this
+                                            // enclosure number yet.
                                             foreach (EnclosureInventoryDTO objEncInv in objNX4.Enclosures)
                                             {
                                                 if (currEnclosure == objEncInv.EnclosureNumber)
                                                 {
-                                                    addNewEncl = true;
+                                                    enclosureExists = true;
                                                 }
                                             }
-                                            if (!addNewEncl)
+                                            if (!enclosureExists)
                                             {
                                                 EnclosureInventoryDTO objInv = new EnclosureInventoryDTO();
                                                 objInv.EnclosureNumber = currEnclosure;

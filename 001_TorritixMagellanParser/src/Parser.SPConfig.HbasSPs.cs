@@ -175,7 +175,7 @@ namespace Torritix.Magellan.Parser
                                         // The model is taken from SP A, or from SP B when SP A's
                                         // model is empty or "Unknown".
                                         if (m_objArray.SPA.Model == "" || m_objArray.SPA.Model == "Unknown")
-                                        {//TR62509
+                                        {
                                             hbaPortDTO.ArrayType = m_objArray.SPB.Model;
                                         }
                                         else
@@ -313,7 +313,7 @@ namespace Torritix.Magellan.Parser
                         spPortDTO.ArrayName = m_objArray.Name;
                         if (m_objArray.SPA.Model == "" || m_objArray.SPA.Model == "Unknown")
                         {
-                            spPortDTO.ArrayType = m_objArray.SPB.Model; //TR62509
+                            spPortDTO.ArrayType = m_objArray.SPB.Model;
                         }
                         else
                         {
@@ -572,7 +572,7 @@ namespace Torritix.Magellan.Parser
                                         HBAPortDTO hbaPortDTO = new HBAPortDTO();
                                         hbaPortDTO.ArrayName = m_objCelerra.Name;
                                         if (m_objCelerra.SPA.Model == "" || m_objCelerra.SPA.Model == "Unknown")
-                                        {//TR62509
+                                        {
                                             hbaPortDTO.ArrayType = m_objCelerra.SPB.Model;
                                         }
                                         else
@@ -696,7 +696,7 @@ namespace Torritix.Magellan.Parser
                         spPortDTO.ArrayName = m_objCelerra.Name;
                         if (m_objCelerra.SPA.Model == "" || m_objCelerra.SPA.Model == "Unknown")
                         {
-                            spPortDTO.ArrayType = m_objCelerra.SPB.Model; //TR62509
+                            spPortDTO.ArrayType = m_objCelerra.SPB.Model;
                         }
                         else
                         {

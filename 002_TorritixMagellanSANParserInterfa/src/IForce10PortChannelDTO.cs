@@ -1,7 +1,5 @@
 namespace Torritix.Magellan.SANParserInterface
 {
-    // BEGIN R203090 - FORCE10 NAR SUPPORT - MAGELLAN:
-    
     /// <summary>
     /// The DTO for the force 10 port channel
     /// </summary>
@@ -14,7 +12,4 @@ namespace Torritix.Magellan.SANParserInterface
         /// </summary>
         string ChannelName { get; set; }
     }
-
-
-    // END R203090
 }

@@ -2,8 +2,6 @@ namespace Torritix.Magellan.SANParserInterface
 {
     using System.Collections.Generic;
 
-    // BEGIN R203090 - FORCE10 NAR SUPPORT - MAGELLAN:
-    
     /// <summary>
     /// Force 10 stack member info DTO
     /// </summary>
@@ -21,7 +19,4 @@ namespace Torritix.Magellan.SANParserInterface
         Force10StackPortDTO Force10StackPorts { get; set; }
         Force10DCBDTO Force10DCB { get; set; } // dcb section for lossless network
     }
-
-
-    // END R203090
 }

@@ -2,8 +2,6 @@ namespace Torritix.Magellan.SANParserInterface
 {
     using System.Collections.Generic;
 
-    // BEGIN R203090 - FORCE10 NAR SUPPORT - MAGELLAN:
-    
     /// <summary>
     /// The DTO containing stack port information for the force 10 switch object
     /// </summary>
@@ -17,5 +15,4 @@ namespace Torritix.Magellan.SANParserInterface
 
         List<Force10StackPortInterfaceDTO> Force10StackPortInterfaces { get; set; }
     }
-    // END R203090
 }

@@ -1,7 +1,5 @@
 namespace Torritix.Magellan.SANParserInterface
 {
-    // BEGIN R203090 - FORCE10 NAR SUPPORT - MAGELLAN:
-    
     /// <summary>
     /// This DTO contains the stack port info
     /// </summary>
@@ -21,7 +19,4 @@ namespace Torritix.Magellan.SANParserInterface
         /// </summary>
         string TrunkGroup { get; set; } // port channel like Po1, Po10
     }
-
-
-    // END R203090
 }

@@ -2,8 +2,6 @@ namespace Torritix.Magellan.SANParserInterface
 {
     using System.Collections.Generic;
 
-    // BEGIN R203090 - FORCE10 NAR SUPPORT - MAGELLAN:
-    
     /// <summary>
     /// The DTO containing all the information for the force 10 switch
     /// </summary>
@@ -16,7 +14,4 @@ namespace Torritix.Magellan.SANParserInterface
         List<FanBayDTO> Fans { get; set;}
         List<PowerSupplyDTO> PS { get; set; }
     }
-
-
-    // END R203090
 }

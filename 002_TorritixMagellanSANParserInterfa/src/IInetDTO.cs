@@ -22,7 +22,7 @@ namespace Torritix.Magellan.SANParserInterface
         string InterfaceName { get; set; }
 
         /// <summary>
-        /// Maximum transmit unit - MAG - 2089
+        /// Maximum transmit unit
         /// </summary>
         string MaximumTransmitUnit { get; set; }
 

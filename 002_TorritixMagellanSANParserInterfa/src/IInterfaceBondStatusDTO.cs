@@ -1,7 +1,5 @@
 namespace Torritix.Magellan.SANParserInterface
 {
-    // BEGIN MAG-2313
-
     /// <summary>
     /// The DTO for network interface
     /// </summary>
@@ -28,6 +26,4 @@ namespace Torritix.Magellan.SANParserInterface
         /// </summary>
         string PermanentHWAddress { get; set; }
     }
-
-    // END: MAG-2313
 }

@@ -1,6 +1,5 @@
 namespace Torritix.Magellan.SANParserInterface
 {
-    // BEGIN SE22252012
     /// <summary>
     /// LUNs on Linux host
     /// </summary>
@@ -14,5 +13,4 @@ namespace Torritix.Magellan.SANParserInterface
         /// </value>
         string WWN { get; set; }
     }
-    // END SE22252012
 }
