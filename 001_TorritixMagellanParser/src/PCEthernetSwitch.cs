@@ -6,6 +6,7 @@ using System.Xml;
 using System.Text.RegularExpressions; 
 using System.Reflection; 
 using System.Data; 
+using System.Globalization;
 using Torritix.Magellan.SANParserInterface; 
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -2019,7 +2020,7 @@ namespace Torritix.Magellan.Parser
                                 RootPort.Type = portFound.Groups[9].Value.Trim();
                             }
                             //5424s, 6248,6224s before FW4 only PortFast exits not Restricted.
-                            else if (m_objEthernetSwitch.Model == "PCM6220" && Convert.ToDouble(m_objEthernetSwitch.DetectedCodeVersion.Substring(0, 3)) < 4)
+                            else if (m_objEthernetSwitch.Model == "PCM6220" && Convert.ToDouble(m_objEthernetSwitch.DetectedCodeVersion.Substring(0, 3), CultureInfo.InvariantCulture) < 4)
                             {
                                 RootPort.PortFast = portFound.Groups[7].Value.Trim();
                             }
