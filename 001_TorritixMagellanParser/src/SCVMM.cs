@@ -87,14 +87,13 @@ namespace Torritix.Magellan.Parser
             {
               vmHost.State = "Active";
             }
-            // All cluster Nodes values are joined with no separator, so the later IndexOf is a
-            // substring test, and a host name can match inside a longer name or across the joined
-            // boundary.
-            strNodes.Append(sCVMMClustersDTO.Nodes);
+            // Cluster Nodes values are joined with a space between them, so the passive check can
+            // split them into whole node names.
+            strNodes.Append(sCVMMClustersDTO.Nodes).Append(' ');
           }
 
           //Check for all passive hosts
-          if (vmHost.State.Equals(string.Empty) && strNodes.ToString().IndexOf(vmHost.Name) != -1)
+          if (vmHost.State.Equals(string.Empty) && Array.IndexOf(strNodes.ToString().Split(new char[] { ' ', ',', '{', '}' }, StringSplitOptions.RemoveEmptyEntries), vmHost.Name.Trim()) != -1)
           {
             vmHost.State = "Passive";
           }
