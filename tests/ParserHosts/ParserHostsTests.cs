@@ -126,6 +126,17 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
+        public void ScvmmStandaloneHostIsNotPassiveWhenAClusterNodesNameStartsWithIt()
+        {
+            // hv02 is in no cluster; the cluster's nodes are hv01 and hv020.
+            XmlDocument xml = ParseScvmm(report => report.Replace(".lab.local", "").Replace("Nodes                : hv01 hv02", "Nodes                : hv01 hv020"));
+
+            XmlNodeList hosts = xml.SelectNodes("/SAN/ManagementAndMonitoringSoftware/SCVMMCollection/SCVMM/VMHosts/VMHost");
+            Assert.Equal("hv02", Text(hosts[1], "Name"));
+            Assert.Equal("Active", Text(hosts[1], "State"));
+        }
+
+        [Fact]
         public void ScvmmVmListedOncePerAdapterKeepsTheNextVmsNetworks()
         {
             // The report lists web01 twice, once for each of its adapters.
