@@ -721,8 +721,8 @@ namespace Torritix.Magellan.Parser
 
         #region Parsing TOOLS
         /// <summary>
-        /// Both patterns are searched from the start of the text independently. The range ends one
-        /// character before the end match.
+        /// The start pattern is searched from the start of the text, the end pattern from where the
+        /// start match begins. The range ends one character before the end match.
         /// </summary>
         private SectionRange GetRange(ref StringBuilder m_bldrEntireFile, string strSection1, string strSection2)
         {
