@@ -40,8 +40,8 @@ namespace Torritix.Magellan.SANParserInterface
         private string m_strUpTime;
         private string m_strIPAddress;
         /// <summary>
-        /// The derived switch class hides Members with its own list, which is excluded from the
-        /// XML. This list is still written for that class.
+        /// The derived PowerConnect FCoE switch class hides Members but reads and writes this list,
+        /// which is the one written to the XML.
         /// </summary>
         private List<string> m_oMembers;
         private List<RootPortDTO> m_rootPort;

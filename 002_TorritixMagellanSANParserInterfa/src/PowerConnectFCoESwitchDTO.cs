@@ -25,11 +25,6 @@ namespace Torritix.Magellan.SANParserInterface
         private string m_SupplierSerialNumber;
         private List<PCFCoEVlanDTO> m_Vlans;
         private List<PCFCoEPortChannel> m_PortChannels;
-        /// <summary>
-        /// This list is separate from the base class Members list. It is not created in the
-        /// constructor, so it starts as null.
-        /// </summary>
-        private List<string> members;
         private List<PCFCoEInterfaceDTO> m_DCBInterfaceList;
         private FCDTO m_objFCInfo;
         private PCFCoEGlobalLLDPDTO m_globalLldp;
