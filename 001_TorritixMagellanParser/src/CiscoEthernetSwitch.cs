@@ -633,7 +633,7 @@ namespace Torritix.Magellan.Parser
                                     {
                                         // The filtered list is assigned directly, so only member
                                         // ports confirmed by checkInterface are kept.
-                                        oPropertyInfoHost.SetValue(mciscoEthernetEtherChannelDTO, (object)lstPortsData, null);
+                                        oPropertyInfoHost.SetValue(mciscoEthernetEtherChannelDTO, lstPortsData, null);
                                     }
                                     else
                                     {
@@ -726,11 +726,8 @@ namespace Torritix.Magellan.Parser
         /// </summary>
         private SectionRange GetRange(ref StringBuilder m_bldrEntireFile, string strSection1, string strSection2)
         {
-            string range_start = strSection1;
-            string range_end = strSection2;
-
-            Regex regex1 = new Regex(range_start, RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            Regex regex2 = new Regex(range_end, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex regex1 = new Regex(strSection1, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex regex2 = new Regex(strSection2, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
             Match match1 = regex1.Match(m_bldrEntireFile.ToString());
             Match match2 = regex2.Match(m_bldrEntireFile.ToString(), match1.Index);
@@ -750,12 +747,11 @@ namespace Torritix.Magellan.Parser
 
         private SectionRange GetRange(int iIndex, string strSection)
         {
-            string range_start = strSection;
             int iEnd = -1;
 
             SectionRange range;
 
-            Regex regex1 = new Regex(range_start, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex regex1 = new Regex(strSection, RegexOptions.IgnoreCase | RegexOptions.Multiline);
             MatchCollection match1 = regex1.Matches(m_bldrEntireFile.ToString());
             foreach (Match m in match1)
             {

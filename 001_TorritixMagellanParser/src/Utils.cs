@@ -281,9 +281,8 @@ namespace Torritix.Magellan.Parser
         }
         public static SectionRange GetRange(string content, int iIndex, string strSection)
         {
-            string p = strSection;
             int nEnd = -1;
-            Regex r1 = new Regex(p, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex r1 = new Regex(strSection, RegexOptions.IgnoreCase | RegexOptions.Multiline);
             MatchCollection mcol = r1.Matches(content);
             foreach (Match m in mcol)
             {
@@ -313,13 +312,8 @@ namespace Torritix.Magellan.Parser
 
         public static SectionRange GetRange(string content, string strSection1, string strSection2)
         {
-            string p1 = strSection1;
-            string p2 = strSection2;
-
-
-
-            Regex r1 = new Regex(p1, RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            Regex r2 = new Regex(p2, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex r1 = new Regex(strSection1, RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex r2 = new Regex(strSection2, RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
             Match m = r1.Match(content);
             Match m2 = r2.Match(content, m.Index);
