@@ -729,9 +729,7 @@ namespace StorageCenterAPI
                 asyncKey = iSubMethod;
             }
 
-            // A null reply from CallSubMethod is treated as a failure.
-            XMLResult result = CompObjectFactory.CallSubMethod(iSystemCom, this.GetObjectType(), atts, iSubMethod, this.GetObjectSubtype(), asyncKey);
-            return (result != null && result.ErrorCode == ErrorCode.NoError);
+            return (CompObjectFactory.CallSubMethod(iSystemCom, this.GetObjectType(), atts, iSubMethod, this.GetObjectSubtype(), asyncKey).ErrorCode == ErrorCode.NoError);
         }
 
         protected bool RunSubMethod(StorageCenter iSystemCom, string iSubMethod, bool iAsync)
