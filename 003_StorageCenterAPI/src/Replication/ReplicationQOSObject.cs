@@ -321,10 +321,10 @@ namespace StorageCenterAPI.Replication
             // both QOSBWLimit and LinkSpeed are sent as "100".
             opts.Add(ATTRIBUTE_QOSBWLimit, System.Convert.ToString(iLinkSpeed));
             opts.Add(ATTRIBUTE_LinkSpeed, System.Convert.ToString(iLinkSpeed));
-            // Booleans are sent as "true" in these create options, while the property setters
-            // below write them as 1 or 0.
-            opts.Add(ATTRIBUTE_BWLimitEnable, "true");
-            opts.Add(ATTRIBUTE_LimitByPercent, "true");
+            // Booleans are sent as 1 in these create options, the same 1 or 0 form the property
+            // setters below write.
+            opts.Add(ATTRIBUTE_BWLimitEnable, "1");
+            opts.Add(ATTRIBUTE_LimitByPercent, "1");
             opts.Add(ATTRIBUTE_ScheduleAdminStatus, "1");
 
             return Create(iSystemCom, opts);
@@ -348,8 +348,8 @@ namespace StorageCenterAPI.Replication
             opts.Add(ATTRIBUTE_DestMaxSectors, System.Convert.ToString(iDestinationMaxSectors));
             // Every numeric overload turns on both the bandwidth limit and limit-by-percent,
             // whatever values the caller passed.
-            opts.Add(ATTRIBUTE_BWLimitEnable, "true");
-            opts.Add(ATTRIBUTE_LimitByPercent, "true");
+            opts.Add(ATTRIBUTE_BWLimitEnable, "1");
+            opts.Add(ATTRIBUTE_LimitByPercent, "1");
             opts.Add(ATTRIBUTE_ScheduleAdminStatus, "1");
             return Create(iSystemCom, opts);
         }
@@ -372,8 +372,8 @@ namespace StorageCenterAPI.Replication
             opts.Add(ATTRIBUTE_GlobalMaxNumIos, System.Convert.ToString(iGlobalMaxNumberIOs));
             opts.Add(ATTRIBUTE_GlobalMaxSecPerIO, System.Convert.ToString(iGlobalMaxSectorsPerIO));
             opts.Add(ATTRIBUTE_DestMaxSectors, System.Convert.ToString(iDestinationMaxSectors));
-            opts.Add(ATTRIBUTE_BWLimitEnable, "true");
-            opts.Add(ATTRIBUTE_LimitByPercent, "true");
+            opts.Add(ATTRIBUTE_BWLimitEnable, "1");
+            opts.Add(ATTRIBUTE_LimitByPercent, "1");
             opts.Add(ATTRIBUTE_ScheduleAdminStatus, "1");
             return Create(iSystemCom, opts);
         }
@@ -427,7 +427,7 @@ namespace StorageCenterAPI.Replication
             {
 
                 // This reads the same BWLimitEnable attribute that the Create overloads set to
-                // "true".
+                // 1.
                 return GetAttributeBool(ATTRIBUTE_BWLimitEnable, 1, 0, false);
             }
             set

@@ -229,7 +229,7 @@ namespace StorageCenterAPI.Replication
             opts.Add(ATTRIBUTE_Day6Mask, System.Convert.ToString(iDay6Mask));
             opts.Add(ATTRIBUTE_Day7Mask, System.Convert.ToString(iDay7Mask));
             // New entries are always created already enabled.
-            opts.Add(ATTRIBUTE_Enable, "true");
+            opts.Add(ATTRIBUTE_Enable, "1");
             XMLResult xmlResult = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, opts);
 
             ReplicationQOSScheduleObject newObject = null;
