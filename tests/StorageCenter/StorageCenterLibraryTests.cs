@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using StorageCenterAPI.Disk;
+using StorageCenterAPI.Replication;
 using StorageCenterAPI.Server;
 using StorageCenterAPI.StorageSystem;
 using StorageCenterAPI.Virtualization;
@@ -117,6 +118,22 @@ namespace Program.Tests.StorageCenter
                 Assert.NotNull(mapping);
                 Assert.True(mapping.WriteProtect);
                 Assert.Equal("1", array.Value("MapZones", "WriteProtect"));
+            }
+        }
+
+        [Fact]
+        public void AReplicationQOSCreatedWithALimitHasItEnabledOnTheArray()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+
+                ReplicationQOSObject qos = ReplicationQOSObject.Create(ssp, "Remote", 100);
+
+                Assert.NotNull(qos);
+                Assert.True(qos.BandwidthLimitEnable);
+                Assert.True(qos.LimitByPercent);
+                Assert.Equal("1", array.Value("replicationQOS", "BWLimitEnable"));
             }
         }
 
