@@ -114,7 +114,7 @@ namespace StorageCenterAPI.MC
             // Create sends only the object type; the subtype constant is not passed here.
             XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
             MCACLGroupMapObject retObj = null;
-            if(result != null && (ErrorCode)result.ErrorCode == ErrorCode.NoError)
+            if(result != null && result.ErrorCode == ErrorCode.NoError)
             {
                 List<XmlNodeList> nodeList = result.GetChildNodes(OBJECT_XML_KEY);
                 // Only the first returned node is wrapped; any others are ignored.

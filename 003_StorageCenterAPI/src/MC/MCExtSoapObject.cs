@@ -110,7 +110,7 @@ namespace StorageCenterAPI.MC
             attributes.Add(ATTRIBUTE_ServiceSSL, Convert.ToString(0));
             XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
             MCExtSoapObject retObj = null;
-            if(result != null && (ErrorCode)result.ErrorCode == ErrorCode.NoError)
+            if(result != null && result.ErrorCode == ErrorCode.NoError)
             {
                 // Only the first returned node is wrapped.
                 List<XmlNodeList> nodeList = result.GetChildNodes(OBJECT_XML_KEY);

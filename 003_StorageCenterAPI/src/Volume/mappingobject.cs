@@ -177,9 +177,7 @@ namespace StorageCenterAPI.Volume
       Dictionary<string, string> filter = new Dictionary<string, string>(1);
       filter.Add(ATTRIBUTE_SubsystemId, ((int)Subsystem.Virtualization).ToString("d"));
 
-      List<MappingObject> returnObj = GetBulk(iSystemCom, iAttributes, filter, false);
-
-      return returnObj;
+      return GetBulk(iSystemCom, iAttributes, filter, false);
     }
     public static List<MappingObject> GetBulkVirtualization(StorageCenter iSystemCom)
     {

@@ -129,7 +129,7 @@ namespace StorageCenterAPI.XML
             // ContentLength must be the UTF-8 byte count, not the character count, or non-ASCII
             // text would be cut short.
             byte[] bytes = Encoding.UTF8.GetBytes(iPostData);
-            httpWebRequest.ContentLength = (long)bytes.Length;
+            httpWebRequest.ContentLength = bytes.Length;
             Stream requestStream = httpWebRequest.GetRequestStream();
             requestStream.Write(bytes, 0, bytes.Length);
             requestStream.Flush();
@@ -305,9 +305,7 @@ namespace StorageCenterAPI.XML
 
         public XMLResult RetrieveCmdDataAsync(List<XMLCmd> iCommands, string iAsyncName)
         {
-            XMLResult result;
-            result = RetrieveCmdData(iCommands, "", true, iAsyncName);
-            return result;
+            return RetrieveCmdData(iCommands, "", true, iAsyncName);
         }
 
         /// <summary>
@@ -332,8 +330,7 @@ namespace StorageCenterAPI.XML
                 {
                     if (string.Compare(xmlNode.Name, "handle", true) == 0)
                     {
-                        string innerText = xmlNode.InnerText;
-                        return innerText;
+                        return xmlNode.InnerText;
                     }
                 }
             }
@@ -361,8 +358,7 @@ namespace StorageCenterAPI.XML
                 {
                     if (string.Compare(xmlNode.Name, "key", true) == 0)
                     {
-                        string innerText = xmlNode.InnerText;
-                        return innerText;
+                        return xmlNode.InnerText;
                     }
                 }
             }
