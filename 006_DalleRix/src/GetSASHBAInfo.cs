@@ -92,13 +92,12 @@ namespace DalleRix
                 process.Close();
 
                 // The utility leaves SASDevDiag.xml in the working directory. It is copied into
-                // the results folder under a .txt name and then removed. If the target already
-                // exists, File.Copy throws, the catch below logs it, and the xml file is left in
-                // place.
+                // the results folder under a .txt name, replacing the copy of an earlier run, and
+                // then removed.
                 if (File.Exists("SASDevDiag.xml"))
                 {
                     debugLog.WriteToLog("Renaming SASDevDiag.xml to SASHBA_Data.txt");
-                    File.Copy(@"SASDevDiag.xml", currDir + @"\" + DalleRix.resultFolderName + @"\SASHBA_Data.txt");
+                    File.Copy(@"SASDevDiag.xml", currDir + @"\" + DalleRix.resultFolderName + @"\SASHBA_Data.txt", true);
                     File.Delete("SASDevDiag.xml");
                 }
                 sw.Stop();

@@ -134,14 +134,22 @@ namespace Program.Tests.DalleRix
             {
                 host.RunDalleRix();
                 File.Delete(Path.Combine(host.Work, "wmi", "root", "cimv2", "Win32_QuickFixEngineering.mof"));
+                // The PERC H810's firmware is updated between the runs.
+                string hostFile = Path.Combine(host.Work, "host.txt");
+                File.WriteAllText(hostFile, File.ReadAllText(hostFile).Replace("21.3.0-0009", "21.3.2-0001"));
 
                 var run = host.RunDalleRix();
 
                 Assert.True(run.ExitCode == 0, run.Output);
                 Assert.False(File.Exists(Path.Combine(host.Work, "NonRENRILIO_Attached_Windows_Hosts", "DalleRix.zip")));
+                Assert.False(File.Exists(Path.Combine(host.Work, "SASDevDiag.xml")));
                 using (var zip = ZipFile.OpenRead(Path.Combine(host.Work, "DalleRix.zip")))
-                using (var reader = new StreamReader(zip.GetEntry("NonRENRILIO_Attached_Windows_Hosts/Server_Data.txt").Open()))
-                    Assert.DoesNotContain("KB2919355", reader.ReadToEnd());
+                {
+                    using (var reader = new StreamReader(zip.GetEntry("NonRENRILIO_Attached_Windows_Hosts/Server_Data.txt").Open()))
+                        Assert.DoesNotContain("KB2919355", reader.ReadToEnd());
+                    using (var reader = new StreamReader(zip.GetEntry("NonRENRILIO_Attached_Windows_Hosts/SASHBA_Data.txt").Open()))
+                        Assert.Contains("<Firmware>21.3.2-0001</Firmware>", reader.ReadToEnd());
+                }
             }
         }
 
