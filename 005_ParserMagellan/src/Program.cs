@@ -27,18 +27,14 @@ namespace ParserMagellan
                 bool IPSTRIP = false;
                 if (args.Split(';')[1].Trim() == "1")
                     IPSTRIP = true;
-                //the Source directory
-                string SourceDir = args.Split(';')[2];
-
-                //Combine the source directory and the file name
-                FileName = Path.Combine(SourceDir, FileName);
-
-                //"OUTPUTDIR";
-                string OUTPUTDIR = arg[0];
-
-
                 //The directory where the xml has to be placed
-                string DefaultDir = SourceDir;
+                string OutputDir = args.Split(';')[2];
+
+                //Combine the output directory and the file name
+                FileName = Path.Combine(OutputDir, FileName);
+
+                //the collection to parse
+                string CollectionPath = arg[0];
 
                 Parser parser = new Parser();
 
@@ -68,7 +64,7 @@ namespace ParserMagellan
                     }
                 }
                 //Call ProcessFile
-                parser.ProcessFile(OUTPUTDIR, FileName, IPSTRIP, DefaultDir);
+                parser.ProcessFile(CollectionPath, FileName, IPSTRIP, OutputDir);
 
 
             }

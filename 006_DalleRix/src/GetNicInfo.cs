@@ -328,13 +328,13 @@ namespace DalleRix
                     if (vname == "IPAddress")
                     {
                         RegistryValueKind rvk = registryKey.GetValueKind(vname);
-                        Util.writeToConsole(vname, rvk, registryKey, nicInfoWriter);
+                        Util.writeRegistryValue(vname, rvk, registryKey, nicInfoWriter);
                         registryValueCounter = registryValueCounter + 1;
                     }
                     else if (String.Compare("TcpAckFrequency", vname, true) == 0)
                     {
                         RegistryValueKind rvk = registryKey.GetValueKind(vname);
-                        Util.writeToConsole(vname, rvk, registryKey, nicInfoWriter);
+                        Util.writeRegistryValue(vname, rvk, registryKey, nicInfoWriter);
                         registryValueCounter = registryValueCounter + 1;
                     }
                 }

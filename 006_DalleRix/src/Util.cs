@@ -46,7 +46,7 @@ namespace DalleRix
 			try
 			{
 				// Stays 0 unless the output starts with "using config".
-				int temp1=0;
+				int cfgIndex=0;
 
 				Process commandProc = new Process();
 				
@@ -95,12 +95,12 @@ namespace DalleRix
 				// first "iscli.cfg"; adding 9 skips the length of that name.
 				if (strDetails.StartsWith("using config", StringComparison.OrdinalIgnoreCase))
 				{
-					temp1 = strDetails.IndexOf("iscli.cfg");
+					cfgIndex = strDetails.IndexOf("iscli.cfg");
 					// An index of 0 cannot occur after the prefix check, but it is excluded
 					// anyway; if the name is not found, the output is kept whole.
-					if (-1 != temp1 && 0 != temp1)
+					if (-1 != cfgIndex && 0 != cfgIndex)
 					{
-						strDetails = strDetails.Substring(temp1 + 9);
+						strDetails = strDetails.Substring(cfgIndex + 9);
 					}
 				}
 				
@@ -154,7 +154,7 @@ namespace DalleRix
 				foreach (String attributeName in valueNames)
 				{
 					rvk = registryKey.GetValueKind(attributeName);
-					writeToConsole(attributeName,rvk,registryKey,writer);
+					writeRegistryValue(attributeName,rvk,registryKey,writer);
 					j++;
 				}
 
@@ -198,7 +198,7 @@ namespace DalleRix
 		/// This reads the attributeName under Registry key and writes to the file
 		/// 
 		/// </summary>
-        public static void writeToConsole(String attributeName, Microsoft.Win32.RegistryValueKind rvk, Microsoft.Win32.RegistryKey regKey, TextWriter writer)
+        public static void writeRegistryValue(String attributeName, Microsoft.Win32.RegistryValueKind rvk, Microsoft.Win32.RegistryKey regKey, TextWriter writer)
 		{
 			try{
             switch (rvk)

@@ -21,7 +21,7 @@ namespace SANHQCollector
         public static DebugLogger debugLogger = DebugLogger.DebugLogInstanceCreation;
         public bool CreateZip(String CurrentDir)
         {
-            FileStream FileStrmWriter = null;
+            FileStream FileStrmReader = null;
             ZipOutputStream ZipStreamObj = null;
             String CurrentToParentDir = null;
             String ZippedFileName = null;
@@ -63,14 +63,14 @@ namespace SANHQCollector
                         ZipEntryObj = new ZipEntry(fileName.Substring(TrimLength));
                         ZipStreamObj.PutNextEntry(ZipEntryObj);
 
-                        using (FileStrmWriter = File.OpenRead(fileName))
+                        using (FileStrmReader = File.OpenRead(fileName))
                         {
 	                        debugLogger.WriteToLog("Adding " + fileName + " to Zip File");
 	                        int bufferSize;
 	                        do
 	                        {
 		                        byte[] buffer = new byte[4096];
-		                        bufferSize =  FileStrmWriter.Read(buffer, 0, buffer.Length);
+		                        bufferSize =  FileStrmReader.Read(buffer, 0, buffer.Length);
 		                        // The last read returns 0, and writing zero bytes does nothing.
 		                        ZipStreamObj.Write(buffer, 0, bufferSize);
 	                        } while (bufferSize > 0);
@@ -122,8 +122,8 @@ namespace SANHQCollector
                 if (ZipStreamObj != null)
                     ZipStreamObj.Close();
                 
-                if (FileStrmWriter != null)
-                    FileStrmWriter.Close();
+                if (FileStrmReader != null)
+                    FileStrmReader.Close();
 
                 // The move and log update run in finally, even when zipping failed.
                 Thread.Sleep(5000); //Wait a while :<. Riskier though.

@@ -60,17 +60,17 @@ namespace zipper
                     debugLog.WriteToLog("Adding Files to zip file");
 
 					//THIS LOOP COLLECTS ALL THE FILES, ADDS THEM TO THE FILESTREAM AND COMPRESSES THEM
-					foreach (string Dir in filelist) 
+					foreach (string file in filelist) 
 					{
 						try 
 						{
 							// The zip is created inside curDir, so if it is listed it can be added
 							// to itself; the error it gives is caught here.
-							ZipEn = new ZipEntry(Dir.Remove(0,TrimLength)); //remove all parent directories 
+							ZipEn = new ZipEntry(file.Remove(0,TrimLength)); //remove all parent directories 
 							zipOut.PutNextEntry(ZipEn);// prepare the ZipEntry for adding new file
-							using (fs = File.OpenRead(Dir))
+							using (fs = File.OpenRead(file))
 							{
-                                debugLog.WriteToLog("Adding " + Dir + "to Zip File");
+                                debugLog.WriteToLog("Adding " + file + "to Zip File");
 								byte[] content = new byte[4096];//buffer into which to read the file content to be compressed 
 								int bytesToZip;
 								while ( (bytesToZip = fs.Read(content,0,content.Length)) > 0) // keep reading untill reach EOF
@@ -81,7 +81,7 @@ namespace zipper
 						}//end of try
 						catch(Exception e)
 						{
-                            debugLog.WriteToLog("An error occurred while zipping " + Dir);
+                            debugLog.WriteToLog("An error occurred while zipping " + file);
                             debugLog.WriteToLog("Exception: " + e.Message);
 						}
 					}
