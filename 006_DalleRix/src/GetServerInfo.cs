@@ -365,8 +365,7 @@ namespace DalleRix
         {
             try
             {
-                Microsoft.Win32.RegistryKey rkey = registryKey;
-                rkey = rkey.OpenSubKey(registrySubkey);
+                Microsoft.Win32.RegistryKey rkey = registryKey.OpenSubKey(registrySubkey);
                 // A missing subkey is not treated as an error; a notice is written to both the
                 // report and the debug log instead.
                 if (rkey != null)

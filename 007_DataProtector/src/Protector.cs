@@ -93,7 +93,6 @@ namespace DataProtector
 
                 foreach (string attributeName in xPathHashtable.Keys)
                 {
-                    tmp_xpathArray = new List<string>();
                     tmp_xpathArray = (List<string>)xPathHashtable[attributeName];
                     foreach (string xpath in tmp_xpathArray)
                     {
@@ -171,13 +170,12 @@ namespace DataProtector
         /// This method is used to construct the token. 
         /// </summary> 
         /// <param name="tokenIndex">Index of the token</param> 
-        /// <returns>tokenString which is used to replace the sensitive data</returns> 
+        /// <returns>The token which is used to replace the sensitive data</returns> 
         /// <seealso cref="System.Collections.Hashtable">Hashtable</seealso> 
         public string GetToken(int tokenIndex)
         {
             // For example, index 3 gives $[TOKENIZEDVALUE3].
-            string tokenString = "$[" + m_strToken + tokenIndex.ToString() + "]";
-            return tokenString;
+            return "$[" + m_strToken + tokenIndex.ToString() + "]";
         }
 
         public List<MappedDataDTO> GetMappingTable()
