@@ -38,23 +38,27 @@ namespace Program.Tests.ParserArrays
             return run.Xml;
         }
 
-        [Fact]
-        public void NX4LogConfigIsParsed()
+        /// <summary>Gzips the NX4 log_config sample, changed by edit, into a collection's
+        /// log_config.gz entry, as the NX4 collects it, and parses that collection.</summary>
+        private static XmlDocument ParseNX4(Func<string, string> edit)
         {
             string temp = ProgramRunner.NewTempFolder();
-            // The NX4 log_config entry is a gzip of the command output and the report XML.
             string folder = Path.Combine(temp, "nx4");
             Directory.CreateDirectory(folder);
             using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
             using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
             {
-                byte[] text = File.ReadAllBytes(Path.Combine(Data("nx4"), "log_config.txt"));
-                gzip.Write(text, 0, text.Length);
+                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(edit(File.ReadAllText(Path.Combine(Data("nx4"), "log_config.txt"))));
+                gzip.Write(bytes, 0, bytes.Length);
             }
-            string zip = Path.Combine(temp, "nx4_collection.zip");
-            ParserTestHelper.ZipFolder(folder, zip);
+            return Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nx4_collection.zip")));
+        }
 
-            XmlDocument xml = Parse(zip);
+        [Fact]
+        public void NX4LogConfigIsParsed()
+        {
+            // The NX4 log_config entry is a gzip of the command output and the report XML.
+            XmlDocument xml = ParseNX4(text => text);
 
             Assert.NotNull(xml);
             Assert.Equal("NX4SN0042", Text(xml, "/SAN/NX4Collection/NX4/CelerraSerialNumber"));
@@ -69,23 +73,12 @@ namespace Program.Tests.ParserArrays
         [Fact]
         public void NX4ExportOptionsWithoutAValueKeepTheirServer()
         {
-            string temp = ProgramRunner.NewTempFolder();
-            string folder = Path.Combine(temp, "nx4");
-            Directory.CreateDirectory(folder);
             // Data mover server_2 exports /fs1 read-only ("ro") and with root access for one host.
-            string text = File.ReadAllText(Path.Combine(Data("nx4"), "log_config.txt")).Replace("</CelerraSYR_XMLData>",
+            XmlDocument xml = ParseNX4(text => text.Replace("</CelerraSYR_XMLData>",
                 "  <ServerData>\n    <server>\n      <id>1</id>\n      <name>server_2</name>\n      <slot>2</slot>\n    </server>\n  </ServerData>\n" +
                 "  <ExportData>\n    <serverExport>\n      <serverName>server_2</serverName>\n      <export>\n        <path>/fs1</path>\n" +
                 "        <options>\n          <option>ro</option>\n          <option>root=10.20.30.50</option>\n        </options>\n      </export>\n" +
-                "    </serverExport>\n  </ExportData>\n</CelerraSYR_XMLData>");
-            using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
-            using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
-            {
-                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(text);
-                gzip.Write(bytes, 0, bytes.Length);
-            }
-
-            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nx4_collection.zip")));
+                "    </serverExport>\n  </ExportData>\n</CelerraSYR_XMLData>"));
 
             Assert.NotNull(xml);
             string server = "/SAN/NX4Collection/NX4/Servers/*[1]";
@@ -97,24 +90,13 @@ namespace Program.Tests.ParserArrays
         [Fact]
         public void NX4EnclosureResumeLandsUnderItsEnclosureNumber()
         {
-            string temp = ProgramRunner.NewTempFolder();
-            string folder = Path.Combine(temp, "nx4");
-            Directory.CreateDirectory(folder);
             // Resume output for enclosures 0 and 2; there is no enclosure 1.
-            string text = File.ReadAllText(Path.Combine(Data("nx4"), "log_config.txt")).Replace("<?xml",
+            XmlDocument xml = ParseNX4(text => text.Replace("<?xml",
                 "command: /nas/sbin/navicli -h spa getresume -all\n" +
                 "Bus 0 Enclosure 0  Chassis/Midplane\nRENRILIO Part Number:        100-562-712\n" +
                 "RENRILIO Serial Number:      FCNMM0833010\nAssembly Name:               NX4 DPE Chassis\n\n" +
                 "Bus 0 Enclosure 2  LCC A\nRENRILIO Part Number:        100-561-622\n" +
-                "RENRILIO Serial Number:      FCNBD0833012\nAssembly Name:               DAE LCC\n\n<?xml");
-            using (FileStream output = File.Create(Path.Combine(folder, "log_config.gz")))
-            using (GZipStream gzip = new GZipStream(output, CompressionMode.Compress))
-            {
-                byte[] bytes = System.Text.Encoding.ASCII.GetBytes(text);
-                gzip.Write(bytes, 0, bytes.Length);
-            }
-
-            XmlDocument xml = Parse(ParserTestHelper.ZipFolder(folder, Path.Combine(temp, "nx4_collection.zip")));
+                "RENRILIO Serial Number:      FCNBD0833012\nAssembly Name:               DAE LCC\n\n<?xml"));
 
             Assert.NotNull(xml);
             string enclosure2 = "/SAN/NX4Collection/NX4/Enclosures/*[EnclosureNumber='2']";
