@@ -352,7 +352,7 @@ namespace Torritix.Magellan.Parser
 										// Name" field. A new host, further down, needs the IP,
 										// not within a longer number, followed by a space and
 										// reads "System Name".
-										if (Regex.IsMatch(oHst.OS.ToString(), @"(?<!\d)" + Regex.Escape(host.ServerIPAddress) + @"(?!\d)"))
+										if (HostTextHasIP(oHst.OS.ToString(), host.ServerIPAddress, @"(?!\d)"))
 										{
 											Regex regHostName = new Regex(@"(?<=Host\sName\s+:\s+)\S+", RegexOptions.IgnoreCase);
 											// Only the new host object's name is set here; the
@@ -374,7 +374,7 @@ namespace Torritix.Magellan.Parser
 							host.ArrayType = "Clariion";
 							foreach (ZipHost oHst in this.m_oUnzipper.Hosts)
 							{
-								if (Regex.IsMatch(oHst.OS.ToString(), @"(?<!\d)" + Regex.Escape(host.ServerIPAddress) + " "))
+								if (HostTextHasIP(oHst.OS.ToString(), host.ServerIPAddress, " "))
 								{
 									Regex regHostName = new Regex(@"(?<=System\sName:\s+)\S+", RegexOptions.IgnoreCase);
 									host.ServerName = regHostName.Match(oHst.OS.ToString()).Value;

@@ -184,7 +184,7 @@ namespace Torritix.Magellan.Parser
 									// token after "Host Name :".
 									foreach (ZipHost loopZipHost in m_oUnzipper.Hosts) 
 									{ 
-										if(Regex.IsMatch(loopZipHost.OS.ToString(), @"(?<!\d)" + Regex.Escape(objHost.ServerIPAddress) + @"(?!\d)") ) 
+										if(HostTextHasIP(loopZipHost.OS.ToString(), objHost.ServerIPAddress, @"(?!\d)") ) 
 										{ 
 											Regex hostnameRegex = new Regex(@"(?<=Host\sName\s+:\s+)\S+",RegexOptions.IgnoreCase); 
 											objHost.ServerName = hostnameRegex.Match(loopZipHost.OS.ToString()).Value; 
@@ -208,7 +208,7 @@ namespace Torritix.Magellan.Parser
 							objHost.ArrayType = "Celerra"; 
 							foreach (ZipHost loopZipHost in m_oUnzipper.Hosts) 
 							{ 
-								if(Regex.IsMatch(loopZipHost.OS.ToString(), @"(?<!\d)" + Regex.Escape(objHost.ServerIPAddress) + " "))
+								if(HostTextHasIP(loopZipHost.OS.ToString(), objHost.ServerIPAddress, " "))
 								{ 
 									Regex hostnameRegex = new Regex(@"(?<=System\sName:\s+)\S+",RegexOptions.IgnoreCase); 
 									objHost.ServerName = hostnameRegex.Match(loopZipHost.OS.ToString()).Value; 

@@ -725,6 +725,15 @@ namespace Torritix.Magellan.Parser
         }
 
         /// <summary>
+        /// Whether a host file's text holds the IP address with no digit before it, so not as the
+        /// end of a longer number, and with the pattern follow right after it.
+        /// </summary>
+        private static bool HostTextHasIP(string text, string ip, string follow)
+        {
+            return Regex.IsMatch(text, @"(?<!\d)" + Regex.Escape(ip) + follow);
+        }
+
+        /// <summary>
 
         /// this is used to report status on the bottom textbox
 
