@@ -193,10 +193,8 @@ namespace DalleRix
                     {
                         RegistryKey tempregistryKey1 = tempregistryKey;
                         tempregistryKey1 = tempregistryKey1.OpenSubKey(key);
-                        // DeviceDesc may be missing, in which case value is null and Contains
-                        // throws. The outer catch only handles ManagementException, so the
-                        // exception reaches Collect and the network card section is skipped.
-                        string value = (string)tempregistryKey1.GetValue("DeviceDesc", null);
+                        // A missing DeviceDesc reads as empty, so that key matches neither DSM.
+                        string value = (string)tempregistryKey1.GetValue("DeviceDesc", string.Empty);
                         if (value.Contains("msdsm"))
                         {
                             value = (string)tempregistryKey1.GetValue("Driver", null);

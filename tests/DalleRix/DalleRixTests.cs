@@ -29,6 +29,8 @@ namespace Program.Tests.DalleRix
         {
             using (var host = new WindowsHost())
             {
+                // An MPIO device key without DeviceDesc.
+                host.WriteRegistry("[SYSTEM\\ControlSet001\\Enum\\Root\\MPIO\\0001]\n\"ConfigFlags\"=dword:00000020\n");
                 var run = host.RunDalleRix();
 
                 Assert.True(run.ExitCode == 0, run.Output);
