@@ -305,9 +305,9 @@ namespace DalleRix
                         string[] interfacesubkeys = interfacekey.GetSubKeyNames();
                         foreach (string subKey in interfacesubkeys)
                         {
-                            // instances.Contains compares with the exact case, so a GUID stored in
-                            // a different case from its interface key name is not matched.
-                            if (instances.Contains(subKey))
+                            // GUIDs are compared ignoring case, as a card's ServiceName and its
+                            // interface key name may differ in case.
+                            if (instances.Exists(instance => instance.Equals(subKey, StringComparison.OrdinalIgnoreCase)))
                             {
                                 RegistryKey interfaceKey = interfacekey.OpenSubKey(subKey);
                                 if (interfaceKey != null)

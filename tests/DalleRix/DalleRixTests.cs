@@ -31,6 +31,9 @@ namespace Program.Tests.DalleRix
             {
                 // An MPIO device key without DeviceDesc.
                 host.WriteRegistry("[SYSTEM\\ControlSet001\\Enum\\Root\\MPIO\\0001]\n\"ConfigFlags\"=dword:00000020\n");
+                // A card whose ServiceName is in upper case and its interface key in lower case.
+                host.WriteRegistry("[SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\\NetworkCards\\9]\n\"ServiceName\"=\"{9A3C5E71-4B2D-4F8A-A1C6-3E5D7B9F0A12}\"\n\"Description\"=\"Intel(R) Ethernet 10G 2P X520 Adapter\"\n" +
+                    "[SYSTEM\\CurrentControlSet\\Services\\Tcpip\\Parameters\\Interfaces\\{9a3c5e71-4b2d-4f8a-a1c6-3e5d7b9f0a12}]\n\"IPAddress\"=multi:\"10.10.3.21\"\n\"SubnetMask\"=multi:\"255.255.255.0\"\n");
                 var run = host.RunDalleRix();
 
                 Assert.True(run.ExitCode == 0, run.Output);
@@ -84,6 +87,7 @@ namespace Program.Tests.DalleRix
                 Assert.Contains("STATE              : 4  RUNNING", iscsi);
                 Assert.Contains("DriverDesc : Microsoft Multi-Path Device Specific Module", iscsi);
                 Assert.Contains("IP Address -- 10.10.1.21\nSubnet Mask -- 255.255.255.0\nIP Address -- 10.10.2.21", iscsi);
+                Assert.Contains("IP Address -- 10.10.3.21\nSubnet Mask -- 255.255.255.0", iscsi);
 
                 string hyperV = host.Result("HyperV_Data.txt");
                 Assert.StartsWith("Hyper-V: Enabled", hyperV);
