@@ -150,7 +150,7 @@ namespace DataProtector
                 {
                     // The copy is named Tokenized_Copy_ followed by the original name, in the same
                     // folder, for example Tokenized_Copy_data.xml.
-                    xmlDocument.Save(Path.GetDirectoryName(inputXmlFile) + @"\Tokenized_Copy_" + Path.GetFileName(inputXmlFile));
+                    xmlDocument.Save(Path.GetDirectoryName(Path.GetFullPath(inputXmlFile)) + @"\Tokenized_Copy_" + Path.GetFileName(inputXmlFile));
                 }
 
                 LogWriter.WriteLog(logPath, "Updating the XML file with tokens is complete..... " + inputXmlFile);
@@ -201,7 +201,7 @@ namespace DataProtector
         {
             // Each run overwrites MappingTable.xml beside the input file, so the mappings from
             // earlier runs are lost.
-            StreamWriter tmp_writer = new StreamWriter(Path.GetDirectoryName(inputXmlFile) + @"\MappingTable.xml");
+            StreamWriter tmp_writer = new StreamWriter(Path.GetDirectoryName(Path.GetFullPath(inputXmlFile)) + @"\MappingTable.xml");
             
             try
             { 

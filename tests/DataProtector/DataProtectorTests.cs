@@ -43,6 +43,29 @@ namespace Program.Tests.DataProtector
         }
 
         [Fact]
+        public void WritesTheCopyAndMappingTableBesideAnInputGivenByItsNameOnly()
+        {
+            string dir = ProgramRunner.NewTempFolder();
+            File.WriteAllText(Path.Combine(dir, "san.xml"), "<SAN><Host><Name>alpha</Name></Host></SAN>");
+            File.WriteAllText(Path.Combine(dir, "attributes.txt"), "HostName=yes\n");
+            File.WriteAllText(Path.Combine(dir, "xpaths.txt"), "[HostName]\n/SAN/Host/Name\n");
+            try
+            {
+                var run = ProgramRunner.Run(Exe, "san.xml attributes.txt xpaths.txt 0", dir);
+
+                Assert.Equal(0, run.ExitCode);
+                Assert.Contains("$[TOKENIZEDVALUE1]", File.ReadAllText(Path.Combine(dir, "Tokenized_Copy_san.xml")));
+                Assert.Contains("<Data>alpha</Data>", File.ReadAllText(Path.Combine(dir, "MappingTable.xml")));
+            }
+            finally
+            {
+                // The log of an input named without its folder goes to the root.
+                foreach (string file in new[] { "DataProtector.log", "Tokenized_Copy_san.xml", "MappingTable.xml" })
+                    File.Delete(Path.Combine("/", file));
+            }
+        }
+
+        [Fact]
         public void LogsAMissingSettingsFileAndWritesNothing()
         {
             string dir = ProgramRunner.NewTempFolder();
