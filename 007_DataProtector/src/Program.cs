@@ -22,7 +22,7 @@ namespace DataProtector
                 {
                     // The log goes in the folder of the input XML file, so the mapping file, the
                     // copy and the log all end up beside it.
-                    logFilePath = Path.GetDirectoryName(args[0]);
+                    logFilePath = Path.GetDirectoryName(Path.GetFullPath(args[0]));
                     SettingsFileProcessor settingsProcessor = new SettingsFileProcessor();
                     System.Collections.Hashtable xpathHashtable = settingsProcessor.GetXpathMappping(args[1], args[2], logFilePath);
 

@@ -19,7 +19,7 @@ namespace Program.Tests.DataProtector
             File.WriteAllText(Path.Combine(dir, "xpaths.txt"),
                 "[HostName]\n/SAN/Host/Name;\n[Serial]\n/SAN/Array/@Serial\n[Model]\n/SAN/Array/Model\n");
 
-            var run = ProgramRunner.Run(Exe, string.Format("\"{0}/san.xml\" \"{0}/attributes.txt\" \"{0}/xpaths.txt\" 0", dir), dir);
+            var run = ProgramRunner.Run(Exe, string.Format("san.xml \"{0}/attributes.txt\" \"{0}/xpaths.txt\" 0", dir), dir);
 
             Assert.Equal(0, run.ExitCode);
             var copy = new XmlDocument();
@@ -40,29 +40,6 @@ namespace Program.Tests.DataProtector
             Assert.Equal("alpha", mapping.SelectSingleNode("//*[Token='" + names[0].InnerText + "']/Data").InnerText);
             Assert.Equal("SN42", mapping.SelectSingleNode("//*[Token='" + serialToken + "']/Data").InnerText);
             Assert.Contains("Process completed successfully.", File.ReadAllText(Path.Combine(dir, "DataProtector.log")));
-        }
-
-        [Fact]
-        public void WritesTheCopyAndMappingTableBesideAnInputGivenByItsNameOnly()
-        {
-            string dir = ProgramRunner.NewTempFolder();
-            File.WriteAllText(Path.Combine(dir, "san.xml"), "<SAN><Host><Name>alpha</Name></Host></SAN>");
-            File.WriteAllText(Path.Combine(dir, "attributes.txt"), "HostName=yes\n");
-            File.WriteAllText(Path.Combine(dir, "xpaths.txt"), "[HostName]\n/SAN/Host/Name\n");
-            try
-            {
-                var run = ProgramRunner.Run(Exe, "san.xml attributes.txt xpaths.txt 0", dir);
-
-                Assert.Equal(0, run.ExitCode);
-                Assert.Contains("$[TOKENIZEDVALUE1]", File.ReadAllText(Path.Combine(dir, "Tokenized_Copy_san.xml")));
-                Assert.Contains("<Data>alpha</Data>", File.ReadAllText(Path.Combine(dir, "MappingTable.xml")));
-            }
-            finally
-            {
-                // The log of an input named without its folder goes to the root.
-                foreach (string file in new[] { "DataProtector.log", "Tokenized_Copy_san.xml", "MappingTable.xml" })
-                    File.Delete(Path.Combine("/", file));
-            }
         }
 
         [Fact]
