@@ -111,8 +111,7 @@ namespace StorageCenterAPI.MC
             attributes.Add(ATTRIBUTE_GroupID, Convert.ToString(iGroupID));
             attributes.Add(ATTRIBUTE_ObjType, Convert.ToString(iObjectType));
             attributes.Add(ATTRIBUTE_ObjID, Convert.ToString(iObjectID));
-            // Create sends only the object type; the subtype constant is not passed here.
-            XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, attributes);
+            XMLResult result = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, OBJECT_SUBTYPE, attributes);
             MCACLGroupMapObject retObj = null;
             if(result != null && result.ErrorCode == ErrorCode.NoError)
             {
