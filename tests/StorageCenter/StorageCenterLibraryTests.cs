@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using StorageCenterAPI.Disk;
+using StorageCenterAPI.Ports;
 using StorageCenterAPI.Replication;
 using StorageCenterAPI.Server;
 using StorageCenterAPI.StorageSystem;
@@ -134,6 +135,23 @@ namespace Program.Tests.StorageCenter
                 Assert.True(qos.BandwidthLimitEnable);
                 Assert.True(qos.LimitByPercent);
                 Assert.Equal("1", array.Value("replicationQOS", "BWLimitEnable"));
+            }
+        }
+
+        [Fact]
+        public void ISCSIFlagsAddedOneByOneAreAllKeptAndSent()
+        {
+            using (var array = new StandInArray(certificates))
+            {
+                SC ssp = SC.Connect(array.Host, "Admin", "Secret1");
+                ISCSILocalPortDynamicConfigObject port = ISCSILocalPortDynamicConfigObject.Get(ssp, 1);
+
+                port.iSCSIFlags |= iSCSIFlags.ChapAuth;
+                port.iSCSIFlags |= iSCSIFlags.DataDigest;
+
+                Assert.Equal(iSCSIFlags.ChapAuth | iSCSIFlags.DataDigest, port.iSCSIFlags);
+                Assert.True(port.ModifyObject(ssp));
+                Assert.Equal("2176", array.Value("iScsiLocalPortDynamicConfig", "iSCSIFlags"));
             }
         }
 

@@ -582,7 +582,8 @@ namespace StorageCenterAPI.Ports
 		{
 			get
 			{
-				// Starts from Unknown and ORs in each enum member whose name occurs anywhere in
+				// A number, as the setter stores it, is the flags value itself. Otherwise this
+				// starts from Unknown and ORs in each enum member whose name occurs anywhere in
 				// the attribute text. The match is a substring test, so a member whose name is
 				// part of a longer name present in the text is also set. For example, text "AB"
 				// sets both "A" and "AB".
@@ -590,6 +591,11 @@ namespace StorageCenterAPI.Ports
 				// The text must be present: calling Contains on a null string throws
 				// NullReferenceException.
 				String flags = GetAttributeString(ATTRIBUTE_iSCSIFlags);
+				Int32 number;
+				if (Int32.TryParse(flags, out number))
+				{
+					return (iSCSIFlags)number;
+				}
 				// GetValues includes every member, Unknown too, so Unknown is ORed again if its
 				// name appears in the text.
 				Array arr = Enum.GetValues(typeof(StorageCenterAPI.Ports.iSCSIFlags));
@@ -604,9 +610,8 @@ namespace StorageCenterAPI.Ports
 			}
 			set
 			{
-				// The setter writes the numeric value of the flags, while the getter reads member
-				// names from text. A value written here is not read back by the getter in the same
-				// form.
+				// The setter writes the numeric value of the flags, which the getter reads back as
+				// the same flags.
 				SetAttributeInt(ATTRIBUTE_iSCSIFlags, (Int32)value);
 			}
 		}
