@@ -99,12 +99,10 @@ namespace StorageCenterAPI.Mapping
 		{
 			get { return GetAttributeUInt(ATTRIBUTE_Server); }
 		}
-		//Field ServerName (UInt32 => uint)
-		public uint ServerName
+		//Field ServerName (String => string)
+		public string ServerName
 		{
-			// ServerName is listed above as a String attribute, but it is read through the
-			// unsigned-integer getter.
-			get { return GetAttributeUInt(ATTRIBUTE_ServerName); }
+			get { return GetAttributeString(ATTRIBUTE_ServerName); }
 		}
 		//Field Volume (UInt32 => uint)
 		public uint Volume
