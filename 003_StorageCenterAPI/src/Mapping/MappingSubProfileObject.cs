@@ -109,11 +109,10 @@ namespace StorageCenterAPI.Mapping
 		{
 			get { return GetAttributeUInt(ATTRIBUTE_Volume); }
 		}
-		//Field MZSubsystemId (UInt32 => uint)
-		public uint MZSubsystemId
+		//Field MZSubsystemId (UInt64 => ulong)
+		public ulong MZSubsystemId
 		{
-			// Read as 32 bits, though listed above as UInt64.
-			get { return GetAttributeUInt(ATTRIBUTE_MZSubsystemId); }
+			get { return GetAttributeULong(ATTRIBUTE_MZSubsystemId); }
 		}
 		//Field MZVolumeId (UInt32 => uint)
 		public uint MZVolumeId
