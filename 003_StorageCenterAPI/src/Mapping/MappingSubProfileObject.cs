@@ -114,10 +114,10 @@ namespace StorageCenterAPI.Mapping
 		{
 			get { return GetAttributeULong(ATTRIBUTE_MZSubsystemId); }
 		}
-		//Field MZVolumeId (UInt32 => uint)
-		public uint MZVolumeId
+		//Field MZVolumeId (UInt64 => ulong)
+		public ulong MZVolumeId
 		{
-			get { return GetAttributeUInt(ATTRIBUTE_MZVolumeId); }
+			get { return GetAttributeULong(ATTRIBUTE_MZVolumeId); }
 		}
 		//Field BadPathCount (UInt32 => uint)
 		public uint BadPathCount
