@@ -99,28 +99,25 @@ namespace StorageCenterAPI.Mapping
 		{
 			get { return GetAttributeUInt(ATTRIBUTE_Server); }
 		}
-		//Field ServerName (UInt32 => uint)
-		public uint ServerName
+		//Field ServerName (String => string)
+		public string ServerName
 		{
-			// ServerName is listed above as a String attribute, but it is read through the
-			// unsigned-integer getter.
-			get { return GetAttributeUInt(ATTRIBUTE_ServerName); }
+			get { return GetAttributeString(ATTRIBUTE_ServerName); }
 		}
 		//Field Volume (UInt32 => uint)
 		public uint Volume
 		{
 			get { return GetAttributeUInt(ATTRIBUTE_Volume); }
 		}
-		//Field MZSubsystemId (UInt32 => uint)
-		public uint MZSubsystemId
+		//Field MZSubsystemId (UInt64 => ulong)
+		public ulong MZSubsystemId
 		{
-			// Read as 32 bits, though listed above as UInt64.
-			get { return GetAttributeUInt(ATTRIBUTE_MZSubsystemId); }
+			get { return GetAttributeULong(ATTRIBUTE_MZSubsystemId); }
 		}
-		//Field MZVolumeId (UInt32 => uint)
-		public uint MZVolumeId
+		//Field MZVolumeId (UInt64 => ulong)
+		public ulong MZVolumeId
 		{
-			get { return GetAttributeUInt(ATTRIBUTE_MZVolumeId); }
+			get { return GetAttributeULong(ATTRIBUTE_MZVolumeId); }
 		}
 		//Field BadPathCount (UInt32 => uint)
 		public uint BadPathCount
