@@ -457,18 +457,16 @@ namespace StorageCenterAPI.Mapping
 			get { return GetAttributeUInt(ATTRIBUTE_MultiPathMax); }
 			set { SetAttributeUInt(ATTRIBUTE_MultiPathMax, value); }
 		}
-		//Field MZSubsystemId (UInt32 => uint)
-		public uint MZSubsystemId
+		//Field MZSubsystemId (UInt64 => ulong)
+		public ulong MZSubsystemId
 		{
-			// The attribute list above names this field UInt64, but it is read and written as a
-			// 32-bit unsigned value.
-			get { return GetAttributeUInt(ATTRIBUTE_MZSubsystemId); }
-			set { SetAttributeUInt(ATTRIBUTE_MZSubsystemId, value); }
+			get { return GetAttributeULong(ATTRIBUTE_MZSubsystemId); }
+			set { SetAttributeULong(ATTRIBUTE_MZSubsystemId, value); }
 		}
-		//Field MZVolumeId (UInt32 => uint)
-		public uint MZVolumeId
+		//Field MZVolumeId (UInt64 => ulong)
+		public ulong MZVolumeId
 		{
-			get { return GetAttributeUInt(ATTRIBUTE_MZVolumeId); }
+			get { return GetAttributeULong(ATTRIBUTE_MZVolumeId); }
 		}
 		//Field NoPathCreateAdminStatus (Int32 => AdminStatus)
 		public AdminStatus NoPathCreateAdminStatus

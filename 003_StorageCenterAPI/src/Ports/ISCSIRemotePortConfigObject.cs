@@ -242,6 +242,12 @@ namespace StorageCenterAPI.Ports
                 // The result starts from Unknown, and each matched flag is OR-ed onto it.
                 iSCSIFlags retVal = iSCSIFlags.Unknown;
                 String stringval = GetAttributeString(ATTRIBUTE_iSCSIFlags);
+                // A number, as the setter stores it, is the flags value itself.
+                int number;
+                if (int.TryParse(stringval, out number))
+                {
+                    return (iSCSIFlags)number;
+                }
                 Array values = System.Enum.GetValues(typeof(iSCSIFlags));  
                 foreach (Object iflag in values)
                 {
@@ -253,8 +259,7 @@ namespace StorageCenterAPI.Ports
                 }
                 return retVal;
             }
-            // Writes the integer value, but the getter parses names from text. Round-tripping
-            // depends on how the storage side reports the attribute.
+            // Writes the integer value, which the getter reads back as the same flags.
             set
             {
                 SetAttributeInt(ATTRIBUTE_iSCSIFlags, (int)value);

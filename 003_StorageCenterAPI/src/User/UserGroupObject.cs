@@ -143,8 +143,7 @@ namespace StorageCenterAPI.User
         {
             Dictionary<String, String> lArguments = new Dictionary<string, string>(1);
             lArguments.Add(ATTRIBUTE_Name, iName);
-            // Only the object type is passed here, not the USER_USERGROUP subtype.
-            XMLResult lResult = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, lArguments);
+            XMLResult lResult = CompObjectFactory.CreateObject(iSystemCom, OBJECT_TYPE, OBJECT_SUBTYPE, lArguments);
             UserGroupObject lReturn = null;
             if (lResult != null && lResult.ErrorCode == ErrorCode.NoError)
             {
