@@ -386,13 +386,13 @@ namespace Torritix.Magellan.Parser
             try
             {
                 string tempBuildVersion = this.GetBuildVersion();
-                // This assumes the build version string has at least three characters and that
-                // they parse as a number, for example "4.3". A shorter or non-numeric string
-                // throws, is logged, and leaves m_xmlM1000eDefs unchanged.
-                double dblBuildVersion = double.Parse(tempBuildVersion.Substring(0, 3), CultureInfo.InvariantCulture);
+                // This assumes the build version string starts with a major and minor number,
+                // for example "4.3" or "4.10". Any other string throws, is logged, and leaves
+                // m_xmlM1000eDefs unchanged.
+                Version buildVersion = new Version(Regex.Match(tempBuildVersion, @"^\d+\.\d+").Value);
                 // Version 4.3 and older use the separate 4.3 definitions; anything newer uses the
                 // default set.
-                if (dblBuildVersion <= 4.3)
+                if (buildVersion <= new Version(4, 3))
                 {
                     m_xmlM1000eDefs = Utils.GetDefsXML(ResourceProvider.ResourceType.M1000eDefs43);
                 }
@@ -656,8 +656,8 @@ namespace Torritix.Magellan.Parser
                 string tempBuildVersion = this.GetBuildVersion();
                 // This differs from GetM1000eDefs in that a null version or the literal text
                 // "null" falls back to the default definitions instead of throwing. The version is
-                // still assumed to have at least three characters.
-                if (tempBuildVersion != null && !tempBuildVersion.Equals("null") && double.Parse(tempBuildVersion.Substring(0, 3), CultureInfo.InvariantCulture) <= 4.3)
+                // still assumed to start with a major and minor number.
+                if (tempBuildVersion != null && !tempBuildVersion.Equals("null") && new Version(Regex.Match(tempBuildVersion, @"^\d+\.\d+").Value) <= new Version(4, 3))
                     m_xmlForce10Defs = Utils.GetDefsXML(ResourceProvider.ResourceType.Force10Defs4_3);
                 else
                     m_xmlForce10Defs = Utils.GetDefsXML(ResourceProvider.ResourceType.Force10Defs);

@@ -106,7 +106,7 @@ namespace Program.Tests.ParserChassis
 
         /// <summary>
         /// A Lasso.cfg build of 4.3 or older selects M1000eDefs43, which reads getsvctag as a table;
-        /// the current definitions do not, so the same chassis text then gets no slot tags.
+        /// the current definitions do not, so the same chassis text of a 4.10 build gets no slot tags.
         /// </summary>
         [Fact]
         public void M1000eBuild43ChoosesTheOlderDefinitions()
@@ -123,11 +123,11 @@ namespace Program.Tests.ParserChassis
             string newer = ProgramRunner.NewTempFolder();
             foreach (string file in Directory.GetFiles(ChassisSample.Data("m1000e43")))
                 File.Copy(file, Path.Combine(newer, Path.GetFileName(file)));
-            File.WriteAllText(Path.Combine(newer, "Lasso.cfg"), "Build Version : 4.5.0\r\n");
+            File.WriteAllText(Path.Combine(newer, "Lasso.cfg"), "Build Version : 4.10.0\r\n");
             string zip = ChassisSample.Zip(newer);
 
-            XmlDocument xml45 = ChassisSample.Parse(zip);
-            chassis = xml45.SelectSingleNode("/SAN/TorritixM1000eChassisCollection/TorritixM1000eChassis");
+            XmlDocument xml410 = ChassisSample.Parse(zip);
+            chassis = xml410.SelectSingleNode("/SAN/TorritixM1000eChassisCollection/TorritixM1000eChassis");
             Assert.Equal("OLD4300", chassis.Text("ServiceTag"));
             Assert.Equal("", chassis.Text("SwitchSlots/SwitchSlot[SlotName='Switch-1']/ServiceTag"));
             Assert.Equal("OK", chassis.Text("TemperatureSensors/TemperatureSensor[SensorName='Ambient_Temp']/Status"));

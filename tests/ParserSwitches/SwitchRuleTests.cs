@@ -76,7 +76,7 @@ namespace Program.Tests.ParserSwitches
         public void ALassoBuildAbove43KeepsTheCurrentForce10Definitions()
         {
             ParserRun run = ParseFiles(
-                "Lasso.cfg", "Lasso version : 4.4.1 build 7\r\n",
+                "Lasso.cfg", "Lasso version : 4.10.1 build 7\r\n",
                 "EthernetSwitch_Force10_10.110.0.4.txt", Sample("force10"));
 
             XmlNode unit0 = run.Xml.SelectSingleNode("/SAN/Force10StackMembers/Force10StackMember/FORCE10SWITCHES/FORCE10SWITCH[UnitNo='0']");
