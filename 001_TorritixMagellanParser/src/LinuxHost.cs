@@ -333,17 +333,17 @@ namespace Torritix.Magellan.Parser
                             if (endIndex1 > 0)
                             {
 
-                                // Each section runs from the current marker up to the next one. No
-                                // section is added after the last marker, because there is no end
-                                // index beyond it.
+                                // Each section runs from the current marker up to the next one; the
+                                // section after the last marker runs to the end of the text.
                                 iSCSIPortList.Add(m_zipHost.ISCSIHBAInfo.Substring(startIndex1, endIndex1));
                                 startIndex1 = startIndex2;
                                 if (j < matchCount - 1)
                                 {
-                                    // The next marker is not searched after the final match, so
-                                    // startIndex2 stays at the last marker found.
+                                    // The next marker is not searched after the final match; past
+                                    // the last marker the search gives -1.
                                     startIndex2 = m_zipHost.ISCSIHBAInfo.IndexOf("Displaying Port inst", startIndex2 + 1);
                                 }
+                                endIndex1 = (startIndex2 > startIndex1 ? startIndex2 : m_zipHost.ISCSIHBAInfo.Length) - startIndex1;
                             }
                         }
                     }

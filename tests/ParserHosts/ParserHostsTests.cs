@@ -182,11 +182,13 @@ namespace Program.Tests.ParserHosts
             Assert.Equal(2, card.SelectNodes("Ports/Port").Count);
             Assert.Equal("Degraded", Text(card, "Ports/Port[2]/Status"));
 
-            // iscsihba_info.txt: one adapter per "Port: 0" line, each with two iscli -c port sections.
+            // iscsihba_info.txt: one adapter per "Port: 0" line, each with two iscli -c port sections;
+            // the first section is shorter than the others (its iSCSI name is), and each is cut whole.
             XmlNodeList iscsiHbas = host.SelectNodes("LinuxiSCSIHBASDTO/LinuxiSCSIHBADTO");
             Assert.Equal(2, iscsiHbas.Count);
             Assert.Equal("5.03.00.00.07.06-k", Text(iscsiHbas[0], "Driverversion"));
             Assert.Equal("10.10.8.34", Text(iscsiHbas[1], "Ports/Port[2]/IPAddress"));
+            Assert.Equal("on", Text(iscsiHbas[1], "Ports/Port[2]/AFWDelayedAck"));
 
             // iscsiinitiator_info.txt: version and IQN, rpm lists, ehcmd processes, iscsiadm
             // sessions by target, multipath volumes and node records.
