@@ -1359,7 +1359,7 @@ namespace Torritix.Magellan.Parser
                             try
                             {
                                 match = m_regIP.Match(oEntry.Name);
-                                string strIpAddress = match.Groups[1].Value;
+                                string strIpAddress = match.Groups[2].Value;
                                 if (m_oM1000eCollection == null)
                                 {
                                     m_oM1000eCollection = new List<ZipChassis>();
@@ -1385,7 +1385,7 @@ namespace Torritix.Magellan.Parser
                             try
                             {
                                 match = m_regIP.Match(oEntry.Name);
-                                string strIpAddress = match.Groups[1].Value;
+                                string strIpAddress = match.Groups[2].Value;
                                 if (m_VRTXCollection == null)
                                 {
                                     m_VRTXCollection = new List<ZipChassis>();
@@ -1410,7 +1410,7 @@ namespace Torritix.Magellan.Parser
                             try
                             {
                                 match = m_regIP.Match(oEntry.Name);
-                                string strIpAddress = match.Groups[1].Value;
+                                string strIpAddress = match.Groups[2].Value;
                                 if (m_PowerEdge_FX2Collection == null)
                                 {
                                     m_PowerEdge_FX2Collection = new List<ZipChassis>();
