@@ -1028,13 +1028,14 @@ namespace Torritix.Magellan.Parser
                             PortInfo.Add(strbldrHBA.Substring(pos1, len));
                             pos1 = pos2;
 
-                            // The final slice keeps the previous pos2, so the last port block is
-                            // never added. Its length comes from the block before it.
+                            // Each block runs to the next marker; the last one runs to the end
+                            // of the text.
                             if (j < (portMatchCount - 1))
                             {
                                 pos2 = strbldrHBA.IndexOf("Displaying Port inst", pos2 + 1);
 
                             }
+                            len = (pos2 > pos1 ? pos2 : strbldrHBA.Length) - pos1;
                         }
                     }
                     for (int i = instance; i <= (instance + 1); i++)

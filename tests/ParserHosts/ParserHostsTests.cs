@@ -326,6 +326,7 @@ namespace Program.Tests.ParserHosts
             // The third adapter takes port sections 4 and 5.
             Assert.Equal("10.10.5.33", Text(hbas[2], "Ports/Port[1]/IPAddress"));
             Assert.Equal("10.10.6.33", Text(hbas[2], "Ports/Port[2]/IPAddress"));
+            Assert.Equal("on", Text(hbas[2], "Ports/Port[2]/AFWDelayedAck"));
             Assert.Equal("iscsi_vmk", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/AdapterDriver"));
             Assert.Equal("Not Applicable", Text(esx35, "VMiSCSI/SoftwareiSCSIDTO/SoftwareiSCSI/DelayedAck"));
             Assert.Equal("/dev/sdc1", Text(esx35, "VMiSCSI/VMFSiSCSIDTO/VMFSiSCSI[2]/FileSystemPath"));
