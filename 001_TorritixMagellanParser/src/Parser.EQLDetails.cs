@@ -41,10 +41,10 @@ namespace Torritix.Magellan.Parser
                         // handled as its own block. It holds pipe-separated volume names and rule
                         // types that correspond by position.
                         List<string> AOC_values = Utils.Split(AccessRuleBuildStr.ToString(), patternForAOC);
-                        int count_AOC_values_1 = 0;
                         List<EQLVolumeToRuleAssocDTO> oLstVolumeToRuleAssocDTO_1 = new List<EQLVolumeToRuleAssocDTO>();
                         foreach (string AOCinfo in AOC_values)
                         {
+                            int count_AOC_values_1 = 0;
                             List<string> lstVol_1 = new List<string>();
                             List<string> lst_1 = new List<string>();
                             XmlNodeList ORTs = item.SelectNodes("value");
@@ -70,10 +70,9 @@ namespace Torritix.Magellan.Parser
                             {
                                 EQLVolumeToRuleAssocDTO oEQLVolToVarTypeDTO_1 = new EQLVolumeToRuleAssocDTO();
                                 oEQLVolToVarTypeDTO_1.VolumeName = item_1;
-                                // The counter is declared outside the block loop and never reset,
-                                // so it keeps counting across every block. The Nth volume overall
-                                // is paired with the Nth entry of the current block's rule-type
-                                // list, not with the Nth entry within its own block.
+                                // The counter starts again for each block, so the Nth volume of
+                                // a block is paired with the Nth entry of that block's rule-type
+                                // list.
                                 oEQLVolToVarTypeDTO_1.RuleTypeAssoc = lst_1.ToArray()[count_AOC_values_1];
                                 oLstVolumeToRuleAssocDTO_1.Add(oEQLVolToVarTypeDTO_1);
                                 count_AOC_values_1++;

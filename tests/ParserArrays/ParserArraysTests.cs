@@ -223,7 +223,7 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
             Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
             Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
-            Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
+            Assert.Equal(new[] { "esx-cluster", "backup", "dr-site" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
             Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
             // The inter-array ping test: results read upper case.
             Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
@@ -234,7 +234,9 @@ namespace Program.Tests.ParserArrays
             // SFP, and the file appliance with its networks, IP addresses and nodes.
             string rules = g + "/AccessRules/*";
             Assert.Equal(new[] { "volume-and-snapshots", "volume-only" }, Values(xml, rules + "[1]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
-            Assert.Equal(new[] { "esx01, esx02", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
+            // A rule with two volume blocks pairs each block's volumes with its own rule types.
+            Assert.Equal(new[] { "volume-only", "snapshots-only" }, Values(xml, rules + "[3]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
+            Assert.Equal(new[] { "esx01, esx02", "Not Applicable", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
             Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
             Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
             Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
