@@ -96,8 +96,8 @@ namespace Torritix.Magellan.Parser
                             sBuilder.Append(", ");
                         }
                         // Cuts at the last comma to remove the trailing ", " separator, so "a|b"
-                        // becomes "a, b". The text always contains a comma at this point, because
-                        // the pipe check returned at least one item.
+                        // becomes "a, b" and "a" stays "a". A value that names a host gives at
+                        // least one item, so the text holds a comma at this point.
                         oPropertyInfo.SetValue(oRuleDTO, sBuilder.ToString().Substring(0, sBuilder.ToString().LastIndexOf(",")), null);
                         break;
                 }
@@ -107,15 +107,15 @@ namespace Torritix.Magellan.Parser
 
         /// <summary>
         /// Splits on '|', trims each piece and drops empty pieces, so "a | b|" gives ["a", "b"].
-        /// Input with no pipe at all returns an empty list, even when it holds a single value. Null
-        /// input also returns an empty list.
+        /// Input with no pipe gives its single value, so "a" gives ["a"]. Null input returns an
+        /// empty list.
         /// </summary>
         private List<string> ParseValuesWithPipeAsDelim(string value)
         {
             List<string> retVal = new List<string>();
             try
             {
-                if (value != null && value.IndexOf("|") != -1)
+                if (value != null)
                 {
                     string[] strArr = value.Split('|');
                     foreach (string item in strArr)

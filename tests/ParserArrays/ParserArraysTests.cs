@@ -236,7 +236,8 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "volume-and-snapshots", "volume-only" }, Values(xml, rules + "[1]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
             // A rule with two volume blocks pairs each block's volumes with its own rule types.
             Assert.Equal(new[] { "volume-only", "snapshots-only" }, Values(xml, rules + "[3]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
-            Assert.Equal(new[] { "esx01, esx02", "Not Applicable", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
+            // A single host needs no pipe.
+            Assert.Equal(new[] { "esx01, esx02", "Not Applicable", "esx03" }, Values(xml, rules + "/HostRulesAssociated"));
             Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
             Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
             Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
