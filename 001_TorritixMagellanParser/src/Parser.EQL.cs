@@ -972,12 +972,14 @@ namespace Torritix.Magellan.Parser
                             WriteToStatusBar("Exception details : " + ex.Message);
                         }
 
-                        // Only the group name is checked here, while the merge check above also
-                        // compares IP addresses. A merged group is already in the list, so it is
-                        // reported as existing and not added twice.
+                        // The same name, group IP and management IP as the merge check above. A
+                        // merged group is already in the list, so it is reported as existing and
+                        // not added twice.
                         if (!objEqlArray.Groups.Exists(delegate(EQLGroupDTO item)
                             {
-                                return item.GroupName == objGroup.GroupName;
+                                return item.GroupName == objGroup.GroupName
+                                    && item.GroupIPAddress == objGroup.GroupIPAddress
+                                    && item.ManagementIPAddress == objGroup.ManagementIPAddress;
                             }))
                         {
                             objEqlArray.Groups.Add(objGroup);

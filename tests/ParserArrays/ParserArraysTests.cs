@@ -251,6 +251,20 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
             // Each appliance gets its own networks.
             Assert.Equal(new[] { "802.3ad" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/BondingMode"));
+
+            // A second bundle's group of the same name at other addresses is kept as a group of its own.
+            // Bundles are told apart by the address in entry names that follow a backslash.
+            string group = Path.Combine(Data("eql"), "StorageArray_EQL_10.1.1.10_Group.txt");
+            string two = Path.Combine(temp, "eql2.zip");
+            using (ZipArchive zip = ZipFile.Open(two, ZipArchiveMode.Create))
+            {
+                zip.CreateEntryFromFile(group, @"EQL\StorageArray_EQL_10.1.1.10_Group.txt");
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(@"EQL\StorageArray_EQL_10.1.9.10_Group.txt").Open()))
+                    writer.Write(File.ReadAllText(group).Replace("10.1.1.10", "10.1.9.10").Replace("10.1.2.10", "10.1.9.20"));
+            }
+            xml = Parse(two);
+            Assert.Equal(2, xml.SelectNodes(g).Count);
+            Assert.Equal("10.1.9.10", Text(xml, g + "[ManagementIPAddress='10.1.9.20']/GroupIPAddress"));
         }
 
         [Fact]
