@@ -413,7 +413,7 @@ namespace Torritix.Magellan.Parser
                 XmlNode networkNode = applianceNode.SelectSingleNode("Network");
                 string networkContent = Utils.GetContent(appliance, networkNode);
                 string[] networks = networkContent.Split(new string[] { "----End----" }
-                    , StringSplitOptions.RemoveEmptyEntries);
+                    , StringSplitOptions.None);
                 // The last piece after splitting on "----End----" is the text after the final
                 // marker. It is not parsed as a network, so "A----End----B----End----" yields two
                 // networks.

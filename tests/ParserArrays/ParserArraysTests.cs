@@ -251,6 +251,8 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
             // Each appliance gets its own networks.
             Assert.Equal(new[] { "802.3ad" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/BondingMode"));
+            // The file ends right after the last network's End line.
+            Assert.Equal(new[] { "ALB", "none" }, Values(xml, g + "/Appliances/Appliance[3]/Networks/Network/BondingMode"));
 
             // A second bundle's group of the same name at other addresses is kept as a group of its own.
             // Bundles are told apart by the address in entry names that follow a backslash.
