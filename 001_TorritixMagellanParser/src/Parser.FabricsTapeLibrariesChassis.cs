@@ -755,13 +755,12 @@ namespace Torritix.Magellan.Parser
                                                             lun.AssignedFCs.Add(localizationString);
                                                         }
 
-                                                        // sValue is reassigned inside the loop over devices,
-                                                        // so later devices are compared against the
-                                                        // attribute just extracted and no longer against the
-                                                        // LUN number.
-                                                        sValue = ExtractValueGroup(ref sbInnerValue, innerNode.Attributes["pattern"].Value, Int32.Parse(innerNode1.Attributes["group"].Value));
+                                                        // The attribute goes in its own variable, so sValue
+                                                        // keeps the LUN number for later devices and
+                                                        // attribute nodes.
+                                                        string sAttribute = ExtractValueGroup(ref sbInnerValue, innerNode.Attributes["pattern"].Value, Int32.Parse(innerNode1.Attributes["group"].Value));
                                                         pi = (lun.GetType()).GetProperty(innerNode1.Attributes["property"].Value);
-                                                        pi.SetValue(lun, sValue, null);
+                                                        pi.SetValue(lun, sAttribute, null);
                                                     }
                                                 } // Devices
                                             } // Attribute Nodes
