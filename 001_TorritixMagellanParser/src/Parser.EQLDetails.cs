@@ -41,10 +41,10 @@ namespace Torritix.Magellan.Parser
                         // handled as its own block. It holds pipe-separated volume names and rule
                         // types that correspond by position.
                         List<string> AOC_values = Utils.Split(AccessRuleBuildStr.ToString(), patternForAOC);
-                        int count_AOC_values_1 = 0;
                         List<EQLVolumeToRuleAssocDTO> oLstVolumeToRuleAssocDTO_1 = new List<EQLVolumeToRuleAssocDTO>();
                         foreach (string AOCinfo in AOC_values)
                         {
+                            int count_AOC_values_1 = 0;
                             List<string> lstVol_1 = new List<string>();
                             List<string> lst_1 = new List<string>();
                             XmlNodeList ORTs = item.SelectNodes("value");
@@ -70,10 +70,9 @@ namespace Torritix.Magellan.Parser
                             {
                                 EQLVolumeToRuleAssocDTO oEQLVolToVarTypeDTO_1 = new EQLVolumeToRuleAssocDTO();
                                 oEQLVolToVarTypeDTO_1.VolumeName = item_1;
-                                // The counter is declared outside the block loop and never reset,
-                                // so it keeps counting across every block. The Nth volume overall
-                                // is paired with the Nth entry of the current block's rule-type
-                                // list, not with the Nth entry within its own block.
+                                // The counter starts again for each block, so the Nth volume of
+                                // a block is paired with the Nth entry of that block's rule-type
+                                // list.
                                 oEQLVolToVarTypeDTO_1.RuleTypeAssoc = lst_1.ToArray()[count_AOC_values_1];
                                 oLstVolumeToRuleAssocDTO_1.Add(oEQLVolToVarTypeDTO_1);
                                 count_AOC_values_1++;
@@ -97,8 +96,8 @@ namespace Torritix.Magellan.Parser
                             sBuilder.Append(", ");
                         }
                         // Cuts at the last comma to remove the trailing ", " separator, so "a|b"
-                        // becomes "a, b". The text always contains a comma at this point, because
-                        // the pipe check returned at least one item.
+                        // becomes "a, b" and "a" stays "a". A value that names a host gives at
+                        // least one item, so the text holds a comma at this point.
                         oPropertyInfo.SetValue(oRuleDTO, sBuilder.ToString().Substring(0, sBuilder.ToString().LastIndexOf(",")), null);
                         break;
                 }
@@ -108,15 +107,15 @@ namespace Torritix.Magellan.Parser
 
         /// <summary>
         /// Splits on '|', trims each piece and drops empty pieces, so "a | b|" gives ["a", "b"].
-        /// Input with no pipe at all returns an empty list, even when it holds a single value. Null
-        /// input also returns an empty list.
+        /// Input with no pipe gives its single value, so "a" gives ["a"]. Null input returns an
+        /// empty list.
         /// </summary>
         private List<string> ParseValuesWithPipeAsDelim(string value)
         {
             List<string> retVal = new List<string>();
             try
             {
-                if (value != null && value.IndexOf("|") != -1)
+                if (value != null)
                 {
                     string[] strArr = value.Split('|');
                     foreach (string item in strArr)
@@ -414,7 +413,7 @@ namespace Torritix.Magellan.Parser
                 XmlNode networkNode = applianceNode.SelectSingleNode("Network");
                 string networkContent = Utils.GetContent(appliance, networkNode);
                 string[] networks = networkContent.Split(new string[] { "----End----" }
-                    , StringSplitOptions.RemoveEmptyEntries);
+                    , StringSplitOptions.None);
                 // The last piece after splitting on "----End----" is the text after the final
                 // marker. It is not parsed as a network, so "A----End----B----End----" yields two
                 // networks.

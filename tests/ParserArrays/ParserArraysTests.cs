@@ -223,7 +223,7 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "10.7.7.21", "10.7.7.22" }, Values(xml, volumes + "[1]/Connections/*/IPAddressConnectedFrom"));
             Assert.Equal(new[] { "iqn.1991-05.com.example:mail01" }, Values(xml, volumes + "[2]/Connections/*/InitiatorNameConnectedFrom"));
             Assert.Equal(new[] { "sc-vvol-1" }, Values(xml, pool + "/StorageContainers/*/SCName"));
-            Assert.Equal(new[] { "esx-cluster", "backup" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
+            Assert.Equal(new[] { "esx-cluster", "backup", "dr-site" }, Values(xml, g + "/AccessRules/*/AccessRuleName"));
             Assert.Equal("enabled", Text(xml, g + "/RepPartners/*/Outbound"));
             // The inter-array ping test: results read upper case.
             Assert.Equal("member01", Text(xml, g + "/PingTest/GroupLead"));
@@ -234,7 +234,10 @@ namespace Program.Tests.ParserArrays
             // SFP, and the file appliance with its networks, IP addresses and nodes.
             string rules = g + "/AccessRules/*";
             Assert.Equal(new[] { "volume-and-snapshots", "volume-only" }, Values(xml, rules + "[1]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
-            Assert.Equal(new[] { "esx01, esx02", "Not Applicable" }, Values(xml, rules + "/HostRulesAssociated"));
+            // A rule with two volume blocks pairs each block's volumes with its own rule types.
+            Assert.Equal(new[] { "volume-only", "snapshots-only" }, Values(xml, rules + "[3]/VolToRuleTypeAssociations/*/RuleTypeAssoc"));
+            // A single host needs no pipe.
+            Assert.Equal(new[] { "esx01, esx02", "Not Applicable", "esx03" }, Values(xml, rules + "/HostRulesAssociated"));
             Assert.Equal(new[] { "sanhq01", "sanhq02" }, Values(xml, g + "/MonitoringDetails/*/ServerName"));
             Assert.Equal(new[] { "100", "200" }, Values(xml, members + "/NetworkInfo/*/DCB/DCBVlanId"));
             Assert.Equal(new[] { "AQC0A1B", "AQC0C3D" }, Values(xml, members + "/NetworkInfo/*/SFP/SFPSerialNumber"));
@@ -248,6 +251,22 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
             // Each appliance gets its own networks.
             Assert.Equal(new[] { "802.3ad" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/BondingMode"));
+            // The file ends right after the last network's End line.
+            Assert.Equal(new[] { "ALB", "none" }, Values(xml, g + "/Appliances/Appliance[3]/Networks/Network/BondingMode"));
+
+            // A second bundle's group of the same name at other addresses is kept as a group of its own.
+            // Bundles are told apart by the address in entry names that follow a backslash.
+            string group = Path.Combine(Data("eql"), "StorageArray_EQL_10.1.1.10_Group.txt");
+            string two = Path.Combine(temp, "eql2.zip");
+            using (ZipArchive zip = ZipFile.Open(two, ZipArchiveMode.Create))
+            {
+                zip.CreateEntryFromFile(group, @"EQL\StorageArray_EQL_10.1.1.10_Group.txt");
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry(@"EQL\StorageArray_EQL_10.1.9.10_Group.txt").Open()))
+                    writer.Write(File.ReadAllText(group).Replace("10.1.1.10", "10.1.9.10").Replace("10.1.2.10", "10.1.9.20"));
+            }
+            xml = Parse(two);
+            Assert.Equal(2, xml.SelectNodes(g).Count);
+            Assert.Equal("10.1.9.10", Text(xml, g + "[ManagementIPAddress='10.1.9.20']/GroupIPAddress"));
         }
 
         [Fact]
