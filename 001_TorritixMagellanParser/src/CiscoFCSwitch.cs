@@ -225,13 +225,12 @@ namespace Torritix.Magellan.Parser
                     Utils.SetDTOValues(loopNode, data, voZoneSet);
 
                     // Getting vsan Id from zoneset info
-                    Regex zoneSetVSANRegex = new Regex(@"zoneset\sname\s\S+\svsan\s(\d+)\s+(?:member\s\S+\s+)+");
-                    // An empty string results when the block does not match, for example a zoneset
-                    // with no member lines.
+                    Regex zoneSetVSANRegex = new Regex(@"zoneset\sname\s\S+\svsan\s(\d+)");
                     string vsanID = zoneSetVSANRegex.Match(data).Groups[1].ToString().Trim();
 
-                    // Assigning the zoneset to the respective vsan object
-                    oCisco.VSANs.Find(x => x.ID == vsanID).ZoneSets.Add(voZoneSet);
+                    // Assigning the zoneset to the respective vsan object; a zoneset whose VSAN was
+                    // not parsed is skipped.
+                    oCisco.VSANs.Find(x => x.ID == vsanID)?.ZoneSets.Add(voZoneSet);
                 }
 
                 // Getting active zones info

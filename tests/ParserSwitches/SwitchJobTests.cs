@@ -54,6 +54,18 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("host_a", Text(zoneSetA, "Zones/CiscoZone[Name='Z_alpha']/ZoneMembers/ZoneMember[2]/Alias"));
             Assert.Equal("false", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet[Name='ZS_B']/BoolActive"));
             Assert.Equal("Z_beta", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet/Zones/CiscoZone/Name"));
+
+            // With bare line feeds, or with show vsan lacking VSAN 20, ZS_A still gets its zone.
+            string dump = File.ReadAllText(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "cisco"))[0]);
+            int vsan20 = dump.IndexOf("vsan 20 information");
+            foreach (string variant in new[] { dump.Replace("\r\n", "\n"), dump.Remove(vsan20, dump.IndexOf("mds-a# show zone") - vsan20) })
+            {
+                string folder = Path.Combine(ProgramRunner.NewTempFolder(), "cisco");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "Switch_Cisco_10.20.0.11.txt"), variant);
+                XmlDocument other = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, folder + ".zip")).Xml;
+                Assert.Equal("Z_alpha", Text(other, "/SAN/CiscoCollection/Cisco/VSANS/VSAN[ID='10']/ZoneSets/CiscoZoneSet[Name='ZS_A']/Zones/CiscoZone/Name"));
+            }
         }
 
         [Fact]
