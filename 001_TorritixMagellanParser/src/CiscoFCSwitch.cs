@@ -298,9 +298,7 @@ namespace Torritix.Magellan.Parser
                     {
                         foreach (CiscoZoneDTO cisZoneInfo in cisZonesList)
                         {
-                            // Substring match: a zone named "z1" is also added for a capture
-                            // reading "z10".
-                            if (zoneMatch.Groups[2].Captures[n].Value.Contains(cisZoneInfo.Name))
+                            if (zoneMatch.Groups[2].Captures[n].Value.Equals(cisZoneInfo.Name))
                             {
                                 foreach (VSANDTO vsan in oCisco.VSANs)
                                 {

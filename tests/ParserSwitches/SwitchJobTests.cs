@@ -54,6 +54,8 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("host_a", Text(zoneSetA, "Zones/CiscoZone[Name='Z_alpha']/ZoneMembers/ZoneMember[2]/Alias"));
             Assert.Equal("false", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet[Name='ZS_B']/BoolActive"));
             Assert.Equal("Z_beta", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet/Zones/CiscoZone/Name"));
+            // ZS_B names Z_alpha2 but not Z_alpha.
+            Assert.Equal(2, cisco.SelectNodes("VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet/Zones/CiscoZone").Count);
 
             // With bare line feeds, or with show vsan lacking VSAN 20, ZS_A still gets its zone.
             string dump = File.ReadAllText(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "cisco"))[0]);
