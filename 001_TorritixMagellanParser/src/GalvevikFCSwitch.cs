@@ -1158,10 +1158,9 @@ namespace Torritix.Magellan.Parser
                                                         objSwitchAlias = new SwitchAliasDTO();
 
                                                         objSwitchAlias.Name = captures[j].Value.Trim();
-                                                        // An alias name missing from the table gives a null
-                                                        // Wwns. The foreach below then throws, and the outer
-                                                        // catch ends the rest of this section.
-                                                        objSwitchAlias.Wwns = (List<string>)m_objGalvevikAliasHash[captures[j].Value.Trim()];
+                                                        // An alias name missing from the table gives an empty
+                                                        // Wwns.
+                                                        objSwitchAlias.Wwns = (List<string>)m_objGalvevikAliasHash[captures[j].Value.Trim()] ?? new List<string>();
 
                                                         foreach (string wwn in objSwitchAlias.Wwns)
                                                         {

@@ -202,6 +202,8 @@ namespace Program.Tests.ParserSwitches
             // "1,2" names port 2, whose WWN belongs to the alias array_spa.
             Assert.Equal("2", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host1']/Aliases/SwitchAlias[Name='array_spa']/Ports/Port/PortIndex"));
             Assert.Equal("Not Available", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host2']/Aliases/SwitchAlias/Name"));
+            // Z_host0 names an alias that the table lacks; the zones after it are still read.
+            Assert.Equal("old_hba", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host0']/Aliases/SwitchAlias/Name"));
             Assert.Equal("10:00:00:05:1e:aa:bb:01", Text(cfg, "EffectiveZones/SwitchEffectiveZone[Name='Z_host1']/EffectiveZoneAliases/EffectiveZoneAlias[Name='host1_hba']/Wwns/Wwn"));
             // portflagsshow: a block without "Device:" gives its protocol, and the next block is still read.
             Assert.Equal("FCP", Text(sw, "SwitchPorts/SwitchPort[ID='0']/Device"));
