@@ -1070,18 +1070,18 @@ namespace Torritix.Magellan.Parser
 
                             for (int i = 0; i < matchingList.Count; i++)
                             {
-                                // One "Not Available" alias per block collects zone members given
-                                // as raw WWNs rather than as aliases or ports.
-                                objNotAvailableAlias = new SwitchAliasDTO();
                                 sbMatch = (StringBuilder)matchingList[i];
                                 foreach (XmlNode node2 in nodesForValuesAfterLoop)
                                 {
                                     if (node2.Name == "SwitchDefinedZone")
                                     {
-                                        objSwitchDefinedZone = new SwitchDefinedZoneDTO();
                                         matches = Utils.ExtractMatches(ref sbMatch, node2.InnerText);
                                         foreach (Match match in matches)
                                         {
+                                            objSwitchDefinedZone = new SwitchDefinedZoneDTO();
+                                            // One "Not Available" alias per zone collects members given
+                                            // as raw WWNs rather than as aliases or ports.
+                                            objNotAvailableAlias = new SwitchAliasDTO();
                                             CaptureCollection captures = match.Groups[1].Captures;
                                             // Capture 0 is the zone name. The rest are members,
                                             // each of one of three kinds: "domain,port", a raw
@@ -1175,9 +1175,6 @@ namespace Torritix.Magellan.Parser
                                                     }
                                                 }
                                             }
-                                            // The same objNotAvailableAlias object is reused for
-                                            // every match in the block. Later matches add to it
-                                            // and add it again.
                                             if (objNotAvailableAlias.Wwns.Count > 0)
                                             {
                                                 objNotAvailableAlias.Name = "Not Available";
