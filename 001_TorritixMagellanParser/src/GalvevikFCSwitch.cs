@@ -1250,11 +1250,11 @@ namespace Torritix.Magellan.Parser
                                 {
                                     if (node2.Name == "SwitchEffectiveZone")
                                     {
-                                        SwitchEffectiveZoneDTO objSwitchEffectiveZone = new SwitchEffectiveZoneDTO();
                                         regEx = new Regex(node2.InnerText, RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.IgnorePatternWhitespace);
                                         matches = regEx.Matches(sbMatch.ToString());
                                         foreach (Match match in matches)
                                         {
+                                            SwitchEffectiveZoneDTO objSwitchEffectiveZone = new SwitchEffectiveZoneDTO();
                                             // A match without a capture group still adds a zone,
                                             // but with no name.
                                             if (match.Groups.Count > 1)
