@@ -225,13 +225,12 @@ namespace Torritix.Magellan.Parser
                     Utils.SetDTOValues(loopNode, data, voZoneSet);
 
                     // Getting vsan Id from zoneset info
-                    Regex zoneSetVSANRegex = new Regex(@"zoneset\sname\s\S+\svsan\s(\d+)\s+(?:member\s\S+\s+)+");
-                    // An empty string results when the block does not match, for example a zoneset
-                    // with no member lines.
+                    Regex zoneSetVSANRegex = new Regex(@"zoneset\sname\s\S+\svsan\s(\d+)");
                     string vsanID = zoneSetVSANRegex.Match(data).Groups[1].ToString().Trim();
 
-                    // Assigning the zoneset to the respective vsan object
-                    oCisco.VSANs.Find(x => x.ID == vsanID).ZoneSets.Add(voZoneSet);
+                    // Assigning the zoneset to the respective vsan object; a zoneset whose VSAN was
+                    // not parsed is skipped.
+                    oCisco.VSANs.Find(x => x.ID == vsanID)?.ZoneSets.Add(voZoneSet);
                 }
 
                 // Getting active zones info
@@ -299,9 +298,7 @@ namespace Torritix.Magellan.Parser
                     {
                         foreach (CiscoZoneDTO cisZoneInfo in cisZonesList)
                         {
-                            // Substring match: a zone named "z1" is also added for a capture
-                            // reading "z10".
-                            if (zoneMatch.Groups[2].Captures[n].Value.Contains(cisZoneInfo.Name))
+                            if (zoneMatch.Groups[2].Captures[n].Value.Equals(cisZoneInfo.Name))
                             {
                                 foreach (VSANDTO vsan in oCisco.VSANs)
                                 {

@@ -54,6 +54,20 @@ namespace Program.Tests.ParserSwitches
             Assert.Equal("host_a", Text(zoneSetA, "Zones/CiscoZone[Name='Z_alpha']/ZoneMembers/ZoneMember[2]/Alias"));
             Assert.Equal("false", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet[Name='ZS_B']/BoolActive"));
             Assert.Equal("Z_beta", Text(cisco, "VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet/Zones/CiscoZone/Name"));
+            // ZS_B names Z_alpha2 but not Z_alpha.
+            Assert.Equal(2, cisco.SelectNodes("VSANS/VSAN[ID='20']/ZoneSets/CiscoZoneSet/Zones/CiscoZone").Count);
+
+            // With bare line feeds, or with show vsan lacking VSAN 20, ZS_A still gets its zone.
+            string dump = File.ReadAllText(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ParserSwitches", "data", "cisco"))[0]);
+            int vsan20 = dump.IndexOf("vsan 20 information");
+            foreach (string variant in new[] { dump.Replace("\r\n", "\n"), dump.Remove(vsan20, dump.IndexOf("mds-a# show zone") - vsan20) })
+            {
+                string folder = Path.Combine(ProgramRunner.NewTempFolder(), "cisco");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "Switch_Cisco_10.20.0.11.txt"), variant);
+                XmlDocument other = ParserTestHelper.Parse(ParserTestHelper.ZipFolder(folder, folder + ".zip")).Xml;
+                Assert.Equal("Z_alpha", Text(other, "/SAN/CiscoCollection/Cisco/VSANS/VSAN[ID='10']/ZoneSets/CiscoZoneSet[Name='ZS_A']/Zones/CiscoZone/Name"));
+            }
         }
 
         [Fact]
@@ -188,6 +202,8 @@ namespace Program.Tests.ParserSwitches
             // "1,2" names port 2, whose WWN belongs to the alias array_spa.
             Assert.Equal("2", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host1']/Aliases/SwitchAlias[Name='array_spa']/Ports/Port/PortIndex"));
             Assert.Equal("Not Available", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host2']/Aliases/SwitchAlias/Name"));
+            // Z_host0 names an alias that the table lacks; the zones after it are still read.
+            Assert.Equal("old_hba", Text(cfg, "DefinedZones/SwitchDefinedZone[Name='Z_host0']/Aliases/SwitchAlias/Name"));
             Assert.Equal("10:00:00:05:1e:aa:bb:01", Text(cfg, "EffectiveZones/SwitchEffectiveZone[Name='Z_host1']/EffectiveZoneAliases/EffectiveZoneAlias[Name='host1_hba']/Wwns/Wwn"));
             // portflagsshow: a block without "Device:" gives its protocol, and the next block is still read.
             Assert.Equal("FCP", Text(sw, "SwitchPorts/SwitchPort[ID='0']/Device"));
