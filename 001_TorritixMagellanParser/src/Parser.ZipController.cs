@@ -298,13 +298,6 @@ namespace Torritix.Magellan.Parser
                                 {
                                     m_objHost = new HostDTO();
 
-                                    // A HostBased value of 1 attaches a fixed advisory message to
-                                    // the host.
-                                    if (oZipHost.HostBased == 1)
-                                    {
-                                        m_objHost.HostBasedInfo = "Replication Manager is installed on this host, but Config Checker is not. Config Checker should be installed on this host for any further troubleshooting.";                                        
-                                    }
-
                                     this.SetProgressMaximum(HOST_WEIGHT);
 
                                     // Unix hosts are read from ifconfig output, and other hosts
@@ -410,6 +403,13 @@ namespace Torritix.Magellan.Parser
                                     if (oZipHost.HBAAttributes.Length != 0)
                                     {
                                         this.ParseHBAAttributes(oZipHost.HBAAttributes);
+                                    }
+
+                                    // A HostBased value of 1 attaches a fixed advisory message to
+                                    // the host, once the reports above have found it by name.
+                                    if (oZipHost.HostBased == 1)
+                                    {
+                                        m_objHost.HostBasedInfo = "Replication Manager is installed on this host, but Config Checker is not. Config Checker should be installed on this host for any further troubleshooting.";                                        
                                     }
 
                                     m_objHost.HostFileNameFromCollection = oZipHost.HostCollectionFileName;

@@ -2983,10 +2983,8 @@ namespace Torritix.Magellan.Parser
 
             //Host Based or host Enhanced
             match = m_regHostBased.Match(strEntryName);
-            // This runs for every entry in the host zip. The value that remains is the one set
-            // while handling the last entry: -1 for not host-based, 1 for host-based, 2 when
-            // cfgchk.htm was found.
-            oHost.HostBased = -1;
+            // This runs for every entry in the host zip. HostBased stays -1 (not host-based)
+            // unless the ermer tar is met: 1 for host-based, 2 when cfgchk.htm was found.
             if (match.Success)
             {
                 TarInputStream oTar = null;

@@ -109,6 +109,19 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
+        public void ErmerTarWithoutConfigCheckerMarksTheHostAsHostBasedWhenOtherEntriesFollowIt()
+        {
+            // The ermer tar comes before the mps and winmsd entries of the report zip.
+            XmlDocument xml = ParseWithArray("emcwindows", "0", folder =>
+            {
+                string tar = Path.Combine(folder, "hosts", "EMCRPT_win01.zip", "win01_ermer.tar");
+                File.Move(Path.Combine(tar, "cfgchk.htm"), Path.Combine(tar, "rm_version.txt"));
+            });
+
+            Assert.StartsWith("Replication Manager is installed on this host", Text(Host(xml, "WIN01"), "HostBasedInfo"));
+        }
+
+        [Fact]
         public void ClusterGroupWithParenthesesInItsNameGivesItsResourcesNodeAndStatus()
         {
             // The SQL Server setup names its cluster group after the instance.
