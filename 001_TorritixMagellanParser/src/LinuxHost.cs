@@ -989,7 +989,7 @@ namespace Torritix.Magellan.Parser
                     {
                         for (int j = 0; j < nicFilterDTO.InetDTO.Count; j++)
                         {
-                            if (!(nicFilterDTO.InetDTO[j].InetAddress.Equals("127.0.0.1") || nicFilterDTO.InetDTO[j].SubnetIP.Equals("255.0.0.0")))
+                            if (!(nicFilterDTO.InetDTO[j].InetAddress.Equals("127.0.0.1") && nicFilterDTO.InetDTO[j].SubnetIP.Equals("255.0.0.0")))
                             {
                                 tmpNicDTO.NonIscsiInetDTO.Add(nicFilterDTO.InetDTO[j]);
                                 if (!noniSCSIIFaceNameList.Contains(nicFilterDTO.InetDTO[j].InterfaceName)) { noniSCSIIFaceNameList.Add(nicFilterDTO.InetDTO[j].InterfaceName); }

@@ -232,6 +232,28 @@ namespace Program.Tests.ParserHosts
         }
 
         [Fact]
+        public void LinuxHostWithoutIscsiSessionsKeepsAnInterfaceOfAClassAMask()
+        {
+            string folder = Path.Combine(ProgramRunner.NewTempFolder(), "linux");
+            HostSamples.CopyFolder(HostSamples.Data("linux"), folder);
+            string host = Path.Combine(folder, "lab_Linux_dallerix_linux01.tar.gz", "linux01");
+            string initiator = File.ReadAllText(Path.Combine(host, "iscsiinitiator_info.txt"));
+            int sessions = initiator.IndexOf("iSCSI Transport Class");
+            int rpm = initiator.IndexOf("----------------------------------------------------\n command : rpm -qa | grep iscsi");
+            File.WriteAllText(Path.Combine(host, "iscsiinitiator_info.txt"),
+                initiator.Substring(0, sessions) + "iscsiadm: No active sessions.\n" + initiator.Substring(rpm));
+            string network = Path.Combine(host, "network_info.txt");
+            File.WriteAllText(network, File.ReadAllText(network).Replace("inet 10.20.6.40  netmask 255.255.255.0", "inet 10.20.6.40  netmask 255.0.0.0"));
+
+            var run = ParserTestHelper.Parse(HostSamples.Pack(folder));
+            Assert.True(run.Xml != null, run.Output);
+
+            // With no iscsiadm session and no portal, every interface but loopback is non-iSCSI.
+            XmlNode nic = run.Xml.SelectSingleNode("/SAN/HostCollection/LinuxHosts/LinuxHost/NIC");
+            Assert.Equal("5", Text(nic, "NICSlot/NumberOfNoniSCSIPhysicalNICs"));
+        }
+
+        [Fact]
         public void VMwareHostIsParsedBesideALinuxHostOnTwoThreads()
         {
             string folder = Path.Combine(ProgramRunner.NewTempFolder(), "vmware");
