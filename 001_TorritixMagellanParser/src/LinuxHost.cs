@@ -189,8 +189,16 @@ namespace Torritix.Magellan.Parser
             }
             else if (pInfo.PropertyType.ToString() == "System.Boolean")
             {
-                // set the property value
-                pInfo.SetValue(dataObj, Convert.ToBoolean(strData), null);
+                try
+                {
+                    // set the property value
+                    pInfo.SetValue(dataObj, Convert.ToBoolean(strData), null);
+                }
+                catch
+                {
+                    // set to false, as for the "Unknown" of a missing key
+                    pInfo.SetValue(dataObj, false, null);
+                }
             }
             else
             {

@@ -142,7 +142,7 @@ namespace Torritix.Magellan.Parser
         /// This writes strData into the property, converting it to the property's type. For the
         /// integer types, an empty string leaves the existing value unchanged, and text that cannot
         /// be parsed stores 0; "Unknown" from ExtractValue becomes 0. For Boolean, only "True" or
-        /// "False" (any letter case) convert. Any other text throws to the caller.
+        /// "False" (any letter case) convert, and any other text stores false.
         /// </summary>
         private void setDataValue(string strData, object dataObj, System.Reflection.PropertyInfo pInfo)
         {
@@ -191,7 +191,14 @@ namespace Torritix.Magellan.Parser
             }
             else if (pInfo.PropertyType.ToString() == "System.Boolean")
             {
-                pInfo.SetValue(dataObj, Convert.ToBoolean(strData), null);
+                try
+                {
+                    pInfo.SetValue(dataObj, Convert.ToBoolean(strData), null);
+                }
+                catch
+                {
+                    pInfo.SetValue(dataObj, false, null);
+                }
             }
             else
             {
