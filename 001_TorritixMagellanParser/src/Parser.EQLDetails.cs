@@ -432,14 +432,15 @@ namespace Torritix.Magellan.Parser
                 foreach (Match match in ipMatches)
                 {
                     // Each IP line is attached to the appliance network with the same type and id,
-                    // taken from the Network section parsed above.
+                    // taken from the Network section parsed above; a line that matches none is
+                    // skipped.
                     string networkType = Utils.ExtractValue<string>(match.Value, nLopper.SelectSingleNode("networkType").InnerText);
                     string networkId = Utils.ExtractValue<string>(match.Value, nLopper.SelectSingleNode("networkId").InnerText);
 
                     var oNetwork = dto.Network.Find(item => item.Type == networkType && item.Id == networkId);
                     EQLIPAddressStatusDTO oIpAddressStatusDTO = new EQLIPAddressStatusDTO();
                     Utils.SetDTOValues(nLopper, match.Value, oIpAddressStatusDTO);
-                    oNetwork.IPStatus.Add(oIpAddressStatusDTO);
+                    oNetwork?.IPStatus.Add(oIpAddressStatusDTO);
                 }
                 string[] nodes = appliance.Split(new string[] { "----------------------Node Information----------------------" }
                                         , StringSplitOptions.RemoveEmptyEntries);

@@ -251,6 +251,8 @@ namespace Program.Tests.ParserArrays
             Assert.Equal(new[] { "10.1.4.21", "10.1.1.51" }, Values(xml, appliance + "/Nodes/Node[1]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
             // Each appliance gets its own networks.
             Assert.Equal(new[] { "802.3ad" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/BondingMode"));
+            // Its san IP line names no network of the appliance; the client line after it is kept.
+            Assert.Equal(new[] { "10.1.5.11" }, Values(xml, g + "/Appliances/Appliance[2]/Networks/Network/IPStatusList/IPStatus/IPAddress"));
             // The file ends right after the last network's End line.
             Assert.Equal(new[] { "ALB", "none" }, Values(xml, g + "/Appliances/Appliance[3]/Networks/Network/BondingMode"));
 
