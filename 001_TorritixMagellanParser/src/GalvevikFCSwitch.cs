@@ -172,14 +172,15 @@ namespace Torritix.Magellan.Parser
                     // Calls the method to parse GalvevikDefinedCfg
                     case 7:
                         ParseGalvevikDefinedCfg(index1, index2);
+                        m_ObjSwitch.Cfgs.Add(m_objSwitchCfg);
                         break;
                     // Calls the method to parse GalvevikEffectiveCfg
                     case 8:
-                        // m_objSwitchCfg is added to Cfgs only here. If the effective-zone section
-                        // is not found, the defined zones parsed under case 7 are never attached
-                        // to the switch.
+                        // m_objSwitchCfg is added to Cfgs once, by case 7 or else here, so a dump
+                        // with only one of the two sections keeps its zones.
                         ParseGalvevikEffectiveCfg(index1, index2);
-                        m_ObjSwitch.Cfgs.Add(m_objSwitchCfg);
+                        if (!m_ObjSwitch.Cfgs.Contains(m_objSwitchCfg))
+                            m_ObjSwitch.Cfgs.Add(m_objSwitchCfg);
                         break;
                     // Calls the method to parse GalvevikNSShow
                     case 11:

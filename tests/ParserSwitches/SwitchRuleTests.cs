@@ -73,6 +73,17 @@ namespace Program.Tests.ParserSwitches
         }
 
         [Fact]
+        public void GalvevikDefinedZonesAreKeptWithoutAnEffectiveConfiguration()
+        {
+            string galvevik = Sample("galvevik");
+            string withoutEffective = galvevik.Substring(0, galvevik.IndexOf("Effective configuration:")) + galvevik.Substring(galvevik.IndexOf("nsshow"));
+
+            ParserRun run = ParseFiles("Switch_galvevik_10.60.0.4.txt", withoutEffective);
+
+            Assert.Equal(3, run.Xml.SelectNodes("//SWITCH[Name='fcsw-a']/Cfgs/SwitchCfg[Name='cfg_A']/DefinedZones/SwitchDefinedZone").Count);
+        }
+
+        [Fact]
         public void ALassoBuildAbove43KeepsTheCurrentForce10Definitions()
         {
             ParserRun run = ParseFiles(
