@@ -67,6 +67,8 @@ namespace Torritix.Magellan.Parser
                         {
                             // Check if the wwm is in any other fabric
                             int nwwnFound = 0;
+                            // The fabric that holds the first grouped neighbour.
+                            int nNeighbourFabricID = fabricID;
                             // Only tests whether any neighbour is already grouped. The break stops
                             // at the first hit, so nwwnFound is only ever 0 or 1.
                             for (int k = 0; k < sdto.RemoteWWNs.Count; k++)
@@ -76,14 +78,17 @@ namespace Torritix.Magellan.Parser
                                 if (alAllSwitches.Contains(sWWNS.Trim().ToUpper()))
                                 {
                                     nwwnFound++;
+                                    foreach (int nKey in htFabric.Keys)
+                                    {
+                                        if (((ArrayList)htFabric[nKey]).Contains(sWWNS.Trim()))
+                                            nNeighbourFabricID = nKey;
+                                    }
                                     break;
                                 }
                             } // for remoteWWNs
 
                             // A new fabric number is taken only when no neighbour is grouped.
-                            // Otherwise the switch is added under the current fabricID, which is
-                            // the most recently created fabric and not necessarily the one holding
-                            // that neighbour.
+                            // Otherwise the switch is added to the fabric holding that neighbour.
                             if (nwwnFound == 0)
                             {
                                 fabricID++;
@@ -132,7 +137,7 @@ namespace Torritix.Magellan.Parser
 
                             // A fabric number above the table count means the number is new, so
                             // the group is stored as it is. Otherwise this switch's group is
-                            // merged into the existing entry for that number.
+                            // merged into the entry of its neighbour's fabric.
                             if (htFabric.Count < fabricID)
                             {
                                 htFabric[fabricID] = (ArrayList)alFabrics;
@@ -140,7 +145,7 @@ namespace Torritix.Magellan.Parser
                             else
                             {
                                 // Add only the array items
-                                ArrayList alSwitchesInFabric = (ArrayList)htFabric[fabricID];
+                                ArrayList alSwitchesInFabric = (ArrayList)htFabric[nNeighbourFabricID];
                                 // The existing members are appended after the new ones and the
                                 // merged list replaces the entry. Members are not deduplicated
                                 // here, since the alAllSwitches checks already stop repeats.
@@ -148,7 +153,7 @@ namespace Torritix.Magellan.Parser
                                 {
                                     alFabrics.Add((string)alSwitchesInFabric[m]);
                                 }
-                                htFabric[fabricID] = (ArrayList)alFabrics;
+                                htFabric[nNeighbourFabricID] = (ArrayList)alFabrics;
                             }
                         } // End Contains
                     } // Remote WWN not null

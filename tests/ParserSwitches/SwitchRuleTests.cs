@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Xml;
 using Program.Tests.Parser;
 using Xunit;
@@ -81,6 +82,39 @@ namespace Program.Tests.ParserSwitches
             ParserRun run = ParseFiles("Switch_galvevik_10.60.0.4.txt", withoutEffective);
 
             Assert.Equal(3, run.Xml.SelectNodes("//SWITCH[Name='fcsw-a']/Cfgs/SwitchCfg[Name='cfg_A']/DefinedZones/SwitchDefinedZone").Count);
+        }
+
+        [Fact]
+        public void AMcDataSwitchJoinsTheFabricOfItsGroupedNeighbourNotTheNewestFabric()
+        {
+            // Two fabrics: the chain edge-a, core-b, edge-e, and edge-c with an uncollected switch.
+            // Each switch lists the topology of its fabric; edge-e comes after edge-c's fabric.
+            string mcdata = Sample("mcdata");
+            string head = mcdata.Substring(0, mcdata.IndexOf("Root> show fabric topology"));
+            string chain = "Root> show fabric topology\r\n" +
+                "Switch WWN: 10:00:08:00:88:a0:00:0a\r\n  Neighbor WWN: 10:00:08:00:88:a0:00:0b\r\n" +
+                "Switch WWN: 10:00:08:00:88:a0:00:0b\r\n  Neighbor WWN: 10:00:08:00:88:a0:00:0a\r\n  Neighbor WWN: 10:00:08:00:88:a0:00:0e\r\n" +
+                "Switch WWN: 10:00:08:00:88:a0:00:0e\r\n  Neighbor WWN: 10:00:08:00:88:a0:00:0b\r\n";
+            string other = "Root> show fabric topology\r\n" +
+                "Switch WWN: 10:00:08:00:88:a0:00:0c\r\n  Neighbor WWN: 10:00:08:00:88:a0:00:0d\r\n" +
+                "Switch WWN: 10:00:08:00:88:a0:00:0d\r\n  Neighbor WWN: 10:00:08:00:88:a0:00:0c\r\n";
+            string dir = ProgramRunner.NewTempFolder();
+            string zipPath = Path.Combine(dir, "collection.zip");
+            using (ZipArchive zip = ZipFile.Open(zipPath, ZipArchiveMode.Create))
+            {
+                string[][] switches = { new[] { "edge-a", "0a", chain }, new[] { "edge-c", "0c", other }, new[] { "edge-e", "0e", chain }, new[] { "core-b", "0b", chain } };
+                for (int i = 0; i < switches.Length; i++)
+                {
+                    using (StreamWriter writer = new StreamWriter(zip.CreateEntry("Switch_mcdata_10.70.0." + (i + 1) + ".txt").Open()))
+                        writer.Write(head.Replace("edge-mc1", switches[i][0]).Replace("10:00:08:00:88:a0:00:01", "10:00:08:00:88:a0:00:" + switches[i][1]) + switches[i][2]);
+                }
+            }
+
+            XmlDocument xml = ParserTestHelper.Parse(zipPath).Xml;
+
+            XmlNode fabric = xml.SelectSingleNode("/SAN/FABRICS/FABRIC[SWITCHES/SWITCH/Name='edge-e']");
+            Assert.Equal(3, fabric.SelectNodes("SWITCHES/SWITCH").Count);
+            Assert.NotNull(fabric.SelectSingleNode("SWITCHES/SWITCH[Name='edge-a']"));
         }
 
         [Fact]
