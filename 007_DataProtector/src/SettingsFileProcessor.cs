@@ -41,9 +41,11 @@ namespace DataProtector
             }
             catch (Exception ex)
             {
+                // An unreadable file is not taken as an empty list, which would leave every field
+                // untokenized; the run stops instead.
                 LogWriter.WriteLog(logFilePath, "Error :" + ex.Message);
+                throw;
             }
-            return new List<string>();
            
         }
 
