@@ -60,11 +60,11 @@ namespace DataProtector
         {
             StreamReader reader = null;
             System.Collections.Hashtable xpathHashtable = new System.Collections.Hashtable();
+            // Get all the attributes that has to be tokenized. This stays outside the try, so an
+            // unreadable attribute file reaches the caller and is not taken as an empty table.
+            List<string> arrFinal = GetAttributeList(attributeFile, logFilePath);
             try
             {
-                // Get all the attributes that has to be tokenized
-                List<string> arrFinal = GetAttributeList(attributeFile, logFilePath);
-
                 LogWriter.WriteLog(logFilePath, "Reading List of Xpaths of the attributes..... " + xpathFile);
                 reader = new StreamReader(xpathFile);
                 string sourcedata = reader.ReadToEnd();
